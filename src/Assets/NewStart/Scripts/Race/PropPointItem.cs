@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class PropPointItem : ItemBase
+{
+  
+    public RaceConst.PropItemType propType;
+
+    void OnDrawGizmos()
+    {
+        if (propType == RaceConst.PropItemType.Driftad)
+        {
+            Gizmos.DrawIcon(transform.position, "btn_n2o_val.png", false);
+        }
+        else
+        {
+            Gizmos.DrawIcon(transform.position, "icon_racingline.tif", false);
+        }
+    
+    }
+    
+}

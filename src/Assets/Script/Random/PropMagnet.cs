@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class Prop_Magnet : RandomProp
+{
+	
+	public Prop_Magnet(WMCar car, float duration, int count, bool isPlayer)
+		: base(car, RaceConst.RandomProperty.MANGENT, count, duration, isPlayer)
+	{
+	}
+
+	protected override void FirePropImp()
+	{
+		if (ࢋ)
+		{
+			if (++cnh.ࢩ.cre == 1)
+			{
+				UMengConstant.CheckFirstUseMagnet();
+			}
+		}
+		cnh.FireMagnet();
+	}
+
+	protected override void EndPropImp()
+	{
+		cnh.StopMagnet();
+	}
+
+
+}

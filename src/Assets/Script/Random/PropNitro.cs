@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class Prop_Nitro : RandomProp
+{
+
+	public Prop_Nitro(WMCar car, float duration, int count, bool isPlayer)
+		: base(car, RaceConst.RandomProperty.NITRO, count, duration, isPlayer)
+	{
+	}
+
+	protected override void FirePropImp()
+	{
+		if (ࢋ)
+		{
+			if (++cnh.ࢩ.ࢣ == 1)
+			{
+				UMengConstant.CheckFirstUseN2O();
+			}	
+		}
+		cnh.FireNitro();
+	}
+
+	protected override void EndPropImp()
+	{
+		cnh.StopNitro();
+	}
+
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class BaseController : AbstractController {
+
+	// Use this for initialization
+	void Awake () {
+	
+	}
+	
+	void Start () {
+	
+	}
+
+}

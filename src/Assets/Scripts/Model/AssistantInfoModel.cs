@@ -1,0 +1,51 @@
+using UnityEngine;
+
+public class AssistantInfoModel{
+
+	private static int _max_total=-1;
+	public static int max_total{ get {
+			if (_max_total<0) {
+				_max_total = AssistantInfoData.dat.Length;
+			}
+			return _max_total;
+		}
+	}
+
+	private static AssistantInfo _max_info;
+	public static AssistantInfo max_info{ get { 
+			if (_max_info == null) {
+				_max_info = AssistantInfoData.dat [max_total - 1];
+			}
+			return _max_info;
+		} 
+	}
+
+	private static AssistantInfo _current;
+	public static AssistantInfo current{get{ 
+			if (_current == null) {
+				_current = AssistantInfoData.dat [GameSettings.assistant_level - 1];
+			}
+			return _current; 
+		}
+	}
+
+	public static void UpgradeAssistant(){
+        if (GameSettings.AddAssistantLevel()) {
+            _current.Upgrade(AssistantInfoData.dat[GameSettings.assistant_level - 1]);
+        }
+	}
+
+	public static AssistantInfo NextAssistantInfo(){
+		int level = GameSettings.assistant_level + 1;
+		if (level > max_total) {
+			return null;
+		}
+		AssistantInfo info = AssistantInfoData.dat [GameSettings.assistant_level];
+		AssistantInfo curr = AssistantInfoData.dat [GameSettings.assistant_level - 1];
+		AssistantInfo next = new AssistantInfo (
+			info.id, info.n2o_time - curr.n2o_time,
+			info.dash_time - curr.dash_time, info.magnet_time - curr.magnet_time,
+			info.times - curr.times, info.buy_id);
+		return next;
+	}
+}

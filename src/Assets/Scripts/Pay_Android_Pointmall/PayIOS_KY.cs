@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class PayIOS_KY : AbstractPayPlugin {
+	public override bool HandleSuccessCode(string resultCode)
+	{
+		bool success = true;
+		return success;
+	}
+	
+	public override int HandleFailedCode(string resultCode)
+	{
+		int failedCodeInt = 90;
+		
+		return failedCodeInt;
+	}
+}

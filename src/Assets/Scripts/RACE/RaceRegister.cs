@@ -1,0 +1,150 @@
+using UnityEngine;
+
+public class RaceRegister
+{
+    public enum LapStatus{
+        Racing,
+        NewLap,
+        Finished,
+    };
+    #region state
+    //车子信息
+    public VehicleInfo vehicleInformation;
+    //是否已经完成比赛
+    public bool finished = false;
+    public bool outside = false;
+    //当前圈数编号,共3圈
+    public int lapCount;
+	public float distance;
+    //当前路段编号
+    public int lapStep = -1;
+    public float[] lapTimes = {0, 0, 0};
+
+    public float totalTime;
+    public float totalDistance;
+    public int position;
+    //当前圈数编号，单圈路段时，是比赛的路段总数
+    public int totalSteps = 3;
+
+    public float speed;
+    //个人信息
+    public int money;
+    public int badge;
+    public int star;
+    public int rmb;
+    //技能道具
+    public int propType;
+    //道具统计
+    public float cffTimer;	// 冲刺时间
+    public float nlbTimer;	// 护盾剩余时间
+    private int playerTeam;
+    private int begin;
+    #endregion
+    #region STATES
+    public RaceRegister(VehicleInfo pCarInfo, int anItem)
+    {
+        vehicleInformation = pCarInfo;
+        begin = lapStep = anItem;
+        playerTeam = pCarInfo.engineData.totalLength + 1;
+        totalSteps += playerTeam;
+    }
+
+    public void Reset()
+    {
+		for(int i = 0;i<3;i++){
+			lapTimes[i] = 0.0f;
+		}
+		
+        finished = false;
+        outside = false;
+        lapStep = begin;
+        lapCount = 0;
+        distance = 0.0f;
+        totalTime = 0.0f;
+        totalDistance = 0.0f;
+        money = 0;
+        badge = 0;
+        star = 0;
+        rmb = 0;
+        propType = 0;
+        totalSteps = 3 + playerTeam;
+        
+        // 道具统计
+        cffTimer = 0;
+        nlbTimer = 0;
+    }
+    public void UpdateCurrentTime()
+    {
+        if (!finished)
+        {
+            lapTimes[lapCount] += Time.deltaTime;
+        }
+    }
+    public void ForceFinished(float expectedDistance)
+    {
+        if (finished)
+        {
+            return;
+        }
+        finished = true;
+        lapTimes[lapCount] += 2.0f;
+        float averageTime = lapTimes[lapCount]*expectedDistance/distance;
+        for (int i = lapCount; i < RaceManager.levelConfig.battleWays; i++)
+        {
+            lapTimes[i] = averageTime;
+        }
+        UpdateTotalTime();
+    }
+    public void UpdateTotalTime()
+    {
+        totalTime = 0.0f;
+        for (int i = 0; i < RaceManager.levelConfig.battleWays; i++)
+        {
+            totalTime += lapTimes[i];
+        }
+    }
+    public LapStatus CheckFinished(int step)
+    {
+        lapStep += step;
+        if (lapStep >= 1)
+        {
+            if ((lapCount += 1) >= RaceManager.levelConfig.battleWays)
+            {
+                finished = true;
+                UpdateTotalTime();
+                return LapStatus.Finished;
+            }
+            lapStep = 0;
+            return LapStatus.NewLap;
+        }
+        return LapStatus.Racing;
+    }
+    public bool Behind(RaceRegister other)
+    {
+        if (finished)
+        {
+            if (other.finished)
+            {
+                return totalTime > other.totalTime;
+            }
+            //车手完成下比赛过，但其他手没有完成，排在后面
+            return false;
+        }
+        if (other.finished)
+        {
+            return true;
+        }
+        //比较剩余距离
+        return totalDistance > other.totalDistance;
+    }
+
+    public void Show(){
+        Debug.Log("register:" + vehicleInformation.engineId+"," + lapCount + " ----" + finished
+            + " - " + totalDistance + " +++" + totalTime);
+
+    }
+    #endregion
+    #region for quest
+    #endregion
+
+}

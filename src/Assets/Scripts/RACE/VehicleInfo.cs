@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class VehicleInfo
+{
+	public bool human;
+	public string carId;
+    public string engineName;
+    public int engineId;
+	public string carName;
+	public string record;
+    private PaintInfo paintInfo;
+    public PaintInfo mainPaintInfo;
+	public WMCar_EngineData engineData;
+    public CarInfo carInfomation;
+
+    public VehicleInfo(bool human, string carId, string record, CarInfo newCar, float? accel)
+    {
+        carInfomation = newCar;
+        this.human = human;
+        this.carId = carId;
+        this.record = record;
+        carName = i18n.GetString( newCar.name );
+        engineName = newCar.crl;
+        engineId = newCar.id;
+        paintInfo = newCar.paintIndex;
+        mainPaintInfo = newCar.paintIndex;
+        engineData = new WMCar_EngineData(newCar.quality, newCar.minTorque, newCar.maxTorque, newCar.minSpeed, newCar.maxSpeed, newCar.brake, GameData.AccelRatioBase(newCar.level),
+            newCar.angleorientation, newCar.forceHardnessFront ,newCar.forceHardnessEnd, newCar.distanceBetweenAxles);
+		if(accel!=null){
+			engineData.accelRatioCurrent = (float)accel;
+		}
+        engineData.driftPower = GameData.GetDriftPowerFromClass(newCar.miracldLvl);
+    }
+
+    public void UpdateCarPaint()
+    {
+        if( paintInfo == null )
+        {
+            mainPaintInfo = PaintInfoModel.GetRandomPaint( engineId );
+        }
+
+    }
+}

@@ -1,0 +1,9 @@
+public class AlwayAudio : UnityEngine.MonoBehaviour
+{
+  
+
+    void Start()
+    {
+        DontDestroyOnLoad(gameObject);
+    }
+}

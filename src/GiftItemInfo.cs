@@ -1,0 +1,27 @@
+public class GiftItemInfo
+{
+    private string _itemName;
+    private int _itemId;
+
+    public GiftItemInfo()
+    {
+    }
+
+    public GiftItemInfo(string itemName, int itemId)
+    {
+        this._itemName = itemName;
+        this._itemId = itemId;
+    }
+
+    public string itemName
+    {
+        get { return this._itemName; }
+        set { this._itemName = value; }
+    }
+
+    public int itemId
+    {
+        get { return this._itemId; }
+        set { this._itemId = value; }
+    }
+}
