@@ -1,6 +1,11 @@
 using UnityEngine;
 
 public class PayIOS_KY : AbstractPayPlugin {
+	public override void Pay(int indexPay)
+	{
+		PlatformUtil.INSTANCE.PayKY();
+	}
+
 	public override bool HandleSuccessCode(string resultCode)
 	{
 		bool success = true;

@@ -204,4 +204,39 @@ public class PlatformEditor : AbstractPlatformPay, PlatformInterface
 	{
 		return 0;
 	}
+
+	public void PayFree ()
+	{
+		Debug.Log ("PayFree");
+	}
+
+	public void PayMM (string productID)
+	{
+		Debug.Log ("PayMM : " + productID);
+	}
+
+	public void PayCU (string number)
+	{
+		Debug.Log ("PayCU : " + number);
+	}
+
+	public void PayCT (string paycode)
+	{
+		Debug.Log ("PayCT : " + paycode);
+	}
+
+	public void PayCM (bool isRepeated, string billingIndex)
+	{
+		Debug.Log ("PayCM : " + billingIndex);
+	}
+
+	public void PayAppStore (string productID)
+	{
+		Debug.Log ("PayAppStore : " + productID);
+	}
+
+	public void PayKY ()
+	{
+		Debug.Log ("PayKY");
+	}
 }

@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameData.Info;
+using GameDataInfo;
 
 // 游戏结束
 public class ResultView : AbstractView

@@ -1,5 +1,5 @@
 using UnityEngine;
-using GameData.Info;
+using GameDataInfo;
 
 public class SignInController : AbstractController
 {

@@ -1,4 +1,4 @@
-namespace GameData.Info
+namespace GameDataInfo
 {
 	public class EquipInfoData
 	{

@@ -1,6 +1,6 @@
 using System;
 
-namespace GameData.Info
+namespace GameDataInfo
 {
 	public class EquipInfoModel
 	{
