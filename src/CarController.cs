@@ -11,16 +11,16 @@ public class CarController : AbstractController
     private void Awake()
     {
         carView = GetComponent<CarView>();
-        carView.buyCarPackage = BuyCarPackage;
-        carView.selectPrev = SelectPrev;
-        carView.selectNext = SelectNext;
-        carView.buyCar = BuyCar;
-        carView.testDrive = TestDrive;
-        carView.superGift = SuperGift;
-        carView.changePaint = ChangePaint;
-        carView.switchPaint = SwitchPaint;
-        carView.upgrade = Upgrade;
-        carView.continueObj = Continue;
+        carView.showCarList = BuyCarPackage;
+        carView.selectLeftCar = SelectPrev;
+        carView.selectRightCar = SelectNext;
+        carView.unlockCar = BuyCar;
+        carView.showCarTestDrivePage = TestDrive;
+        carView.showSuperCarPage = SuperGift;
+        carView.showCarPaintPage = ChangePaint;
+        carView.clickCarFrame = SwitchPaint;
+        carView.showCarEquipPage = Upgrade;
+        carView.goInstallTrade = Continue;
     }
 
     private void Start()
@@ -114,7 +114,7 @@ public class CarController : AbstractController
         {
             UMengConstant.CheckFirstTryViewFromGarage();
 
-            CarView.fromCome = CarView.CarCome.CarLv2LevelTest;
+            CarView.entryPath = (int)CarView.EntryEnum.test;
             SceneConstant.ReplaceScene(this, (int)SceneConstant.SceneIndex.LOAD, (int)SceneConstant.SceneIndex.DRIVE);
         }
     }
@@ -123,7 +123,7 @@ public class CarController : AbstractController
     {
         GiftController.Create(commonController, this, GiftInfoModel.GetSuperGiftInfo(),
                               0, carView.InitSuperGift, null,
-                              carView.superGiftBtn.transform.localPosition);
+                              carView.superGiftLabelButtonWidget.transform.localPosition);
     }
 
     public void ChangePaint(GameObject del)
@@ -134,10 +134,10 @@ public class CarController : AbstractController
 
     public void SwitchPaint(GameObject del)
     {
-        if (carView.onUpgradeAnim == true)
+        if (carView.IsUpgradeView == true)
             return;
 
-        if (carView.struggleInPainting == false)
+        if (carView.IsPaintView == false)
         {
             ChangePaint(del);
         }
@@ -162,7 +162,7 @@ public class CarController : AbstractController
     protected void UpgradeInvoke()
     {
         GameObject ins = CarUpgradeController.Create(carView.UpdateCarPerformance, carView.ShowEffectUpgradePerformance);
-        carView.upgradeController = ins;
+        carView.IsUpgradeImmediatelyGO = ins;
     }
     
     public void Continue(GameObject del)
@@ -176,14 +176,14 @@ public class CarController : AbstractController
     
     public void ContinueDel(GameObject go)
     {
-        if (null != carView.upgradeController)
+        if (null != carView.IsUpgradeImmediatelyGO)
         {
             carView.Show4Equip();
             carView.Hide4Upgrade();
             carView.UpdateCarPerformance(CarInfoModel.GetSelected());
             
-            Destroy(carView.upgradeController);
-            carView.upgradeController = null;
+            Destroy(carView.IsUpgradeImmediatelyGO);
+            carView.IsUpgradeImmediatelyGO = null;
         }
         
         carView.Show4Equip();
@@ -194,7 +194,7 @@ public class CarController : AbstractController
     protected void ContinueDelInvoke()
     {
         GameObject ins = CarEquipController.Create(StartGame);
-        carView.uiequipController = ins;
+        carView.IsEquipViewGO = ins;
     }
     
     private bool CheckLevelNeed()
@@ -285,7 +285,7 @@ public class CarController : AbstractController
     
     public void StartGame(GameObject go)
     {
-        AudioUtil.PlaySoundEffect(carView.carEquipMusic);
+        AudioUtil.PlaySoundEffect(carView.audioClip);
         
         Invoke("StartGameInvoke", 0.01f);
     }
@@ -296,7 +296,7 @@ public class CarController : AbstractController
         
         LevelInfo levelInfo = LevelInfoModel.GetSelected();
         
-        VehicleInfo vehicleInfPlay = new VehicleInfo(true, GameSettings.currentCarClassIndex, GameSettings.currentCarItemIndex, CarInfoModel.GetSelected());
+        VehicleInfo vehicleInfPlay = new VehicleInfo(true, GameSettings.HeroName, GameSettings.HeroHead, CarInfoModel.GetSelected(), null);
 
         GameSettings.LevelPlayed(levelInfo);
         if (levelInfo.testable)
@@ -319,7 +319,7 @@ public class CarController : AbstractController
             commonController.ShowOperateView();
         }
         carView.popupConstant = commonController.popupConstant;
-        if (carView.onBackToPage)
+        if (carView.IsEntryResultFail)
         {
             carView.popupConstant.robotMessage.SetActive(false);
         }

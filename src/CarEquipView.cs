@@ -46,11 +46,19 @@ public class CarEquipView : AbstractView
         }
     }
     
-    public List<ItemEquipmentWidget> equipmentWidgets
+    public List<ItemEquipmentWidget> equipCellList
     {
         get
         {
             return equipmentList;
+        }
+    }
+
+    public LabelButtonWidget buyMenu
+    {
+        get
+        {
+            return backBtn;
         }
     }
 

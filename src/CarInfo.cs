@@ -1019,4 +1019,102 @@ public class CarInfo
             this.exchangeInfo = value;
         }
     }
+
+    // 调用方使用的名称: 与上面已有的值相同
+    public int id { get { return this._carId; } }
+    public int idx { get { return this._carId; } }
+    public int imgId { get { return this._carId; } }
+    public int imgID { get { return this._carId; } }
+    public int img { get { return this._carId; } }
+    public string classes { get { return this._className; } }
+    public string miracldLvl { get { return this._className; } }
+    public string dcr { get { return this._carName; } }
+    public int name { get { return this._nameIndex; } }
+    public int carNameId { get { return this._nameIndex; } }
+    public int label { get { return this._nameIndex; } }
+    public int buyName { get { return this._nameIndex; } }
+    public int titleId { get { return this._nameIndex; } }
+    public int nameID { get { return this._nameIndex; } }
+    public int descirption { get { return this._nameIndex; } }
+    public string crl { get { return this._uuid; } }
+    public string classBigTypeImg { get { return "ico_carClassBig_" + this._className.ToLowerInvariant(); } }
+    public string classSmallTypeImg { get { return "ico_carClass_" + this._className.ToLowerInvariant(); } }
+
+    // 引擎参数 (CarInfoData 构造函数中的顺序)
+    public float quality { get { return this._oriMaxSpeed; } }
+    public float minTorque { get { return this._oriAccele; } }
+    public float maxTorque { get { return this._oriControl; } }
+    public float minSpeed { get { return this.bonusSpeed; } }
+    public float brake { get { return this.bonusAccele; } }
+    public float angleorientation { get { return this.bonusControl; } }
+    public float level { get { return this.currentAccele; } }
+    public float forceHardnessFront { get { return this.currentControl; } }
+    public float forceHardnessEnd { get { return this._carWeight; } }
+    public int distanceBetweenAxles { get { return this.currentCrash; } }
+    public float acceleration { get { return this.currentAccele; } set { this.currentAccele = value; } }
+    public float boost { get; set; }
+    public int priceLevel { get; set; }
+
+    // 车漆
+    public PaintInfo[] paint { get { return spelPaints; } }
+    public PaintInfo paintInfo { get { return currentPaint; } set { currentPaint = value; } }
+    public PaintInfo paintIndex { get { return currentPaint; } }
+    public PaintInfo assetBundle { get { return currentPaint; } }
+
+    // 锁定与购买
+    public bool hidden { get { return this.isLock; } set { this.isLock = value; } }
+    public bool needShowGift { get { return this.isLock; } }
+    public bool validate { get { return this.isLock; } }
+    public bool canTry { get { return this.isLock; } }
+    public int giftCost { get { return this.exchangeInfo; } }
+    public int tryBuyId { get { return this.exchangeInfo; } }
+    public int crashLoop { get { return this._oricCrash; } }
+
+    // 性能与升级
+    public float speed { get { return currentMaxSpeed; } }
+    public float speedKMH { get { return currentMaxSpeed; } }
+    public float destroyspeed { get { return currentMaxSpeed; } }
+    public float currenthealth { get { return currentControl; } }
+    public float nitro { get { return currentAccele; } }
+    public float nos { get { return currentAccele; } }
+    public float shift { get { return currentControl; } }
+    public float stepCount { get { return currentControl; } }
+    public int grip { get { return currentCrash; } }
+    public int bodyType { get { return crashArrayLength; } }
+    public static float minEffectPercent { get { return 1f / carClassNameIndex.Length; } }
+    public int performanceGrade { get { return currentPerformanceValue; } }
+    public int performancePublish { get { return topPerformanceValue; } }
+    public int carLimit { get { return bonusPerformanceValue; } }
+    public float minMaxspeed { get { return currentMaxSpeed; } set { currentMaxSpeed = value; } }
+    public float minAccele { get { return currentAccele; } set { currentAccele = value; } }
+    public float minControl { get { return currentControl; } set { currentControl = value; } }
+    public int maxCrash { get { return currentCrash; } set { currentCrash = value; } }
+    public float maxMaxspeed { get { return maxSpeedUpgraded; } }
+    public float maxAccele { get { return acceleUpgraded; } }
+    public float maxControl { get { return controlUpgraded; } }
+    public int maxPerMaxspeed { get { return upgradeArrayLength; } }
+    public int maxPerAccele { get { return acceleArrayLength; } }
+    public int maxPerControl { get { return controlArrayLength; } }
+    public int maxPerCrash { get { return crashArrayLength; } }
+    public int upgradeLevelMaxspeedMax { get { return upgradeArrayLength; } }
+    public int upgradeLevelAcceleMax { get { return acceleArrayLength; } }
+    public int upgradeLevelControlMax { get { return controlArrayLength; } }
+    public int upgradeLevelCrushMax { get { return crashArrayLength; } }
+    public int perMaxspeed { get { return maxSpeedCurrentIndex; } }
+    public int perAccele { get { return acceleCurrentIndex; } }
+    public int perControl { get { return controlCurrentIndex; } }
+    public int perCrash { get { return crashCurrentIndex; } }
+    public float extraMaxspeed { get { return maxSpeedUpgradeNextValue; } }
+    public float extraAccele { get { return acceleUpgradeNextValue; } }
+    public float extraControl { get { return controlUpgradeNextValue; } }
+    public string sCrash { get { return crashName; } }
+    public string sExtraCrash { get { return crashUpgradeNextName; } }
+    public int dMaxspeed { get { return maxSpeedUpgradeConsume; } }
+    public int dAccele { get { return acceleUpgradeConsume; } }
+    public int dControl { get { return controlUpgradeConsume; } }
+    public int dCrash { get { return crashUpgradeConsume; } }
+    public BuyInfo dAll { get { return GetAllBuyInfo; } }
+    public BuyInfo repairValueBuyInfo { get { return GetAllBuyInfo; } }
+    public bool fullUpgrade { get { return upgradeIsFull; } }
+    public bool isUnlock { get { return upgradeIsFull; } }
 }

@@ -2,8 +2,9 @@ using UnityEngine;
 
 public class CommonController : AbstractController
 {
-    private CommonView commonView;
+    public CommonView commonView;
     public CarShowWidget carShowWidget;
+    public ComponentConstant popupConstant;
 
     public CommonController()
     {
@@ -13,6 +14,8 @@ public class CommonController : AbstractController
     {
         commonView = GetComponent<CommonView>();
         carShowWidget = GetComponent<CarShowWidget>();
+        popupConstant = GetComponent<ComponentConstant>();
+        SceneConstant.commonController = this;
     }
 
     // Use this for initialization

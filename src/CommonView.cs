@@ -10,6 +10,12 @@ public class CommonView : AbstractView
     public Texture2D lightOperatingTextureL2;
     public Texture2D lightOperatingTextureL3;
 
+    // 车库镜头(拉近、还原视角), 即车辆展示的镜头
+    public RotateWithMouse layerController
+    {
+        get { return GetComponent<CarShowWidget>().cameraController; }
+    }
+
     void Awake()
     {
     }

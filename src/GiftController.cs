@@ -19,8 +19,8 @@ public class GiftController : AbstractController
     void Awake()
     {
         giftView = GetComponent<GiftView>();
-        giftView.deleGetGift = new UIEventListener.VoidDelegate(GetGift);
-        giftView.deleBack = new UIEventListener.VoidDelegate(Back);
+        giftView.del2 = new UIEventListener.VoidDelegate(GetGift);
+        giftView.del = new UIEventListener.VoidDelegate(Back);
     }
 
     // Use this for initialization
@@ -97,7 +97,7 @@ public class GiftController : AbstractController
         this.cancelDelegate = cancelDelegate;
 
         ItemAssistantWidget itemAssistantWidget = ItemAssistantWidget.Create(gameObject, 50, ItemAssistantWidget.btm, null, false, null);
-        giftView.restoreView = itemAssistantWidget.gameObject;
+        giftView.parentContainer = itemAssistantWidget.gameObject;
 
         if (null != csSelfController)
         {
@@ -126,7 +126,7 @@ public class GiftController : AbstractController
             if (giftInfo.giftName.Equals(GiftInfo.TypeEnum.testcar.ToString()))
             {
                 giftView.confirmDialog = ComponentConstant.CreateDialog(commonController, superController,
-                    string.Format(i18n.GetString(467), giftView.carName), ConfirmDelegate, CancelDelegate);
+                    string.Format(i18n.GetString(467), giftView.getCountDownPieEvent), ConfirmDelegate, CancelDelegate);
             }
             else
             {

@@ -235,4 +235,17 @@ public class GiftInfo
     {
         get { return this._buyInfoId; }
     }
+
+    public string title { get { return this._labelText; } }
+    public string description { get { return this._pricePrefix; } }
+    public string priceAmount { get { return this._priceName; } }
+    public string type { get { return this._giftName; } }
+    public BuyInfo priceInfo { get { return this._buyInfo; } }
+    public int valueAmount { get { return this._price; } }
+    public List<GiftItemInfo> rewardList { get { return this._giftItemInfoList; } }
+    public int? carInfoID { get { return this._addUnlockCar; } }
+    public bool got { get { return this.isItemGot; } set { this.isItemGot = value; } }
+    public bool ending { get { return this.isItemGot; } }
+    public bool isVisitedInAndroid { get { return this.isItemGot; } }
+    public bool _isBought { get { return this.isItemGot; } }
 }

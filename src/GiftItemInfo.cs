@@ -24,4 +24,7 @@ public class GiftItemInfo
         get { return this._itemId; }
         set { this._itemId = value; }
     }
+
+    public string itemType { get { return this._itemName; } }
+    public int itemValue { get { return this._itemId; } }
 }

@@ -78,4 +78,12 @@ public class UpgradeInfo
 		get { return nextId;  }
 		set { nextId = value; }
 	}
+
+	// 強化ごとの上昇値と購入情報ID
+	public float increaseMaxSpeed { get { return convertSpeed; } }
+	public float increaseAcceleration { get { return accelTime; } }
+	public float increaseControl { get { return limitSpeedRate; } }
+	public int increaseCrash { get { return phaseCount; } }
+	public int exchangeInfo { get { return crashLevel; } }
+	public int crashExchangeInfo { get { return nextId; } }
 }

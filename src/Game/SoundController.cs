@@ -58,7 +58,7 @@ public class SoundController : MonoBehaviour
     public void Setup(RaceResource rr, WMCar mainTransform)
     {
         targetTransform = mainTransform;
-        engineClip      = rr.backgroundSound;
+        engineClip      = rr.RaceBgm;
 
         engineVolume	= 1.0f;
         carAudio		= gameObject.AddComponent(typeof(AudioSource)) as AudioSource;
@@ -87,20 +87,20 @@ public class SoundController : MonoBehaviour
     void Update()
     {
         //refresh current engine volume and pitch
-        if ((targetTransform == null) || targetTransform.dkf)
+        if ((targetTransform == null) || targetTransform.IsEngineStopped)
         {
             return;
         }
 
-        carAudio.volume = 0.5f * targetTransform.cio;
-        carAudio.pitch = 0.8f + targetTransform.ࡇ / targetTransform.ࢿ;
+        carAudio.volume = 0.5f * targetTransform.shiftFactor;
+        carAudio.pitch = 0.8f + targetTransform.speed / targetTransform.topSpeed;
     }
 
     //play sound one by one
     //@{
     AudioSource playStreamer(SoundType stype, float vloume)
     {
-        if ((targetTransform == null) || targetTransform.dkf || GameSettings.soundSwitch == 0)
+        if ((targetTransform == null) || targetTransform.IsEngineStopped || GameSettings.soundSwitch == 0)
         {
             return null;
         }
@@ -121,7 +121,7 @@ public class SoundController : MonoBehaviour
 
     AudioSource MultiPlaySound(SoundType stype, float volume, int maxCount=0)
     {
-        if ((targetTransform == null) || targetTransform.dkf || GameSettings.soundSwitch == 0)
+        if ((targetTransform == null) || targetTransform.IsEngineStopped || GameSettings.soundSwitch == 0)
         {
             return null;
         }
@@ -158,11 +158,11 @@ public class SoundController : MonoBehaviour
 
     AudioClip getEngineSoundBySerieID()
     {
-        if (targetTransform.cgn.dcr.Equals("SPD"))
+        if (targetTransform.carInfo.dcr.Equals("SPD"))
         {
             return getSound(SoundType.AUDIO_CARSPD);
         }
-        else if (targetTransform.cgn.dcr.Equals("IMP"))
+        else if (targetTransform.carInfo.dcr.Equals("IMP"))
         {
             return getSound(SoundType.AUDIO_CARIMP);
         }
@@ -175,7 +175,7 @@ public class SoundController : MonoBehaviour
 	
 	public void PlaySkid(bool bShouldPlay, float power)
 	{
-        if ((targetTransform == null) || targetTransform.dkf)
+        if ((targetTransform == null) || targetTransform.IsEngineStopped)
         {
             return;
         }

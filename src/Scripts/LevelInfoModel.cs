@@ -124,7 +124,7 @@ public class LevelInfoModel {
 		return null;
 	}
 
-	public static LevelInfo firstLevelInfo {
+	public static LevelInfo baseLevel {
 		get { return s_levelInfoPageList [ 0 ] [ 0 ]; }
 	}
 
@@ -327,13 +327,13 @@ public class LevelInfoModel {
 		LevelInfo levelInfo = s_racingGuideLevel;
 
 		// Config.
-		LevelConfig levelConfig = RaceConfig.GetLevelConfig( levelInfo );
+		RaceConfig levelConfig = RaceConfig.GetLevelConfig( levelInfo );
 
 		// Player vehicle.
-		VehicleInfo playerVehicleInfo = new VehicleInfo( isPlayer: true, 
-		                                                playerId: GameSettings.playerId, 
-		                                                playerCarQuality: GameSettings.playerCarQuality,
-		                                                carInfoId:levelInfo.vehicleInfo.carInfoId );
+		VehicleInfo playerVehicleInfo = new VehicleInfo( human: true, 
+		                                                carId: GameSettings.HeroName, 
+		                                                record: GameSettings.HeroHead,
+		                                                newCar: levelInfo.playerCarInfo, accel: null );
 		return RaceManager.StartLevel( levelConfig, playerVehicleInfo, levelInfo.rivalArray.Length, isFirstTime );
 	}
 
@@ -348,7 +348,7 @@ public class LevelInfoModel {
         {
             var playerCarInfo = CarInfoModel.GetCarInfo(GameSettings.playerCarInfoId);
             var level = s_listSpecialLevel[UnityEngine.Random.Range(0, s_listSpecialLevel.Count)];
-            level.SetTestCar(playerCarInfo.vehicleInfoId);
+            level.SetTestCar(playerCarInfo);
             s_selected = level;
             return true;
         }
@@ -367,17 +367,37 @@ public class LevelInfoModel {
 		get { return s_racingGuideLevel; }
 	}
 
-	public static LevelInfo selected {
+	public static LevelInfo currentLevel {
 		get { return s_selected; }
 		set { s_selected = value; }
 	}
+	public static LevelInfo CurrentLevel { get { return s_selected; } set { s_selected = value; } }
+	public static LevelInfo selectedLevelInfo { get { return s_selected; } }
 
 	public static List<int> listChapterId {
 		get { return s_listChapterId; }
 	}
+	public static List<int> chapters { get { return s_listChapterId; } }
 
 	public static LevelInfo minUnpassLevel
 	{
 		get { return s_minUnpassLevel; }
+	}
+	public static LevelInfo Current { get { return s_minUnpassLevel; } }
+
+	// 常规关卡和特殊关卡的总数
+	public static int NORMAL_NUM { get { return CountLevels( LevelInfo.LevelModeEnum.career ); } }
+	public static int SPECIAL_NUM { get { return CountLevels( LevelInfo.LevelModeEnum.special ); } }
+
+	private static int CountLevels( LevelInfo.LevelModeEnum levelMode ) {
+		int count = 0;
+		foreach ( LevelInfo[] levelArray in LevelInfoData.listLevelInfo ) {
+			foreach ( LevelInfo levelInfo in levelArray ) {
+				if ( levelInfo.levelMode.Equals( levelMode.ToString() ) ) {
+					++count;
+				}
+			}
+		}
+		return count;
 	}
 }

@@ -241,7 +241,7 @@ public class LevelView : AbstractView {
 	// 章节解锁
 	public void UnlockChapter( int chapterId ) {
 		foreach (ItemChapterWidget widget in m_levelPageWidgetList) {
-			if (widget.chapterInfo != null && (widget.chapterInfo.id == chapterId)) {
+			if (widget.ChapterInfo != null && (widget.ChapterInfo.id == chapterId)) {
 				widget.Unlock();
 			}
 		}
@@ -255,7 +255,7 @@ public class LevelView : AbstractView {
 		titleBar.SetNeededController( controller, commonController );
 	}
 	
-	public bool selectable {
+	public bool isAbleUserInteraction {
 		get { return m_bSelectable; }
 		set { m_bSelectable = value; }
 	}
@@ -263,6 +263,15 @@ public class LevelView : AbstractView {
 	public bool returnToPre {
 		get { return m_bReturnToPre; }
 		set { m_bReturnToPre = value; }
+	}
+
+	public bool IsSwitchView {
+		get { return m_bSelectable; }
+		set { m_bSelectable = value; }
+	}
+
+	public bool fromHome {
+		get { return m_bSimplePortal; }
 	}
 
 	public void ShowTitleEffect() {
@@ -292,7 +301,7 @@ public class LevelView : AbstractView {
 	}
 	
 	public ItemLevelWidget GetItemLevelWidget( int pageIndex, int levelIndex ) {
-		return m_levelPageWidgetList[pageIndex].itemArray[ levelIndex ];
+		return m_levelPageWidgetList[pageIndex].ItemLevelWidgetList[ levelIndex ];
 	}
 	//    对象的移入和移出
 	public void MoveIn() {

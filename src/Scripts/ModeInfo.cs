@@ -68,4 +68,23 @@ public class ModeInfo {
 		set{descId = value;}
 		get{return descId;}
 	}
+
+	// 过关条件文字（模式说明）
+	public int conditionTextId {
+		get{return descId;}
+	}
+
+	// 关卡详情的模式图标和名称
+	public string spriteWeather {
+		get{return iconName;}
+	}
+
+	public int weather {
+		get{return nameId;}
+	}
+
+	// 关卡对车辆的要求按模式区分（漂移、撞击）
+	public int requirementType {
+		get{return id;}
+	}
 }

@@ -111,5 +111,10 @@ public class PlayerInfo {
 		get{ return m_nPriceLevel; } 
 		set{ m_nPriceLevel = value; } 
 	}
+
+	// 对手的名字（文字ID）、头像和极速系数
+	public int textId { get{ return m_carLevel; } }
+	public string texScale { get{ return m_strDescription; } }
+	public float ai_topSpeedScale { get{ return m_fSpeed; } }
 	
 }

@@ -138,9 +138,11 @@ namespace UnityEngine
 			if (destroyed) return;
 			foreach (Transform child in transform.Children().ToList()) child.gameObject.DestroyNow();
 			if (activeInHierarchy) foreach (Behaviour b in components.OfType<Behaviour>().ToList()) b.Deactivated();
-			foreach (Component c in components.ToList()) c.DestroyNow();
-			if (transform.parent != null) transform.parent.RemoveChild(transform);
+			// Marked first, so that its components (the Transform among them) do not destroy it again.
 			destroyed = true;
+			foreach (Component c in components.Skip(1).ToList()) c.DestroyNow();
+			if (transform.parent != null) transform.parent.RemoveChild(transform);
+			transform.destroyed = true;
 		}
 
 		// Instantiate: the hierarchy and its components are copied, references inside it pointing at the copies.

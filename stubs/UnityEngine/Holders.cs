@@ -22,6 +22,7 @@ namespace UnityEngine
 		}
 
 		public static Collider[] OverlapSphere(Vector3 position, float radius) { return new Collider[0]; }
+		public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask) { return new Collider[0]; }
 	}
 
 	public struct Ray

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (Vector2/3/4, Quaternion, Color, Mathf, Random): not the engine, only the members
+// Stand-in for the Unity engine (Vector2/3/4, Rect, Quaternion, Color, Mathf, Random): not the engine, only the members
 // the game's scripts call, with their real arithmetic.
 using System;
 
@@ -98,6 +98,16 @@ namespace UnityEngine
 		public override bool Equals(object o) { return o is Vector3 v && x == v.x && y == v.y && z == v.z; }
 		public override int GetHashCode() { return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2); }
 		public override string ToString() { return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z); }
+	}
+
+	public struct Rect
+	{
+		public float x, y, width, height;
+
+		public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+
+		public void Set(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+		public bool Contains(Vector2 point) { return point.x >= x && point.x < x + width && point.y >= y && point.y < y + height; }
 	}
 
 	public struct Vector4

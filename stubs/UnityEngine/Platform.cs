@@ -67,7 +67,7 @@ namespace UnityEngine
 		public static bool isPlaying { get { return true; } }
 		public static int targetFrameRate = -1;
 		// The scene the game asked for last, and every URL it opened: recorded, as nothing is loaded or shown.
-		public static string loadedLevelName { get; private set; } = "";
+		public static string loadedLevelName { get; internal set; } = "";
 		public static readonly List<string> openedURLs = new List<string>();
 		public static bool quitRequested { get; private set; }
 

@@ -61,6 +61,7 @@ namespace UnityEngine
 			Time.deltaTime = 0f;
 			Time.timeScale = 1f;
 			Time.frameCount = 0;
+			Application.loadedLevelName = "";
 		}
 
 		static List<MonoBehaviour> AllBehaviours() { return GameObject.Live().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList(); }

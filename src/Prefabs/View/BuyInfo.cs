@@ -15,7 +15,7 @@ public class BuyInfo {
 	private string _nameStr;
 	private int _itemType = -1;
 	
-	public BuyInfo(int id, string theme, string name, int price, string type, int? itemId, int? quantity, int? itemType){
+	public BuyInfo(int id, string theme, string name, int price, string type, int? itemId = null, int? quantity = null, int? itemType = null){
 		this._id = id;
 		this._theme = theme;
 		this._name = name;
@@ -108,4 +108,35 @@ public class BuyInfo {
 		set{ _rawItemType = value; }
 	}
 	#endregion
+	
+	//购买信息ID
+	public int id{ get{ return _id; } }
+	public int buyId{ get{ return _id; } }
+	//名称键(统计用)
+	public string buyName{ get{ return _theme; } }
+	//货币类型: RMB, DIA, COI
+	public string CurrencyName{ get{ return _name; } }
+	public string currency{ get{ return _name; } }
+	public string currencyType{ get{ return _name; } }
+	public string costType{ get{ return _name; } }
+	public string priceType{ get{ return _name; } }
+	public string type{ get{ return _name; } }
+	public string BuyType{ get{ return _name; } }
+	//价格
+	public int currencyValue{ get{ return _price; } }
+	public int price{ get{ return _price; } }
+	public int Value{ get{ return _price; } }
+	public int buyCount{ get{ return _price; } }
+	public int num{ get{ return _price; } }
+	public int amountValue{ get{ return _price; } }
+	public int priceValueShow{ get{ return _price; } }
+	//物品类型及数量
+	public string ItemTypeName{ get{ return _type; } }
+	public int itemValue{ get{ return _itemId; } }
+	public int Amount{ get{ return _itemId; } }
+	public int Gold{ get{ return _itemId; } }
+	public int count{ get{ return _itemId; } }
+	public int NumValue{ get{ return _itemId; } }
+	//确认提示文字ID, 小于0时不提示
+	public int TipType{ get{ return _rawItemType; } }
 }

@@ -129,7 +129,7 @@ public class PrimaryController : AbstractController {
 		if(LevelInfoModel.PlayLevelTest()){
 			UMengConstant.CheckFirstTryView();
 
-			CarView.testMode = 2;
+			CarView.entryPath = 2;
 			SceneConstant.ReplaceScene(this, 0, 2);
 		}
 	}
@@ -165,7 +165,7 @@ public class PrimaryController : AbstractController {
 
 	protected void CarSelectInvoke(){
 		LevelInfoModel.currentLevel = null;
-		CarView.testMode = 1;
+		CarView.entryPath = 1;
 		SceneConstant.ReplaceScene(this, 0, 2);
 	}
 	

@@ -246,4 +246,17 @@ public class PrimaryView : AbstractView {
 	public GiftInfo firstPayGift{
 		get{ return fstPayGift; }
 	}
+
+	#region GUIDE
+	// 新手引导中用到的按钮和界面
+	public MarkButtonWidget VIEW_TEAM_BUTTON{ get{ return btnSignIn; } }
+	public LabelButtonWidget VIEW_HELP_BUTTON{ get{ return btnCancel; } }
+	public MarkButtonWidget btn_shop{ get{ return btnTask; } }
+	public LabelButtonWidget btn_upgrade{ get{ return btnGo; } }
+	public LabelButtonWidget mNavigationMtrlBattle{ get{ return btnGo; } }
+	public TitleBarInfoWidget VIEW_THREE_CONTENT{ get{ return titleBar; } }
+	public TitleBarInfoWidget mAssistantGuideWidget{ get{ return titleBar; } }
+	public GameObject VIEW_ASSISTANT{ get{ return goUcView; } }
+	public GameObject mAssistantUpgradeViewGameObject{ get{ return goUcView; } }
+	#endregion
 }

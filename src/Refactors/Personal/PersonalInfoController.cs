@@ -8,7 +8,7 @@ public class PersonalInfoController
 	void Awake()
 	{
 		view = GetComponent<PersonalInfoView>();
-		view.deleBack = Back;
+		view.delBack = Back;
 	}
 	
 	void Start()

@@ -44,7 +44,7 @@ public class BuyInfoModel
 		{
 			return null;
 		}
-		return BuyInfoData.BUY_INFO_LIST [itemType];
+		return BuyInfoData.INFOS [itemType];
 	}
 
 	/// <summary>
@@ -279,7 +279,7 @@ public class BuyInfoModel
 			{
 				UnityEngine.Object.DestroyImmediate (go);
 			}
-			GameObject loading = ComponentConstant.CreateDialogLoading (SceneConstant.commonController, null, StackController, i18n.GetString (491));
+			DialogLoadingController loading = ComponentConstant.CreateDialogLoading (SceneConstant.commonController, null, StackController, i18n.GetString (491));
 		}
 		//如果没有支付监听，将此处监听添加
 		GameObject objPay = GameObject.FindGameObjectWithTag ("ObjPay");

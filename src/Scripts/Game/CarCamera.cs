@@ -140,10 +140,10 @@ public class CarCamera : MonoBehaviour
 		//update field of view
 		if (targetCar != null)
 		{
-			if (accelerationMode != targetCar.cjx)
+			if (accelerationMode != targetCar.nitroActive)
 			{
-				fieldOfViewUpdateTime = targetCar.cjx ? CAMERA_FIELDOFVIEW_CHANGE_TIME : CAMERA_FIELDOFVIEW_CHANGE_TIME * 2;
-				accelerationMode = targetCar.cjx;
+				fieldOfViewUpdateTime = targetCar.nitroActive ? CAMERA_FIELDOFVIEW_CHANGE_TIME : CAMERA_FIELDOFVIEW_CHANGE_TIME * 2;
+				accelerationMode = targetCar.nitroActive;
 			}
 			
 			if (fieldOfViewUpdateTime > 0.0f)
@@ -204,6 +204,14 @@ public class CarCamera : MonoBehaviour
 		get
 		{
 			return currentViewPoint == thirdViewPoint;
+		}
+	}
+
+	public Transform cameraTransform
+	{
+		get
+		{
+			return transform;
 		}
 	}
 

@@ -81,11 +81,11 @@ public class MiniMap : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
     {
-        Vector3 angle = raceManager.heroKart.cif.eulerAngles;
+        Vector3 angle = raceManager.heroCar.carTransform.eulerAngles;
         transMap.Rotate(0,carAngle.y - angle.y, 0);
         carAngle	= angle;
 
-        Vector3 vecPos = raceManager.heroKart.cif.position;
+        Vector3 vecPos = raceManager.heroCar.carTransform.position;
         mapOffset.x = (offsetX + vecPos.x * x2yUVOffset - resWidth / 2) / mapRes.width;
         mapOffset.y = 1 - (offsetY - vecPos.z * x2yUVOffset + resWidth / 2) / mapRes.height;
 		mapMat.mainTextureOffset = mapOffset;
@@ -99,7 +99,7 @@ public class MiniMap : MonoBehaviour {
             {
                 if (i != RaceManager.heroPosition)
                 {
-                    vec = raceManager.allKarts[i].cif.position;
+                    vec = raceManager.allCars[i].carTransform.position;
                     vec.x = (vecPos.x - vec.x) * scaleX;
                     vec.z = (vecPos.z - vec.z) * scaleX;
                     vec.y = FINALY_AISIGN;

@@ -18,8 +18,8 @@ public class Eq_StandingPlane : Equipment
 		standingObject = plane;
 		standingTransform = plane.transform;
 		standingLabel = plane.GetComponentInChildren<UILabel>();
-		standingTransform.parent = ࡣ.cie;
-		standingTransform.localPosition = ࡣ.cid.localPosition;
+		standingTransform.parent = ࡣ.carBody;
+		standingTransform.localPosition = ࡣ.viewPoint.localPosition;
 	}
 
 	public override void UpdateStanding(int standing)

@@ -3,27 +3,33 @@ using System.Collections.Generic;
 public class RaceConfig
 {
     public static int cqa = 1;
-    public int cqb;
+    public int modeType;
     public int ࡄ;
-    public int ࡾ;
+    public int codition;
     public int cqc;
-    public string cqd;
-    public RaceConst.RoadDirection cqe;
-    public VehicleInfo[] ࡲ;
+    public string mainScene;
+    public RaceConst.RoadDirection roadDirection;
+    public VehicleInfo[] enemyVehicles;
     public int cqf;
     public int ࠂ;
     public int cqg;
     public LevelInfo cqh;
+    // 赛道设置：道具概率档、交通车档、交通车道数、是否用检查点、赛道长度(关卡数据里没有，0为没有道具/交通车/检查点)
+    public int propButton;
+    public int trafficLevel;
+    public int trafficLineNum;
+    public int threeDimensional;
+    public int distance;
 
     public RaceConfig(LevelInfo levelInfo, int raceType, int raceValue, int targetValue, int baseValue, string roadName, RaceConst.RoadDirection roadDirection, VehicleInfo[] aiVehicles, int rewardValue, int extraValue, int limitValue)
     {
         cqh = levelInfo;
-        cqb = raceType;
-        ࡾ = targetValue;
+        modeType = raceType;
+        codition = targetValue;
         cqc = raceValue;
-        cqd = roadName;
-        cqe = roadDirection;
-        ࡲ = aiVehicles;
+        mainScene = roadName;
+        this.roadDirection = roadDirection;
+        enemyVehicles = aiVehicles;
         cqf = rewardValue;
         ࡄ = baseValue;
         ࠂ = extraValue;
@@ -32,16 +38,16 @@ public class RaceConfig
 
     public int GetAICount()
     {
-        return (ࡲ != null) ? ࡲ.Length : 0;
+        return (enemyVehicles != null) ? enemyVehicles.Length : 0;
     }
 
     public static RaceConfig GetLevelConfig(LevelInfo levelInfo)
     {
-        List<VehicleInfo> vehicles = levelInfo.den;
+        List<VehicleInfo> vehicles = levelInfo.vehicleList;
         int removeIndex = -1;
         for (int i = 0; i < vehicles.Count; i++)
         {
-            if (vehicles[i].crj)
+            if (vehicles[i].human)
             {
                 removeIndex = i;
                 break;
@@ -52,21 +58,42 @@ public class RaceConfig
             vehicles.RemoveAt(removeIndex);
         }
         VehicleInfo[] aiVehicles = vehicles.ToArray();
-        RaceConst.RoadDirection roadDirection = (levelInfo.ࢥ ? RaceConst.RoadDirection.Positive : RaceConst.RoadDirection.Reverse);
-        if (1 == levelInfo.ࢳ || 0 == levelInfo.ࢳ)
+        RaceConst.RoadDirection roadDirection = (levelInfo.isTax ? RaceConst.RoadDirection.Positive : RaceConst.RoadDirection.Reverse);
+        if (1 == levelInfo.mode || 0 == levelInfo.mode)
         {
-            return new RaceConfig(levelInfo, levelInfo.ࢳ, levelInfo.dfb, levelInfo.deq, levelInfo.deq, levelInfo.ࡽ, roadDirection, aiVehicles, levelInfo.dfa, levelInfo.dez, levelInfo.ࠉ);
+            return new RaceConfig(levelInfo, levelInfo.mode, levelInfo.laps, levelInfo.condition_gold, levelInfo.condition_gold, levelInfo.thumbnail, roadDirection, aiVehicles, levelInfo.bonus, levelInfo.coinQuantity, levelInfo.qualifiingTime);
         }
-        return new RaceConfig(levelInfo, levelInfo.ࢳ, levelInfo.dfb, levelInfo.dey, levelInfo.deq, levelInfo.ࡽ, roadDirection, aiVehicles, levelInfo.dfa, levelInfo.dez, levelInfo.ࠉ);
+        return new RaceConfig(levelInfo, levelInfo.mode, levelInfo.laps, levelInfo.condition_copper, levelInfo.condition_gold, levelInfo.thumbnail, roadDirection, aiVehicles, levelInfo.bonus, levelInfo.coinQuantity, levelInfo.qualifiingTime);
     }
 
     public bool IsMountainRoad()
     {
-        return cqd.Equals("S03") || cqd.Equals("S08");
+        return mainScene.Equals("S03") || mainScene.Equals("S08");
+    }
+
+    public GameSettings.RaceType raceType
+    {
+        get { return (GameSettings.RaceType)modeType; }
+    }
+
+    /// <summary>
+    /// 圈数
+    /// </summary>
+    public int lapCount
+    {
+        get { return cqh.laps; }
+    }
+
+    /// <summary>
+    /// 金币数量(LevelInfo.CoinQuantityEnum)
+    /// </summary>
+    public int coinId
+    {
+        get { return cqh.coinQuantity; }
     }
 
     public bool IsWideRoad()
     {
-        return cqd.Equals("S05");
+        return mainScene.Equals("S05");
     }
 }

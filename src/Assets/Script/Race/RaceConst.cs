@@ -6,6 +6,16 @@ public class RaceConst
 
     public const bool cnj = true;
 
+    /// <summary>
+    /// 调试用：道具不计数、不购买即可使用（正式版关闭）
+    /// </summary>
+    public const bool DEBUG_OPEN_UI = false;
+
+    /// <summary>
+    /// 调试用：道具数量无限（正式版关闭）
+    /// </summary>
+    public const bool InfinityPropIntensive = false;
+
     public const float cnk = 960f;
 
     public const float ࠃ = 540f;
@@ -157,7 +167,7 @@ public class RaceConst
     /// <summary>
     /// 手动刹车确定漂移的参数
     /// </summary>
-    public const float col = 0.2f;
+    public const float MAX_DRIFT_DURATION = 0.2f;
     /// <summary>
     /// 正常驾驶控制系数
     /// </summary>
@@ -274,7 +284,7 @@ public class RaceConst
     /// <summary>
     /// 点数计算的系数
     /// </summary>
-    public const float cpc = 0.1f;
+    public const float distanceMul = 0.1f;
 
     public const float ࡘ = 0.2f;
 
@@ -389,30 +399,30 @@ public class RaceConst
         Reverse = -1
     }
     
-    public static readonly Vector3 cpq = new Vector3(30f, 35f, 0.3f);
+    public static readonly Vector3 flySpeedStrong = new Vector3(30f, 35f, 0.3f);
 
-    public static readonly Vector3 ࡨ = new Vector3(10f, 10f, 0.3f);
+    public static readonly Vector3 flySpeed = new Vector3(10f, 10f, 0.3f);
 
     public static readonly string[] cpr = new string[6] { "ico_mode_rank", "ico_mode_time", "ico_mode_impact", "ico_mode_coin", "ico_mode_survivor", "ico_mode_drift" };
 
-    public static readonly string[] cps = new string[6] { "img_mode_rank", "img_mode_time", "img_mode_impact", "img_mode_coin", "img_mode_survivor", "img_mode_drift" };
+    public static readonly string[] modeTitleSprite = new string[6] { "img_mode_rank", "img_mode_time", "img_mode_impact", "img_mode_coin", "img_mode_survivor", "img_mode_drift" };
 
     private static readonly int[] modeNameIds = new int[6] { 139, 140, 141, 142, 143, 144 };
 
     private static readonly int[] modeTipIds = new int[6] { 161, 162, 163, 164, 165, 166 };
 
-    public static readonly string[] cpv = new string[4] { "item_magnet", "item_cross", "item_n2o", "item_dash" };
+    public static readonly string[] spriteItemIconName = new string[4] { "item_magnet", "item_cross", "item_n2o", "item_dash" };
 
-    public static readonly string[] ࣆ = new string[10] { "num_speed_0", "num_speed_1", "num_speed_2", "num_speed_3", "num_speed_4", "num_speed_5", "num_speed_6", "num_speed_7", "num_speed_8", "num_speed_9" };
+    public static readonly string[] SPEED_TEXT = new string[10] { "num_speed_0", "num_speed_1", "num_speed_2", "num_speed_3", "num_speed_4", "num_speed_5", "num_speed_6", "num_speed_7", "num_speed_8", "num_speed_9" };
 
-    public static readonly Vector3 cpw = new Vector3(0f, 0f, 1000f);
+    public static readonly Vector3 CrashStrikeForward = new Vector3(0f, 0f, 1000f);
 
     public static readonly string[] cpx = new string[3] { "YouWin", "TimeOver", "CarOver" };
 
     /// <summary>
     /// 补偿曲率变量
     /// </summary>
-    public static readonly float[,] ࡩ = new float[12, 3]
+    public static readonly float[,] PropHeadBoxOffset = new float[12, 3]
 	{
 		{
 			1.921964f,
@@ -476,30 +486,40 @@ public class RaceConst
 		}
 	};
 
-    public static readonly Color cpy = new Color(0f, 106f / 255f, 1f, 247f / 255f);
+    public static readonly Color CAMERA_MOTIONBLUR_COLOR_FORWARD = new Color(0f, 106f / 255f, 1f, 247f / 255f);
 
-    public static readonly Color cpz = new Color(1f, 0f, 0f, 247f / 255f);
+    public static readonly Color CAMERA_MOTIONBLUR_COLOR_BACKWARD = new Color(1f, 0f, 0f, 247f / 255f);
+
+    public static readonly Color CAMERA_WINDY_DEFAULT_COLOR = CAMERA_MOTIONBLUR_COLOR_FORWARD;
+
+    /// <summary>
+    /// 新手引导(比赛教程)是否已完成
+    /// </summary>
+    public static bool guideStartFinished
+    {
+        get { return !GuideConstant.NeedShowGuideOne(); }
+    }
 
     public static string GetRaceModeIcon(int mode)
     {
-        return (!RaceManager.levelConfig.cqh.dew) ? cpr[mode] : "ico_type_level";
+        return (!RaceManager.levelConfig.cqh.isTest) ? cpr[mode] : "ico_type_level";
     }
 
     public static string GetRaceModeName(int mode)
     {
-        return RaceManager.levelConfig.cqh.dew ? i18n.GetString(145) : i18n.GetString(modeNameIds[mode]);
+        return RaceManager.levelConfig.cqh.isTest ? i18n.GetString(145) : i18n.GetString(modeNameIds[mode]);
     }
 
     public static string GetRaceModeTip(int mode)
     {
-        return RaceManager.levelConfig.cqh.dew ? i18n.GetString(167) : i18n.GetString(modeTipIds[mode]);
+        return RaceManager.levelConfig.cqh.isTest ? i18n.GetString(167) : i18n.GetString(modeTipIds[mode]);
     }
 
-    public static bool dkm => LevelInfoModel.GetSelected().der == 0;
+    public static bool IsNoob => LevelInfoModel.GetSelected().id == 0;
 
     public static void Setup(VehicleInfo vehicle)
     {
-        float controllability = vehicle.ࡻ.cmo;
+        float controllability = vehicle.engineData.cmo;
         Debug.Log("controllability:" + controllability);
         cpp = ࢿ - controllability * ࡉ;
         ࡣ = Mathf.Clamp01(cpp - ࢽ);
@@ -508,7 +528,7 @@ public class RaceConst
         cpn = Mathf.Lerp(ࡄ, 1f, controllability);
         cpo = Mathf.Lerp(ࡖ, coi, controllability);
         Debug.Log("DRIFT_STOP_NOSTEERTIME=" + cpm + "; DRIFT_STOP_SMALL_STEER_TIME=" + cpn + "; DRIFT_STOP_SMALL_STEER_VALUE=" + cpo);
-        string carType = vehicle.crp.dcr;
+        string carType = vehicle.carInfo.dcr;
         ࠇ = ((!carType.Equals("IMP")) ? ((!carType.Equals("SPD")) ? ࢽ : 0.25f) : ࡘ);
         Debug.Log("DRIFT_ACHIVEMENT_FACTOR=" + ࠇ);
     }

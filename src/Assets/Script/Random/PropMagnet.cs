@@ -12,7 +12,7 @@ public class Prop_Magnet : RandomProp
 	{
 		if (ࢋ)
 		{
-			if (++cnh.ࢩ.cre == 1)
+			if (++cnh.raceRegister.cre == 1)
 			{
 				UMengConstant.CheckFirstUseMagnet();
 			}

@@ -12,7 +12,7 @@ public class Prop_Nitro : RandomProp
 	{
 		if (ࢋ)
 		{
-			if (++cnh.ࢩ.ࢣ == 1)
+			if (++cnh.raceRegister.ࢣ == 1)
 			{
 				UMengConstant.CheckFirstUseN2O();
 			}	

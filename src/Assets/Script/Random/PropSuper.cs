@@ -12,7 +12,7 @@ public class Prop_Super : RandomProp
 	{
 		if (ࢋ)
 		{
-			if (++cnh.ࢩ.crf == 1)
+			if (++cnh.raceRegister.crf == 1)
 			{
 				UMengConstant.CheckFirstUseSpurt();
 			}

@@ -6,7 +6,7 @@ public class RandomProp
 
 	public bool ࢋ;
 
-	public int cne;
+	public int count;
 
 	public float cnf;
 
@@ -14,12 +14,14 @@ public class RandomProp
 
 	public WMCar cnh;
 
+	public int keepTime { get { return count; } }
+
 	public RandomProp(WMCar car, RaceConst.RandomProperty propType, int count, float duration, bool isPlayer)
 	{
 		cnd = propType;
 		cnh = car;
 		cng = 0f;
-		cne = count;
+		this.count = count;
 		cnf = duration;
 		ࢋ = isPlayer;
 	}
@@ -35,7 +37,7 @@ public class RandomProp
 
 	public void Refresh(int count)
 	{
-		cne = count;
+		this.count = count;
 	}
 
 	public float GetProgress()
@@ -57,9 +59,9 @@ public class RandomProp
 
 	public void FireProp()
 	{
-		if (0 < cne && cng <= 0f)
+		if (0 < count && cng <= 0f)
 		{
-			cne--;
+			count--;
 			cng = cnf;
 			FirePropImp();
 		}

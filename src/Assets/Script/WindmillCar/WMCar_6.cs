@@ -1,9 +1,21 @@
 public class WMCar_6 : WMCar_5
 {
-	protected UnityEngine.Vector3 cmf;
-	protected UnityEngine.Vector3 cmg;
-	protected float cmh;
+	protected UnityEngine.Vector3 target_location;
+	protected UnityEngine.Vector3 relativeTarget;
+	protected float targetAngle;
 	protected float ࡓ;
+	public bool isAI;
+	public bool isPlayerControlled;
+	public bool isStopped;
+	public bool isAccelerating;
+	public int carCrashPower;
+	protected float brakeInput;
+
+	// 其他车辆脚本对同一成员的叫法
+	public int healthLevel { get { return carCrashPower; } }
+	protected UnityEngine.Vector3 targetWaypointPosition { get { return target_location; } set { target_location = value; } }
+	protected UnityEngine.Vector3 localTarget { get { return relativeTarget; } set { relativeTarget = value; } }
+	protected float nitroBoost { get { return brakeInput; } set { brakeInput = value; } }
 
 	public WMCar_6()
 	{
@@ -11,11 +23,11 @@ public class WMCar_6 : WMCar_5
 
 	public void InitRaceCar(RaceManager raceManager, WMCar_EngineData engineData, bool controlFlag)
 	{
-		ckj = controlFlag;
-		clr = raceManager;
+		isAI = controlFlag;
+		input = raceManager;
 		SetEngineData(engineData);
 		RestartCarCrashedCheck();
-		SetupRaceWay(raceManager.ࡻ);
+		SetupRaceWay(raceManager.currentWay);
 	}
 
 	public override void Reset(UnityEngine.Quaternion rotation, UnityEngine.Vector3 position)
@@ -26,10 +38,10 @@ public class WMCar_6 : WMCar_5
 
 	public override void Update()
 	{
-		if (!ࡱ)
+		if (!paused)
 		{
 			base.Update();
-			if (!cke)
+			if (!engineStopped)
 			{
 				UpdateAIInput();
 			}
@@ -38,71 +50,71 @@ public class WMCar_6 : WMCar_5
 
 	public override void OnTargetWaypointChanged()
 	{
-		WayPointItem easyWayPoint = cls.GetWayPoint(clu);
-		cmf = easyWayPoint.dan.position;
+		WayPointItem easyWayPoint = currentRaceWay.GetWayPoint(lowestargetwaypoint);
+		target_location = easyWayPoint.ps.position;
 	}
 
 	private void UpdateAIInput()
 	{
 		UpdateCarControl();
-		if (cip)
+		if (isAccelerating)
 		{
-			cin = 1f;
-			if (cip)
+			throttleInput = 1f;
+			if (isAccelerating)
 			{
-				cio += UnityEngine.Time.deltaTime;
+				shiftFactor += UnityEngine.Time.deltaTime;
 			}
 		}
 		else
 		{
-			cin -= UnityEngine.Time.deltaTime * 2f;
+			throttleInput -= UnityEngine.Time.deltaTime * 2f;
 		}
-		cin = UnityEngine.Mathf.Clamp01(cin);
-		if (ࢣ)
+		throttleInput = UnityEngine.Mathf.Clamp01(throttleInput);
+		if (isHardBraking)
 		{
-			cin = 0f;
-			if (ࢣ)
+			throttleInput = 0f;
+			if (isHardBraking)
 			{
-				cio -= UnityEngine.Time.deltaTime;
+				shiftFactor -= UnityEngine.Time.deltaTime;
 			}
 		}
 		else
 		{
-			ciu = 0f;
+			brakeInput = 0f;
 		}
-		cio = UnityEngine.Mathf.Clamp01(cio);
+		shiftFactor = UnityEngine.Mathf.Clamp01(shiftFactor);
 	}
 
 	protected virtual void UpdateCarControl()
 	{
-		cmg = cif.InverseTransformPoint(cmf);
-		cmh = UnityEngine.Mathf.Atan2(cmg.x, cmg.z) * 57.29578f;
-		cip = true;
-		cit = false;
-		ciu = 0f;
-		((WMCar_1)this).ࢮ = false;
-		float steer = cmh / cki;
-		ࢣ = false;
-		if (clw.ࠈ > 0f && ࡇ > clw.ࠈ)
+		relativeTarget = carTransform.InverseTransformPoint(target_location);
+		targetAngle = UnityEngine.Mathf.Atan2(relativeTarget.x, relativeTarget.z) * 57.29578f;
+		isAccelerating = true;
+		isDrifting = false;
+		brakeInput = 0f;
+		((WMCar_1)this).isBraking = false;
+		float steer = targetAngle / maxSteerAngle;
+		isHardBraking = false;
+		if (lowestTarget.brakeSpeed > 0f && speed > lowestTarget.brakeSpeed)
 		{
-			((WMCar_1)this).ࢮ = true;
+			((WMCar_1)this).isBraking = true;
 		}
-		if (clw.daj > 0f && ࡇ > clw.daj)
+		if (lowestTarget.handBrakeSpeed > 0f && speed > lowestTarget.handBrakeSpeed)
 		{
-			ࢣ = true;
+			isHardBraking = true;
 		}
 		Steer(steer);
 	}
 
 	protected void RestartCarCrashedCheck()
 	{
-		cis = UnityEngine.Time.time + 3f;
+		lastGroundedTime = UnityEngine.Time.time + 3f;
 		ࡓ = 0f;
 	}
 
 	protected virtual bool IsCarCrashed()
 	{
-		if (ࡇ < 5f || cmh < -75f || cmh > 75f)
+		if (speed < 5f || targetAngle < -75f || targetAngle > 75f)
 		{
 			ࡓ += UnityEngine.Time.deltaTime;
 		}
@@ -110,7 +122,7 @@ public class WMCar_6 : WMCar_5
 		{
 			ࡓ = 0f;
 		}
-		if ((!ࡆ && UnityEngine.Time.time > cis + 2f) || ࡓ > 2f)
+		if ((!allGrounded && UnityEngine.Time.time > lastGroundedTime + 2f) || ࡓ > 2f)
 		{
 			RecoverFromCrashed();
 			return true;
@@ -120,13 +132,13 @@ public class WMCar_6 : WMCar_5
 
 	public virtual void RecoverFromCrashed()
 	{
-		cig.isKinematic = true;
-		cif.position = ࡒ.dan.position;
-		cif.rotation = ࡒ.dan.rotation;
+		carRigidbody.isKinematic = true;
+		carTransform.position = currentTarget.ps.position;
+		carTransform.rotation = currentTarget.ps.rotation;
 		ࡓ = 0f;
-		cig.isKinematic = false;
-		cig.velocity = UnityEngine.Vector3.zero;
-		cig.angularVelocity = UnityEngine.Vector3.zero;
-		cis = UnityEngine.Time.time;
+		carRigidbody.isKinematic = false;
+		carRigidbody.velocity = UnityEngine.Vector3.zero;
+		carRigidbody.angularVelocity = UnityEngine.Vector3.zero;
+		lastGroundedTime = UnityEngine.Time.time;
 	}
 }

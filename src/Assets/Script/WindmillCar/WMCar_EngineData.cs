@@ -30,6 +30,8 @@ public class WMCar_EngineData
 
     public float ࡒ = 15f;
 
+    public int totalLength;
+
     public WMCar_EngineData(float maxForce, float maxSpeed, float brakeForce, float dragFactor, float gravityFactor, float reverseSpeed, float driftResistance, float driftCorrection, float controllability)
 	{
 		ࢃ = maxForce;

@@ -8,12 +8,19 @@ public class ItemAssistantWidget : AbstractWidget {
 
 	public static Vector3 POS_INTRU_LEFT = new Vector3(-510, -160, 0);
 	public static Vector3 POS_INTRU_DOWN = new Vector3(-120, -80, 0);
+	public static Vector3 POS_INTRU_RIGHT = new Vector3(190, -160, 0);
+	public static Vector3 LEFT { get { return POS_INTRU_LEFT; } }
+	public static Vector3 btm { get { return POS_INTRU_DOWN; } }
+	public static Vector3 RIGHT { get { return POS_INTRU_RIGHT; } }
+	public static Vector3 right { get { return POS_INTRU_RIGHT; } }
+	public static Vector3 in_time { get { return POS_INTRU_LEFT; } }
 	public static float TIME_WRITE_SPLIT = 0.05f;
 	
 	public UISprite sp_bg;
 	public GameObject photoObject;
 	public UISprite sp_jiantou;
 	public UILabel label_chat;
+	public UIWidget anchor;		//升级光效跟随的控件
 	private string str_chat;
 
 	private int cur_index = 0;  //当前截取长度
@@ -74,9 +81,9 @@ public class ItemAssistantWidget : AbstractWidget {
 			// 打开动画
 			sw.switchType = true;
 			// 打开屏幕坐标（屏幕左下角坐标）
-			sw.openPos = POS_INTRU_LEFT;
+			sw.to = POS_INTRU_LEFT;
 			// 在关闭状态时，屏幕坐标左上角
-			sw.closePos = new Vector3(-1200, this.transform.localPosition.y, 0);
+			sw.from = new Vector3(-1200, this.transform.localPosition.y, 0);
 		}
 
 		sp_bg.transform.localPosition = sp_bg.transform.localPosition + offset;
@@ -91,7 +98,7 @@ public class ItemAssistantWidget : AbstractWidget {
 		return this;
 	}
 	
-	public static ItemAssistantWidget Create(GameObject goParent, int depth, Vector3 vec3Pos, string str_photoName, bool ifShowArrow, UIEventListener.VoidDelegate fClickCallback)
+	public static ItemAssistantWidget Create(GameObject goParent, int depth, Vector3 vec3Pos, string str_photoName = null, bool ifShowArrow = false, UIEventListener.VoidDelegate fClickCallback = null)
 	{
 		// 生成界面
 		GameObject widget = (GameObject)GameObject.Instantiate(Resources.Load("Prefab/Component/ItemAssistant"));

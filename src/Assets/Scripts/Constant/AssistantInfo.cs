@@ -40,6 +40,11 @@ public class AssistantInfo{
 	public float coin{ get{ return this._coin; } set{ this._coin = value; } }
 	public float times{ get{ return this._times; } set{ this._times = value; } }
 	public int buy_id{ get{ return this._buy_id; } set{ this._buy_id = value; } }
+	public float nitroPlusTime{ get{ return this._n2o_time; } }
+	public float superPlayTime{ get{ return this._dash_time; } }
+	public float magneticTime{ get{ return this._magnet_time; } }
+	//助手不延长影子道具的时间
+	public float spyPlayTime{ get{ return 0f; } }
 
 	private int _id;
 	private float _n2o_time,_dash_time,_magnet_time;

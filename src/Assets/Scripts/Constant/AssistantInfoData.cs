@@ -31,4 +31,5 @@ public class AssistantInfoData{
 		new AssistantInfo(24,4f,4f,3.5f,0.32f,96),
 		new AssistantInfo(25,4f,4f,4f,0.33f,97)
 	};
+	public static AssistantInfo[] datas { get { return dat; } }
 }

@@ -44,6 +44,31 @@ public class Constant
 	public static string OFFICIAL_WEBSITE { get { return i18n.GetString(StringData.ABOUT_HOMEPAGE); } }
 	public static string http { get { return i18n.GetString(StringData.ABOUT_HOMEPAGE); } }
 
+	// 试玩版截止时间: GameSettings载入时取在线参数"demo_time"
+	public static string critial_data_ref;
+
+	/**
+	 * 试玩版是否已过期: 截止时间未知或无法识别时也按过期处理
+	 */
+	public static bool IsDeadTime()
+	{
+		DateTime deadline;
+		if (string.IsNullOrEmpty(critial_data_ref) || !DateTime.TryParse(critial_data_ref, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out deadline))
+		{
+			return true;
+		}
+		return DateTime.Now >= deadline;
+	}
+
+	/**
+	 * 载入另一个场景, 载入期间显示载入中对话框
+	 */
+	public static void ReplaceSceneWithLoading(AbstractController controller, string sceneName)
+	{
+		Application.LoadLevel(sceneName);
+		ComponentConstant.CreateDialogLoading(SceneConstant.commonController, null, controller, i18n.GetString(StringData.LOADING));
+	}
+
 	// PlayerPrefs keys
 	public static string GetKeyCarLocked(int carId) { return "car_locked_" + carId; }
 	public static string GetKeyCarPaintLocked(int paintId) { return "car_paint_locked_" + paintId; }
@@ -65,6 +90,6 @@ public class Constant
 	public static string GetKeyTaskCompleted(int taskId) { return "task_completed_" + taskId; }
 	public static string GetKeyTaskGot(int taskId) { return "task_got_" + taskId; }
 	public static string GetKeyGiftGot(int giftId) { return "gift_got_" + giftId; }
-	public static string GetKeySkipModeIntroduce(byte modeId) { return "skip_mode_introduce_" + modeId; }
-	public static string GetKeyFirstRaceOfMode(byte modeId) { return "first_race_of_mode_" + modeId; }
+	public static string GetKeySkipModeIntroduce(int modeId) { return "skip_mode_introduce_" + modeId; }
+	public static string GetKeyFirstRaceOfMode(int modeId) { return "first_race_of_mode_" + modeId; }
 }

@@ -6,7 +6,7 @@ public class HelpController : AbstractController {
 	
 	void Awake() {
 		mView = this.GetComponent<HelpView>();
-		mView.mOnDelegate = Back;
+		mView.delBack = Back;
 	}
 
 	// Use this for initialization

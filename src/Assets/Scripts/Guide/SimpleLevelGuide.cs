@@ -2,6 +2,10 @@ using System.Collections.Generic;
 using UnityEngine;
 
 public class SimpleLevelGuide : AbstractGuide {
+	public enum GuideTypeEnum {
+		first
+	}
+
 	private LevelView mView;
 	private LevelDetailView mDetailView;
 	// for进入关卡的引导条件

@@ -11,6 +11,8 @@ public class AssistantInfoModel{
 		}
 	}
 
+	public static int specialAssistantLevel { get { return max_total; } }
+
 	private static AssistantInfo _max_info;
 	public static AssistantInfo max_info{ get { 
 			if (_max_info == null) {
@@ -23,25 +25,27 @@ public class AssistantInfoModel{
 	private static AssistantInfo _current;
 	public static AssistantInfo current{get{ 
 			if (_current == null) {
-				_current = AssistantInfoData.dat [GameSettings.assistant_level - 1];
+				_current = AssistantInfoData.dat [GameSettings.AssistantLevel - 1];
 			}
 			return _current; 
 		}
 	}
 
+	public static AssistantInfo instance{ get { return current; } }
+
 	public static void UpgradeAssistant(){
         if (GameSettings.AddAssistantLevel()) {
-            _current.Upgrade(AssistantInfoData.dat[GameSettings.assistant_level - 1]);
+            _current.Upgrade(AssistantInfoData.dat[GameSettings.AssistantLevel - 1]);
         }
 	}
 
 	public static AssistantInfo NextAssistantInfo(){
-		int level = GameSettings.assistant_level + 1;
+		int level = GameSettings.AssistantLevel + 1;
 		if (level > max_total) {
 			return null;
 		}
-		AssistantInfo info = AssistantInfoData.dat [GameSettings.assistant_level];
-		AssistantInfo curr = AssistantInfoData.dat [GameSettings.assistant_level - 1];
+		AssistantInfo info = AssistantInfoData.dat [GameSettings.AssistantLevel];
+		AssistantInfo curr = AssistantInfoData.dat [GameSettings.AssistantLevel - 1];
 		AssistantInfo next = new AssistantInfo (
 			info.id, info.n2o_time - curr.n2o_time,
 			info.dash_time - curr.dash_time, info.magnet_time - curr.magnet_time,

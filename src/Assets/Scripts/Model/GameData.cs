@@ -78,9 +78,20 @@ public class GameData
 
 	public static int MaxCarLevel = 3;
 
-	public static string[] CarLevel = new string[] {"C", "B", "A", "S"};
+	public static string[] CLASSES = new string[] {"C", "B", "A", "S"};
+	public static string[] classNames { get { return CLASSES; } }
 	// image index
-	public static string imageItemPath = "item_";
+	public static string FileItemPath = "item_";
+
+	// upper bound of all cars, set by CarInfoModel.Initialize
+	public static float maxMaxspeed;
+	public static float maxAccele;
+	public static float maxControl;
+	public static int maxCrash;
+	public static float maxSpeed { get { return maxMaxspeed; } }
+	public static float maxNitro { get { return maxAccele; } }
+	public static float maxShift { get { return maxControl; } }
+	public static int bodyType { get { return maxCrash; } }
 	public enum CurrencyTypeEnum {RMB, DIA, COI};	
 	
 	public enum ItemImgEnum

@@ -399,7 +399,7 @@ public class LevelInfo
         get { return this._id; }
 		set{this._id = value;}
 		}
-    public int level_idx
+    public int chapterId
     {
         get { return _chapterId; }
         set { this._chapterId = value; }
@@ -445,7 +445,7 @@ public class LevelInfo
         get { return this._thumbnail2; }
         set { this._thumbnail2 = value; }
     }
-    public int evelGuide
+    public int difficult
 		{
 			get{return this._evelGuide;}
 			set{this._evelGuide = value;}
@@ -525,7 +525,7 @@ public class LevelInfo
 			get{return this._completion_condition_map_wane_less;}
 			set{this._completion_condition_map_wane_less = value;}
 		}
-    public int? completion_condition_time
+    public int? giftId
 		{
             get { return this._completion_condition_time; }
             set { this._completion_condition_time = value; }
@@ -534,5 +534,69 @@ public class LevelInfo
 		{
 			get{return this._award;}
 		}
+
+	// 调用方使用的其他名称
+	public int levelId { get { return _id; } }
+	public int index { get { return _id; } }
+	public int _levelNumber { get { return _id; } }
+	public int chapterName { get { return _chapterId; } }
+	public string LevelName { get { return serialNum; } }
+	public string name { get { return serialNum; } }
+	public string levelMode { get { return _type; } }
+	public bool isCareerMode { get { return isCareer; } }
+	public bool career { get { return isCareer; } }
+	public bool isBoss { get { return isCareer; } }
+	public bool isMainLevel { get { return isCareer; } }
+	// 关卡页中的关卡：常规关卡和特殊关卡
+	public bool isNormalMode { get { return isMatch; } }
+	public bool isGuideMode { get { return isGuide; } }
+	public bool isHighWay { get { return isGuide; } }
+	// 试驾关卡（每日试驾）
+	public bool isSpecialMode { get { return isTest; } }
+	public bool testable { get { return isTest; } }
+	public bool _isKnockout { get { return isTest; } }
+	// 指定车辆参赛的关卡
+	public bool special { get { return _carLimit; } }
+	public bool isWin { get { return _carLimit; } }
+	public bool isClickToChangePaint { get { return _carLimit; } }
+	public int sellCarID { get { return _playerCar; } }
+	public CarInfo assignCar { get { return _carInfo; } }
+	public CarInfo carInfo { get { return _carInfo; } }
+	public CarInfo carList { get { return _carInfo; } }
+	public CarInfo SpecialInfo { get { return _carInfo; } }
+	public CarInfo careerLevel { get { return _carInfo; } }
+	public ModeInfo carRequirement { get { return _modeInfo; } }
+	public ModeInfo ICInfo { get { return _modeInfo; } }
+	public int starCount { get { return _mode; } }
+	public ChapterInfo chapter { get { return _chapterInfo; } }
+	public bool locked { get { return _isLocked; } }
+	public bool unlocked { get { return !_isLocked; } }
+	public bool _isUnlockLevel { get { return !_isLocked; } }
+	public bool newUnlock { get { return GameSettings.GetLevelNewUnlock(this); } }
+	public int medal { get { return _medal; } set { _medal = value; } }
+	public bool levelPass { get { return hasMedal; } }
+	public bool rivalPass { get { return hasMedal; } }
+	public bool pass { get { return hasMedal; } }
+	public PlayerInfo[] rivalArray { get { return _playerArray; } }
+	public PlayerInfo[] goals { get { return _playerArray; } }
+	public PlayerInfo[] bound { get { return _playerArray; } }
+	public AwardInfo awardGroup { get { return _award; } }
+	// 三档条件：铜牌条件得3颗奖章，银牌2颗，金牌（过关条件）1颗
+	public int powderMedal { get { return _copper; } }
+	public int goldMedal { get { return _silver; } }
+	public int diamondMedal { get { return _gold; } }
+	public int strType { get { return _bonus; } }
+	public string mitString { get { return coinTip; } }
+	public string bg { get { return _thumbnail2; } }
+	public string sign { get { return _thumbnail2; } }
+	public bool levelSimpleFlag { get { return LevelInfoModel.IsAssistantGuideLevel(this); } }
+	public bool _isLastLevel
+	{
+		get
+		{
+			List<LevelInfo> lastPage = LevelInfoModel.GetLevelPageList(LevelInfoModel.GetLevelPageCount() - 1);
+			return lastPage[lastPage.Count - 1] == this;
+		}
+	}
 		#endregion
 	}

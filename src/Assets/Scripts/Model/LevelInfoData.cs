@@ -143,7 +143,7 @@ public class LevelInfoData
     public const int column62 = 62;
     public const int column63 = 63;
     public const int column64 = 64;
-    public static readonly LevelInfo[][] AllInfo = new LevelInfo[][]{
+    public static readonly LevelInfo[][] listLevelInfo = new LevelInfo[][]{
         new LevelInfo[]{new LevelInfo(0//id
                     ,null//chapterId
                     ,"guide"//type

@@ -79,4 +79,15 @@ public class PaintInfo {
     get {return paintType;}
     set {paintType = value;}
   }
+
+  public int idInt { get {return id;} }
+  public int paintId { get {return id;} }
+  public int pid { get {return classId;} }
+  public int nameKeyId { get {return shopNum;} }
+  public int buyId { get {return paintType;} }
+  public Color colBg { get {return colorBegin;} }
+  public Color colIcon { get {return colorEnd;} }
+  public bool needDiamond { get {return isLocked;} set {isLocked = value;} }
+  public bool inscrutable { get {return isLocked;} }
+  public bool isTry { get {return isLocked;} }
 }

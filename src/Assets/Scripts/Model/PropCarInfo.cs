@@ -108,4 +108,12 @@ public class PropCarInfo
             this.mCarTrust = value;
         }
     }
+
+    // 交通车: 五种车型各自的出现概率与同时出现的最大数量
+    public float Posibility_0 { get { return mSpeedAcc; } }
+    public float Posibility_1 { get { return mSpeedMax; } }
+    public float Posibility_2 { get { return mSpeedHold; } }
+    public float Posibility_3 { get { return mHandleAcc; } }
+    public float Posibility_4 { get { return mAttenuationPercent; } }
+    public int maxCount { get { return mCarTrust; } }
 }

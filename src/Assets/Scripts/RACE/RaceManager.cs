@@ -47,6 +47,7 @@ public class RaceManager : MonoBehaviour
     public WMCar[] allCars = null;
     public RaceRegister[] allRegisters = null;
     public WMCar_4 heroCar = null;
+    public RaceUI_Mode raceMode;
     private RaceStatusItem[] status;
     private int totalCars;
     private RaceStatus previous = RaceStatus.Invalid;
@@ -166,7 +167,7 @@ public class RaceManager : MonoBehaviour
                 vehicle = levelConfig.enemyVehicles[i - 1];
             }
             allCars[i] = CreateVehicle(i, vehicle, position, way.dumy.rotation, (i != heroPosition), true);
-            allRegisters[i] = allCars[i].register;
+            allRegisters[i] = allCars[i].raceRegister;
         }
         heroCar = (WMCar_4)allCars[heroPosition];
     }
@@ -209,7 +210,7 @@ public class RaceManager : MonoBehaviour
     }
     public static string StartLevel(RaceConfig level, VehicleInfo heroCarInformation, int position, bool changeLevel)
     {
-		UMengConstant.StartLevel (LevelInfoModel.GetSelected().chapter);
+		UMengConstant.StartLevel (LevelInfoModel.GetSelected().gameRecordKey);
         AudioUtil.StopBackgroundMusic();
         levelConfig = level;
         heroVehicle = heroCarInformation;
@@ -238,7 +239,7 @@ public class RaceManager : MonoBehaviour
     }
     public void SwitchCameraView()
     {
-        int newView = raceCamera.isBackView ? 0 : 1;
+        int newView = raceCamera.isFrontView ? 0 : 1;
         GameSettings.cameraType=newView;
         raceCamera.SwitchView();
     }
@@ -380,14 +381,60 @@ public class RaceManager : MonoBehaviour
 		}
 	}
 
-    public RaceWay Way
+    public RaceWay currentWay
     {
         get { return way; }
     }
 
-    public RaceResource Resource
+    public RaceWay wayPointManager
+    {
+        get { return way; }
+    }
+
+    public RaceResource levelView
     {
         get { return raceResource; }
+    }
+
+    public RaceResource pickupManager
+    {
+        get { return raceResource; }
+    }
+
+    // 主角车的音效挂在摄像机上(WMCar_4 用 RaceResource 设置它)
+    public SoundController effect_skidmarkbalkmask
+    {
+        get { return raceSound; }
+    }
+
+    public RaceResource skidmarkobj
+    {
+        get { return raceResource; }
+    }
+
+    public CarCamera cameraController
+    {
+        get { return raceCamera; }
+    }
+
+    public RaceUI raceController
+    {
+        get { return raceUI; }
+    }
+
+    public RaceUI flyPanel
+    {
+        get { return raceUI; }
+    }
+
+    public WMCar_4 playerCar
+    {
+        get { return heroCar; }
+    }
+
+    public WMCar_4 status_car
+    {
+        get { return heroCar; }
     }
     #endregion
     #region status
@@ -423,7 +470,7 @@ public class RaceManager : MonoBehaviour
 
     public void UpdateLapPlane()
     {
-        RaceRegister register = heroCar.register;
+        RaceRegister register = heroCar.raceRegister;
         int current = register.lapCount;
         if (register.lapStep == 0 && way.distance - register.distance < 1000.0f)
         {

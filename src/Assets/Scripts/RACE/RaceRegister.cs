@@ -22,13 +22,21 @@ public class RaceRegister
 
     public float totalTime;
     public float totalDistance;
+    //剩余距离
+    public float remainingDistance;
+    //起跑点相对起点的圈偏移
+    public float lapOffset;
     public int position;
     //当前圈数编号，单圈路段时，是比赛的路段总数
     public int totalSteps = 3;
 
     public float speed;
     //个人信息
-    public int money;
+    public int coinCount;
+    public int crashCount;
+    public int lives = LIVES;
+    public float crmypoints;	// 漂移得分
+    public float crnitropoints;	// 氮气加速距离
     public int badge;
     public int star;
     public int rmb;
@@ -37,8 +45,13 @@ public class RaceRegister
     //道具统计
     public float cffTimer;	// 冲刺时间
     public float nlbTimer;	// 护盾剩余时间
+    public int shieldlevel;	// 护盾等级
+    public int ࢣ;	// 使用氮气次数
+    public int cre;	// 使用磁铁次数
+    public int crf;	// 使用冲刺次数
     private int playerTeam;
     private int begin;
+    private const int LIVES = 3;
     #endregion
     #region STATES
     public RaceRegister(VehicleInfo pCarInfo, int anItem)
@@ -62,7 +75,12 @@ public class RaceRegister
         distance = 0.0f;
         totalTime = 0.0f;
         totalDistance = 0.0f;
-        money = 0;
+        remainingDistance = 0.0f;
+        coinCount = 0;
+        crashCount = 0;
+        lives = LIVES;
+        crmypoints = 0;
+        crnitropoints = 0;
         badge = 0;
         star = 0;
         rmb = 0;
@@ -72,6 +90,10 @@ public class RaceRegister
         // 道具统计
         cffTimer = 0;
         nlbTimer = 0;
+        shieldlevel = 0;
+        ࢣ = 0;
+        cre = 0;
+        crf = 0;
     }
     public void UpdateCurrentTime()
     {
@@ -89,7 +111,7 @@ public class RaceRegister
         finished = true;
         lapTimes[lapCount] += 2.0f;
         float averageTime = lapTimes[lapCount]*expectedDistance/distance;
-        for (int i = lapCount; i < RaceManager.levelConfig.battleWays; i++)
+        for (int i = lapCount; i < RaceManager.levelConfig.lapCount; i++)
         {
             lapTimes[i] = averageTime;
         }
@@ -98,7 +120,7 @@ public class RaceRegister
     public void UpdateTotalTime()
     {
         totalTime = 0.0f;
-        for (int i = 0; i < RaceManager.levelConfig.battleWays; i++)
+        for (int i = 0; i < RaceManager.levelConfig.lapCount; i++)
         {
             totalTime += lapTimes[i];
         }
@@ -108,7 +130,7 @@ public class RaceRegister
         lapStep += step;
         if (lapStep >= 1)
         {
-            if ((lapCount += 1) >= RaceManager.levelConfig.battleWays)
+            if ((lapCount += 1) >= RaceManager.levelConfig.lapCount)
             {
                 finished = true;
                 UpdateTotalTime();
@@ -135,7 +157,7 @@ public class RaceRegister
             return true;
         }
         //比较剩余距离
-        return totalDistance > other.totalDistance;
+        return remainingDistance > other.remainingDistance;
     }
 
     public void Show(){
@@ -145,6 +167,58 @@ public class RaceRegister
     }
     #endregion
     #region for quest
+    public VehicleInfo _config
+    {
+        get { return vehicleInformation; }
+    }
+    public VehicleInfo vehicleInfo
+    {
+        get { return vehicleInformation; }
+    }
+    public bool raceFinished
+    {
+        get { return finished; }
+    }
+    public bool FinishedRace
+    {
+        get { return finished; }
+    }
+    public bool raceEnded
+    {
+        get { return finished; }
+    }
+    public int rank
+    {
+        get { return position; }
+    }
+    //是否在赛道内
+    public bool isValid
+    {
+        get { return !outside; }
+        set { outside = !value; }
+    }
+    public bool wrongWay
+    {
+        get { return outside; }
+    }
+    //本圈已跑的距离
+    public float lapProgress
+    {
+        get { return distance; }
+        set { distance = value; }
+    }
+    public float lapDistance
+    {
+        get { return distance; }
+    }
+    public float mydistance
+    {
+        get { return totalDistance; }
+    }
+    public int crnewlapindex
+    {
+        get { return lapCount; }
+    }
     #endregion
 
 }

@@ -39,7 +39,7 @@ public class RaceStatusCountDown : RaceStatusItem
         
         ViewState(ViewStep.ViewSide, raceManager.heroCar.cameraPosition.position, raceManager.heroCar.cameraPosition.rotation, -200.0f);
         SoundController soundController = raceManager.raceSound;
-        soundController.PlayToolSound( raceManager.totalPosition > 1? SoundController.SoundType.AUDIO_NEW_LAP : SoundController.SoundType.AUDIO_WARING);
+        soundController.PlayToolSound( raceManager.totalPosition > 1? SoundController.SoundType.AUDIO_CARMULTI : SoundController.SoundType.AUDIO_CARSOLO);
 		// 友盟统计。此事件并不一定跑完了动画。
 		UMengConstant.CheckFirstIntoRaceAfterAnim();
     }

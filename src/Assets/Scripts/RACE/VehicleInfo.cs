@@ -11,11 +11,11 @@ public class VehicleInfo
     private PaintInfo paintInfo;
     public PaintInfo mainPaintInfo;
 	public WMCar_EngineData engineData;
-    public CarInfo carInfomation;
+    public CarInfo carInfo;
 
     public VehicleInfo(bool human, string carId, string record, CarInfo newCar, float? accel)
     {
-        carInfomation = newCar;
+        carInfo = newCar;
         this.human = human;
         this.carId = carId;
         this.record = record;
@@ -27,9 +27,24 @@ public class VehicleInfo
         engineData = new WMCar_EngineData(newCar.quality, newCar.minTorque, newCar.maxTorque, newCar.minSpeed, newCar.maxSpeed, newCar.brake, GameData.AccelRatioBase(newCar.level),
             newCar.angleorientation, newCar.forceHardnessFront ,newCar.forceHardnessEnd, newCar.distanceBetweenAxles);
 		if(accel!=null){
-			engineData.accelRatioCurrent = (float)accel;
+			engineData.cmk = (float)accel;
 		}
-        engineData.driftPower = GameData.GetDriftPowerFromClass(newCar.miracldLvl);
+        engineData.cmt = GameData.GetDriftPowerFromClass(newCar.miracldLvl);
+    }
+
+    public WMCar_EngineData engData
+    {
+        get { return engineData; }
+    }
+
+    public CarInfo mytraffic
+    {
+        get { return carInfo; }
+    }
+
+    public bool isme
+    {
+        get { return human; }
     }
 
     public void UpdateCarPaint()

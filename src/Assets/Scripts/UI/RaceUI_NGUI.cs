@@ -130,7 +130,7 @@ public class RaceUI_NGUI : RaceUIBase {
 		base.Setup(rm);
 		labelLapTotal.text = string.Format(i18n.GetString(188), (RaceManager.levelConfig.lapCount + "  "));
 		mode = RaceUI_Mode.CreateRaceMode(RaceManager.levelConfig.modeType, this, this.raceManager, this.player);
-		map.Setup(rm.circuits, rm);
+		map.Setup(rm.levelView, rm);
 		this.UpdateControls();
 	}
 
@@ -205,23 +205,23 @@ public class RaceUI_NGUI : RaceUIBase {
 			}
 		}
 
-		itemNitro.progress = player.nitroEquip.GetProgress();
-		itemNitro.timeSecond = player.nitroEquip.keepTime;
-		itemSuper.progress = player.superEquip.GetProgress();
-		itemSuper.timeSecond = player.superEquip.keepTime;
-		itemMagnet.progress = player.magnetEquip.GetProgress();
-		itemMagnet.timeSecond = player.magnetEquip.keepTime;
+		itemNitro.progress = player.stockProp.GetProgress();
+		itemNitro.timeSecond = player.stockProp.keepTime;
+		itemSuper.progress = player.sprintStockProp.GetProgress();
+		itemSuper.timeSecond = player.sprintStockProp.keepTime;
+		itemMagnet.progress = player.magnetStockProp.GetProgress();
+		itemMagnet.timeSecond = player.magnetStockProp.keepTime;
 		float delta = Time.deltaTime;
-		if (player.eat != null) {
-			this.itemProp.propType = ((int) player.eat.itemType);
-			this.itemProp.progress = (player.eat.GetProgress());
+		if (player.randomProp != null) {
+			this.itemProp.propType = ((int) player.randomProp.cnd);
+			this.itemProp.progress = (player.randomProp.GetProgress());
 		} else {
 			this.itemProp.propType = -1;
 			this.itemProp.progress = 0f;
 		}
 		UpdateSpeed((int) player.speed);
-		RaceRegister register = player.register;
-		int currentLap = register.currentLap;
+		RaceRegister register = player.raceRegister;
+		int currentLap = register.lapCount;
 		timeBefore[currentLap] = FormatSeconds(currentLap + 1, (int) ((register.lapTimes[currentLap] * 100f)));
 		labelTimes[currentLap].text = timeBefore[currentLap];
 
@@ -254,7 +254,7 @@ public class RaceUI_NGUI : RaceUIBase {
 	}
 
 	void RefreshWrongWayUI(float deltaTime) {
-		if (player.register.wrongWay) {
+		if (player.raceRegister.wrongWay) {
 			wrongTime += deltaTime;
 		} else {
 			wrongTime = 0f;
@@ -300,7 +300,7 @@ public class RaceUI_NGUI : RaceUIBase {
 			panelControl.SetActive(true);
 			roadMap.SetActive(true);
 			base.gameObject.SetActive(true);
-			this.raceManager.scriptLogic.EnableBlurEffect(false);
+			this.raceManager.raceCamera.EnableBlurEffect(false);
 		}
 		this.spriteCountDown.ShowNum(num);
 		if (num == 0) {
@@ -446,7 +446,7 @@ public class RaceUI_NGUI : RaceUIBase {
 	public override void ShowDangrous(bool show) {
 		spriteShieldLevel.gameObject.SetActive(show);
 		if (show) {
-			raceManager.scriptSound.PlayToolSound(SoundController.SoundType.AUDIO_DANGROUSLOOP);
+			raceManager.raceSound.PlayToolSound(SoundController.SoundType.AUDIO_DANGROUSLOOP);
 		}
 	}
 
@@ -516,7 +516,7 @@ public class RaceUI_NGUI : RaceUIBase {
 
 	protected void PlaySoundKill() {
 		crashNum.Show(crash_num, true);
-		raceManager.scriptSound.PlayToolSound(SoundController.SoundType.AUDIO_MODEIMPACTKILL);
+		raceManager.raceSound.PlayToolSound(SoundController.SoundType.AUDIO_MODEIMPACTKILL);
 	}
 
 	public override void ShowDriftNum(int score, int times) {
@@ -562,7 +562,7 @@ public class RaceUI_NGUI : RaceUIBase {
 		if (!GameSettings.GetSkipModeIntroduce(RaceManager.levelConfig.modeType) && this.raceModeInfoInstance == null) {
 			var go = Resources.Load("Prefab/Race/_RaceModeInfo") as GameObject;
 			this.raceModeInfoInstance = this.CreatePanelChild(go);
-			this.raceManager.scriptLogic.EnableBlurEffect(true);
+			this.raceManager.raceCamera.EnableBlurEffect(true);
 		}
 
 		ShowHelp();
@@ -584,12 +584,12 @@ public class RaceUI_NGUI : RaceUIBase {
 	}
 
 	public override void NitroFire() {
-		if (raceManager.status != RaceStatus.Racing)
+		if (raceManager.raceStatus != RaceStatus.Racing)
 			return;
 		if (itemNitro.progress > 0)
 			return;
 		if (RaceConst.DEBUG_OPEN_UI || GameSettings.UseN2O()) {
-			player.nitroEquip.FireProp();
+			player.stockProp.FireProp();
 		}
 		else {
 			ShowBuyAlert(8, itemNitro.GetBuyInfo(), new Constant.VoidStringDelegate(this.OnConfirmSuccess), new UIEventListener.VoidDelegate(this.OnConfirmCancel));
@@ -599,7 +599,7 @@ public class RaceUI_NGUI : RaceUIBase {
 	private void OnConfirmSuccess(string msg) {
 		this.raceManager.Continue();
 		player.iTheCurEquip = itemNitro.GetBuyInfo().id;
-		player.nitroEquip.FireProp();
+		player.stockProp.FireProp();
 		UMengConstant.OnEvent("Exchange", string.Format("Race_N2_{0}", (Utils.FormatDoubleDigit(LevelInfoModel.GetSelected().id))));
 	}
 
@@ -608,12 +608,12 @@ public class RaceUI_NGUI : RaceUIBase {
 	}
 
 	public override void SuperFire() {
-		if (raceManager.status != RaceStatus.Racing)
+		if (raceManager.raceStatus != RaceStatus.Racing)
 			return;
 		if (itemSuper.progress > 0)
 			return;
 		if (RaceConst.DEBUG_OPEN_UI || GameSettings.UseDash()) {
-			player.superEquip.FireProp();
+			player.sprintStockProp.FireProp();
 		}
 		else {
 			ShowBuyAlert(9, itemSuper.GetBuyInfo(), new Constant.VoidStringDelegate(this.OnSuperConfirmSuccess), new UIEventListener.VoidDelegate(this.OnConfirmCancel));
@@ -623,17 +623,17 @@ public class RaceUI_NGUI : RaceUIBase {
 	private void OnSuperConfirmSuccess(string msg) {
 		this.raceManager.Continue();
 		player.iTheCurSuper = itemSuper.GetBuyInfo().id;
-		player.superEquip.FireProp();
+		player.sprintStockProp.FireProp();
 		UMengConstant.OnEvent("Exchange", string.Format("Race_Spurt_{0}", (Utils.FormatDoubleDigit(LevelInfoModel.GetSelected().id))));
 	}
 
 	public override void MagnetFire() {
-		if (raceManager.status != RaceStatus.Racing)
+		if (raceManager.raceStatus != RaceStatus.Racing)
 			return;
 		if (itemMagnet.progress > 0)
 			return;
 		if (RaceConst.DEBUG_OPEN_UI || GameSettings.UseMagnet()) {
-			player.magnetEquip.FireProp();
+			player.magnetStockProp.FireProp();
 		}
 		else {
 			ShowBuyAlert(10, itemMagnet.GetBuyInfo(), new Constant.VoidStringDelegate(this.OnMagnetConfirmSuccess), new UIEventListener.VoidDelegate(this.OnConfirmCancel));
@@ -643,7 +643,7 @@ public class RaceUI_NGUI : RaceUIBase {
 	private void OnMagnetConfirmSuccess(string msg) {
 		this.raceManager.Continue();
 		player.iTheCurMagnet = itemMagnet.GetBuyInfo().id;
-		player.magnetEquip.FireProp();
+		player.magnetStockProp.FireProp();
 		UMengConstant.OnEvent("Exchange", string.Format("Race_Magnet_{0}", (Utils.FormatDoubleDigit(LevelInfoModel.GetSelected().id))));
 	}
 
@@ -675,19 +675,19 @@ public class RaceUI_NGUI : RaceUIBase {
 
 	public void HiliProptypeNitro() {
 		if ((RaceManager.levelConfig.modeType != 1) && (RaceManager.levelConfig.modeType != 0)) return;
-		if (raceManager.status != RaceStatus.Racing || this.itemNitro == null || itemNitro.progress > 0) return;
+		if (raceManager.raceStatus != RaceStatus.Racing || this.itemNitro == null || itemNitro.progress > 0) return;
 		itemNitro.PingPong();
 	}
 
 	public void HiliProptypeSuper() {
 		if ((RaceManager.levelConfig.modeType != 2) && (RaceManager.levelConfig.modeType != 4)) return;
-		if (raceManager.status != RaceStatus.Racing || this.itemSuper == null || itemSuper.progress > 0) return;
+		if (raceManager.raceStatus != RaceStatus.Racing || this.itemSuper == null || itemSuper.progress > 0) return;
 		itemSuper.PingPong();
 	}
 
 	public void HiliProptypeMagnent() {
 		if ((RaceManager.levelConfig.modeType != 3)) return;
-		if (raceManager.status != RaceStatus.Racing || this.itemMagnet == null || itemMagnet.progress > 0) return;
+		if (raceManager.raceStatus != RaceStatus.Racing || this.itemMagnet == null || itemMagnet.progress > 0) return;
 		itemMagnet.PingPong();
 	}
 }

@@ -17,6 +17,7 @@ public class RaceUI_NumEx : RaceUI_Num {
 	private Vector3 v = Vector3.one;
 	private static readonly Vector3 OFFSET_FACTOR = new Vector3(50f, 0f, 0f);
 	private static Vector3 offsetFrom;
+	private Transform cachedTransform;
 
 	private void Awake() {
 		cachedTransform = base.transform;
@@ -76,7 +77,7 @@ public class RaceUI_NumEx : RaceUI_Num {
 		this.factorNum.cachedTransform.localScale = new Vector3(2f, 2f, 2f);
 		this.factorOffsetTime = 0f;
 		this.offsetMode = 2;
-		RaceManager.instance.scriptSound.PlayToolSound(SoundController.SoundType.AUDIO_SCOREDOUBLE);
+		RaceManager.instance.raceSound.PlayToolSound(SoundController.SoundType.AUDIO_SCOREDOUBLE);
 	}
 	
 	public void HideFactor() {
@@ -109,12 +110,12 @@ public class RaceUI_NumEx : RaceUI_Num {
 		if (this.cachedTransform == null) {
 			return;
 		}
-		RaceManager.instance.scriptSound.PlayToolSound(SoundController.SoundType.AUDIO_ADDTIME);
+		RaceManager.instance.raceSound.PlayToolSound(SoundController.SoundType.AUDIO_ADDTIME);
 		this.factorNum.cachedTransform.localScale = Vector3.one;
 
 		if (passType != 0 && this.factorNum.cachedGameObject.activeSelf) {
 			this.containerFactor.SetActive(true);
-			RaceManager.instance.scriptSound.PlayToolSound(SoundController.SoundType.AUDIO_SCOREDOUBLEBREAK);
+			RaceManager.instance.raceSound.PlayToolSound(SoundController.SoundType.AUDIO_SCOREDOUBLEBREAK);
 		}
 		this.factorOffsetTime = 0f;
 		this.offsetMode = 1;

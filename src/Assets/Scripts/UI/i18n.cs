@@ -31,7 +31,7 @@ public static class i18n {
 			InitCurrentLanguage();
 		}
 		
-		return StringData.mData[mCurrentLang, stringId];
+		return StringData.TEXT[mCurrentLang, stringId];
 	}
 	
 }

@@ -143,13 +143,25 @@ public class AbstractWidget : MonoBehaviour {
 	
 	private ItemGuideWidget guideWidget;
 	
+	/**
+	 * 只把控件提到遮罩之上, 不显示引导手势
+	 */
+	public void ShowGuide(List<string> names, int depthOffset) {
+		UIWidget[] widgets = this.gameObject.GetComponentsInChildren<UIWidget>();
+		foreach (UIWidget widget in widgets) {
+			if (null == names || names.Contains(widget.name)) {
+				widget.depth += depthOffset;
+			}
+		}
+	}
+	
 	public void ShowGuide(List<string> names, int depthOffset, int redundantWidth, int? redundantHeight,
 		UIEventListener.VoidDelegate del) {
 		this.ShowGuide(names, depthOffset, redundantWidth, redundantHeight, del, null);
 	}
 	
 	public void ShowGuide(List<string> names, int depthOffset, int redundantWidth, int? redundantHeight,
-		UIEventListener.VoidDelegate del, Vector3[] positionArray) {
+		UIEventListener.VoidDelegate del, params Vector3[] positionArray) {
 		
 		Vector3 position = this.transform.localPosition;
 		int depth = 0;
@@ -194,9 +206,13 @@ public class AbstractWidget : MonoBehaviour {
 		}
 	}
 	
-	public UIEventListener.VoidDelegate onClick {
+	public UIEventListener.VoidDelegate mActionDelegate {
 		get { return onClickDelegate;}
 	}
+
+	public UIEventListener.VoidDelegate dis { get { return onClickDelegate; } }
+
+	public UIEventListener.VoidDelegate del { get { return onClickDelegate; } }
 
 	public bool IsButtonEnable 
 	{

@@ -72,6 +72,13 @@ public class CarView : AbstractView {
 
   public SwitchWidget[] switchWidget;
 
+  //装备、升级界面打开时移入的面板
+  public GameObject switchCarPage;
+  public GameObject panelUpgrade;
+
+  //公共场景中的助理消息
+  public ComponentConstant popupConstant;
+
   public AudioSource audioSource;
   public AudioClip audioClip;
   //*静态化控件
@@ -122,6 +129,15 @@ public class CarView : AbstractView {
   public bool IsEntryResultFail {
     get { return tmpEntryPath == (int)EntryEnum.resultFail;}
   }
+
+  //新手引导中用到的按钮和界面
+  public LabelButtonWidget guideView {get {return equipLabelButtonWidget;}}
+  public LabelButtonWidget mNavigationMtrlGoToAssistant {get {return equipLabelButtonWidget;}}
+  public LabelButtonWidget carChangeSwitchButton {get {return lockedLabelButtonWidget;}}
+  public TitleBarInfoWidget topboardView {get {return titleBarInfoWidget;}}
+  public GameObject viewConfigController {get {return isUpgradeImmediatelyGO;}}
+  public GameObject mUpgradeViewGameObject {get {return isUpgradeImmediatelyGO;}}
+  public GameObject viewEquip {get {return isEquipViewGO;}}
 
   //***初始化控件
 

@@ -133,4 +133,12 @@ public class AssistantUpgradeView : AbstractView {
     public ItemAssistantWidget item_assistant { get { return this._item_assistant; } set { this._item_assistant = value; } }
 
 	public AbstractController parent{ get { return this._parent; } set { this._parent = value; } }
+
+	public UIWidget mInfo { get { return this.wid_progress; } }
+
+	public UIWidget AnInBtn { get { return this.wid_progress; } }
+
+	public LabelButtonWidget mUpgradeButton { get { return this.btn_upgrade; } }
+
+	public LabelButtonWidget ActiveBtn { get { return this.btn_upgrade; } }
 }

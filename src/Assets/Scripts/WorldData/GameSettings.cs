@@ -22,6 +22,18 @@ public class GameSettings {
 		DEFAULT = ON	
 	};
 	
+	// 比赛类型，按比赛模式区分
+	public enum RaceType {
+		Formal = (int)GameConstant.ModeEnum.rank,
+		Traffic = (int)GameConstant.ModeEnum.impact,
+		XBomb = (int)GameConstant.ModeEnum.survivor,
+	};
+	
+	// 助手提示的层级
+	public enum CarAssistMessageEnume {
+		HELP_EQUIP = 0,
+	};
+	
 	private static bool isLoaded = false;
 	private static bool isGravitySupported = false;
 	
@@ -104,6 +116,8 @@ public class GameSettings {
 
 			reset_time_gas_recover = PlayerPrefs.GetString("gas_recover_time", "0");
 			reset_time_test_drive = PlayerPrefs.GetString("test_drive_gift_time", "0");
+			reset_time_test_recover = PlayerPrefs.GetString("test_drive_recover_time", "0");
+			big_version_flag = PlayerPrefs.GetInt("big_version_flag", 1);
 			
 			MetaData.LoadDatas();
 			UnlockLevel(LevelInfoModel.baseLevel);
@@ -450,7 +464,7 @@ public class GameSettings {
 #region car
 	
 	private static int main_car_id;
-	public static int MainCarID 
+	public static int MAIN_CAR_ID 
 	{
 		set 
 		{
@@ -466,7 +480,7 @@ public class GameSettings {
 	
 #region settings
 	private static int control_way = 0;
-	public static int IndexControlWay 
+	public static int controlWay 
 	{
 		set 
 		{
@@ -480,7 +494,7 @@ public class GameSettings {
 	}	
 	
 	private static int drive_view = 0;
-	public static int IndexDriveView
+	public static int driveView
 	{
 		set 
 		{
@@ -494,7 +508,7 @@ public class GameSettings {
 	}	
 	
 	private static int music_switch = 0;
-	public static int IndexMusic 
+	public static int musicSwitch 
 	{
 		set 
 		{
@@ -508,7 +522,7 @@ public class GameSettings {
 	}	
 		
 	private static int sound_switch = 0;
-	public static int IndexSound 
+	public static int soundSwitch 
 	{
 		set 
 		{
@@ -522,7 +536,7 @@ public class GameSettings {
 	}	
 		
 	private static int fluency_switch = 0;
-	public static int IndexFluency 
+	public static int fluencySwitch 
 	{
 		set 
 		{
@@ -890,7 +904,7 @@ public class GameSettings {
 		CountMedal = count_medal;
 	}
 	
-	private static int assistant_level;
+	public static int assistant_level;
 	public static int AssistantLevel
 	{
 		set {
@@ -956,7 +970,7 @@ public class GameSettings {
 	}
 	
 	private static int index_level_item; 
-	public static int IndexLevelItem 
+	public static int levelItemIndex 
 	{
 		set 
 		{
@@ -1269,7 +1283,7 @@ public class GameSettings {
 	}
 	
 	private static int index_car_item; 
-	public static int IndexCarItem 
+	public static int carItemIndex 
 	{
 		set 
 		{
@@ -1555,5 +1569,129 @@ public class GameSettings {
 	{
 		PlayerPrefs.SetInt(Constant.GetKeyFirstRaceOfMode(modeId), value ? 1 : 0);
 	}
+#endregion
+
+#region alias
+	// 各界面读取的其他名称
+	private static string reset_time_test_recover;
+	// 每日恢复试驾机会的时间
+	public static string dateRecover
+	{
+		set 
+		{
+			reset_time_test_recover = value;	
+			PlayerPrefs.SetString("test_drive_recover_time", reset_time_test_recover);
+		}	
+		get {return reset_time_test_recover;}
+	}
+	
+	private static int big_version_flag;
+	public static int bigVersionFlag
+	{
+		set 
+		{
+			big_version_flag = value;	
+			PlayerPrefs.SetInt("big_version_flag", big_version_flag);
+		}	
+		get {return big_version_flag;}
+	}
+	
+	public static int _musicSwitch { set { musicSwitch = value; } get { return musicSwitch; } }
+	public static int Music { get { return musicSwitch; } }
+	public static int music { get { return musicSwitch; } }
+	public static int die { get { return musicSwitch; } }
+	public static int _soundSwitch { set { soundSwitch = value; } get { return soundSwitch; } }
+	public static int soundEffectSwitch { set { soundSwitch = value; } get { return soundSwitch; } }
+	public static int Sound { get { return soundSwitch; } }
+	public static int isSound { get { return soundSwitch; } }
+	public static int _keySwitch { set { controlWay = value; } get { return controlWay; } }
+	public static int InputMethod { get { return controlWay; } }
+	// 选择了重力（双手握）驾驶时为1
+	public static int driveMode { get { return control_way == (int)ControlWayEnum.GRAVITY ? 1 : 0; } }
+	public static int _driveView { set { driveView = value; } get { return driveView; } }
+	public static int cameraType { set { driveView = value; } get { return driveView; } }
+	public static int _fluencySwitch { set { fluencySwitch = value; } get { return fluencySwitch; } }
+	public static bool isAbleGravity { get { return IsGravitySupported; } }
+	public static bool _canSwitchControlModel { get { return IsGravitySupported; } }
+	public static bool displayN2oSwitchBtn { get { return IsGravitySupported; } }
+	public static bool adjustWhenFirst { get { return IsGravitySupported; } }
+	
+	public static int COIN_COUNT { get { return CountCoin; } }
+	public static int CoinNumber { get { return CountCoin; } }
+	public static int _countCoin { get { return CountCoin; } }
+	public static int addCoinNum { get { return CountCoin; } }
+	public static int DIAMOND_COUNT { get { return CountDiamond; } }
+	public static int DiamondNumber { get { return CountDiamond; } }
+	public static int _countDiamond { get { return CountDiamond; } }
+	public static int addDiamondNum { get { return CountDiamond; } }
+	public static int MagnetNumber { get { return CountMagnet; } }
+	public static int _countMagnet { get { return CountMagnet; } }
+	public static int addMagnetNum { get { return CountMagnet; } }
+	public static int magnetCount { set { CountMagnet = value; } get { return CountMagnet; } }
+	public static int _countN2O { get { return CountN2O; } }
+	public static int n2oUpgradeLv { get { return CountN2O; } }
+	public static int nitroCount { set { CountN2O = value; } get { return CountN2O; } }
+	public static int ToolDashNumber { get { return CountDash; } }
+	public static int _countDash { get { return CountDash; } }
+	public static int dashUpgradeLv { get { return CountDash; } }
+	public static int superSprintCount { set { CountDash = value; } get { return CountDash; } }
+	public static int GasNumber { get { return CountGas; } }
+	
+	public static string PlayerName { get { return HeroName; } }
+	public static string riderName { set { HeroName = value; } get { return HeroName; } }
+	public static string userName { get { return HeroName; } }
+	public static string PlayerHead { get { return HeroHead; } }
+	public static string riderIconName { set { HeroHead = value; } get { return HeroHead; } }
+	public static string head { get { return HeroHead; } }
+	
+	public static int CLASS_INDEX { set { IndexCarClass = value; } get { return IndexCarClass; } }
+	public static int carClassIndex { set { IndexCarClass = value; } get { return IndexCarClass; } }
+	public static int selectClassIndex { set { IndexCarClass = value; } get { return IndexCarClass; } }
+	public static int currentCarClassIndex { get { return IndexCarClass; } }
+	public static int curType { set { IndexCarClass = value; } get { return IndexCarClass; } }
+	public static int CAR_INDEX { set { carItemIndex = value; } get { return carItemIndex; } }
+	public static int selectItemIndex { set { carItemIndex = value; } get { return carItemIndex; } }
+	public static int currentCarItemIndex { get { return carItemIndex; } }
+	public static int curSub { set { carItemIndex = value; } get { return carItemIndex; } }
+	
+	public static int TEST_CAR_ID { get { return IndexTestCard; } }
+	public static int testCarIds { get { return IndexTestCard; } }
+	public static int selectedCarID { get { return IndexTestCard; } }
+	public static int superGiftCarId { get { return IndexTestCard; } }
+	public static int playerCarInfoId { get { return IndexTestCard; } }
+	public static int testCarSurplusCount { get { return HasTestChance; } }
+	public static int playerCarTestCountRemain { get { return HasTestChance; } }
+	public static int showSuperGift { get { return HasTestChance; } }
+	public static string dateDrive { get { return ResetTimeTestDrive; } }
+	public static string playerCarLastTestTime { get { return ResetTimeTestDrive; } }
+	public static string getPieEventTime { get { return ResetTimeTestDrive; } }
+	public static string FTS { set { FirstLaunchTime = value; } get { return FirstLaunchTime; } }
+	public static int dia { get { return IsCharged; } }
+	// 未充值时首充礼包还剩一次
+	public static int firstPayGiftSurplusCount { get { return is_charged == -1 ? 1 : 0; } }
+	
+	public static int levelPageIndex { set { IndexLevelPage = value; } get { return IndexLevelPage; } }
+	public static int ChapterIndex { get { return IndexLevelPage; } }
+	public static int priLevelCountIndex { set { IndexLevelPage = value; } get { return IndexLevelPage; } }
+	public static int curLevelInPage { set { levelItemIndex = value; } get { return levelItemIndex; } }
+	public static string ChapterJump { set { LevelMapChapterNew = value; } get { return LevelMapChapterNew; } }
+	public static string recentLevelName { get { return LevelMapChapterNew; } }
+	public static int LevelMaxNormal { get { return CountPassedNormalLevel; } }
+	public static int LevelMaxSpecial { get { return CountPassedSpecialLevel; } }
+	
+	public static string _timeSignIn { set { ClickSignInDateTime = value; } get { return ClickSignInDateTime; } }
+	public static int _signetOld { set { CountSignInContinue = value; } get { return CountSignInContinue; } }
+	public static int _signetAll { set { CountSignIn = value; } get { return CountSignIn; } }
+	
+	public static int guidePartOne { get { return GuideFinishedOne; } }
+	public static int guidePartTwo { get { return GuideFinishedTwo; } }
+	public static int guidePartThree { get { return GuideFinishedThree; } }
+	// 跳过或完成全部简易引导后为1
+	public static int guideSimpleSwitch { get { return GuideFinishedSimple; } }
+	public static int guideSimple { get { return GuideFinishedSimpleResultWin; } }
+	public static int guideSimpleLevel { get { return GuideFinishedSimpleLevel; } }
+	public static int guideSimpleCar { get { return GuideFinishedSimpleCar; } }
+	public static int guideSimpleCarEquip { get { return GuideFinishedSimpleCarEquip; } }
+	public static int guideSimpleMain { get { return GuideFinishedSimpleMain; } }
 #endregion
 }

@@ -16,6 +16,11 @@ public class AfterLoseView : AbstractView
         public UIEventListener.VoidDelegate TreasureExchangeDelegate;
         public UIEventListener.VoidDelegate WrenchRepairFailureDelegate;
         public UIEventListener.VoidDelegate CarTryFailureDelegate;
+
+        // 三个妙招的父节点
+        public GameObject ConsumeRootGo {
+            get { return Item01.transform.parent.gameObject; }
+        }
 	public AfterLoseView()
 	{
 	}

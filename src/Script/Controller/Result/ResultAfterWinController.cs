@@ -14,6 +14,7 @@ public class ResultAfterWinController : AbstractController
         view = GetComponent<ResultAfterWinView>();
         view.ButtonLevelSelectDelegate = new UIEventListener.VoidDelegate (OnGotoLevelSelect);
         view.ButtonRestartDelegate = new UIEventListener.VoidDelegate (OnGotoRestart);
+        view.ButtonTreasureImportantDelegate = new UIEventListener.VoidDelegate (OnOpenTreasureImportant);
     }
 
     private void Start ()
@@ -39,6 +40,9 @@ public class ResultAfterWinController : AbstractController
             else if(GuideConstant.NeedShowGuideSimpleResultWin()) {
                 view.ShowGuideResultReward ("ShowGuideSimpleResultWinInvoke");
             }
+            else if (GuideConstant.NeedShowGuideThree () && LevelInfoModel.IsAssistantGuideLevel (LevelInfoModel.GetSelected ())) {
+                view.ShowGuideResultReward ("ShowGuideResultReward4AssistantInvoke");
+            }
         }
 
         private void OnGotoLevelSelect(GameObject gameObject) {
@@ -47,6 +51,11 @@ public class ResultAfterWinController : AbstractController
 
         private void OnGotoRestart(GameObject gameObject) {
             SceneConstant.ShowCommonScene(1);
+        }
+
+        // 用钻石开启紫色宝箱
+        private void OnOpenTreasureImportant(GameObject gameObject) {
+            BuyInfoModel.Buy(view.importantBuyId, null, this, new Constant.VoidStringDelegate(view.OpenTreasureImportant), null);
         }
 
         public override void Back(GameObject gameObject) {

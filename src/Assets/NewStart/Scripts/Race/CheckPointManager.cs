@@ -40,7 +40,7 @@ public class CheckPointManager : MonoBehaviour
 
     void Update()
     {
-        if (RaceManager.instance.status != RaceStatus.Racing)
+        if (RaceManager.instance.raceStatus != RaceStatus.Racing)
         {
             return;
         }

@@ -129,7 +129,7 @@ public class CoinPointItem : ItemBase
 
     void Update()
     {
-        if (RaceManager.instance.status != RaceStatus.Racing)
+        if (RaceManager.instance.raceStatus != RaceStatus.Racing)
         {
             return;
         }

@@ -7,7 +7,7 @@ public class PropPointItem : ItemBase
 
     void OnDrawGizmos()
     {
-        if (propType == RaceConst.PropItemType.Driftad)
+        if (propType == RaceConst.PropItemType.NITRO)
         {
             Gizmos.DrawIcon(transform.position, "btn_n2o_val.png", false);
         }

@@ -25,7 +25,7 @@ public class PropPointManager : MonoBehaviour
                     Vector3 v = items[i].transform.position;
                     v.y = v.y + 0.3f;
                     GameObject item;
-                    if (items[i].propType == RaceConst.PropItemType.Driftad)
+                    if (items[i].propType == RaceConst.PropItemType.NITRO)
                         item = Instantiate(prefabProperties[0], v, items[i].transform.rotation) as GameObject;
                     else
                         item = Instantiate(prefabProperties[1], v, items[i].transform.rotation) as GameObject;

@@ -9,6 +9,8 @@ public class TrafficPoint : ItemBase
     public float DirCorrect; //对应WayPointItem的真实路程
     public float CorrectDist;
     public int distance = 500;
+    public float distanceA { get { return DirCorrect; } }
+    public float distanceB { get { return CorrectDist; } }
 
     void Start()
     {

@@ -13,6 +13,10 @@ public class ItemEquipmentWidget : AbstractWidget {
     public UILabel nameTxt, descTxt;
     public IconButtonWidget buyBtn;
 
+    public IconButtonWidget equipButton {
+        get { return buyBtn; }
+    }
+
     public override void Start() {
         base.Start();
         buyBtn.SetDelegate(BuyRequest);

@@ -78,14 +78,14 @@ public class ItemLevelWidget : AbstractWidget {
 
     public void Unlock() {
         Destroy(disableBg.gameObject);
-        if (_data.mode.Equals(LevelInfo.LevelModeEnum.career.ToString())) {
+        if (_data.levelMode.Equals(LevelInfo.LevelModeEnum.career.ToString())) {
             if (!_data.locked) {
                 if (_data.newUnlock) {
                     bgLevel.color = BG_LEVEL_SELECTED_COLOR;
                     labelLevelName.text += i18n.GetString(496) + i18n.GetString(130) + i18n.GetString(497);
                 }
             }
-        } else if (_data.mode.Equals(LevelInfo.LevelModeEnum.special.ToString())) {
+        } else if (_data.levelMode.Equals(LevelInfo.LevelModeEnum.special.ToString())) {
             if (!_data.locked) {
                 ParticleConstant.ShowEffectBtnScan(gameObject, bgLevel.gameObject, labelLevelName, 0.1f, -0.2f,
                     bgLevel.width/100f*1.59f, new Vector3(-bg.width/2, 0, 0));
@@ -94,7 +94,7 @@ public class ItemLevelWidget : AbstractWidget {
     }
 
     public void HighLight() {
-        if (_data.mode.Equals(LevelInfo.LevelModeEnum.special.ToString())) {
+        if (_data.levelMode.Equals(LevelInfo.LevelModeEnum.special.ToString())) {
             if (!_data.locked) {
                 if (_data.newUnlock) {
                     GameSettings.SetLevelNewUnlock(_data, false);

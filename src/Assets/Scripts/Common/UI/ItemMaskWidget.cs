@@ -55,7 +55,7 @@ public class ItemMaskWidget : AbstractWidget
         return p.GetComponent<ItemMaskWidget>().Init(value, depth, _hasCloseWay);
     }
 
-    public float mTime {
+    public float WaitToDistroy {
         get { return 1.0f / way*2; }
     }
 }

@@ -1,7 +1,10 @@
+global using MASK_DIR = ItemGuideWidget.MASK_DIR;
 using UnityEngine;
 
 public class ItemGuideWidget : AbstractWidget
 {
+    public enum MASK_DIR { UP = 1, DOWN, LEFT, RIGHT }
+
     /// <summary>
     ///  hand attach position
     /// </summary>
@@ -68,7 +71,7 @@ public class ItemGuideWidget : AbstractWidget
         base.Start();
     }
 
-    public GameObject attach_target
+    public GameObject parent
     {
         get { return attach_Object; }
     }

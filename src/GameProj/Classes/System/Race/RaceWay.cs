@@ -25,7 +25,7 @@ public abstract class RaceWay {
         WayPointManager manager = waypointContainer.gameObject.GetComponent<WayPointManager>();
         if (manager.loop)
         {
-            return new LoopWay(waypointContainer, lapPlane, config.trafficCarNum, manager.spawpoints);
+            return new LoopWay(waypointContainer, lapPlane, config.lapCount, manager.spawpoints);
         }
         else
         {
@@ -34,7 +34,7 @@ public abstract class RaceWay {
             lapPlaneReverse.transform.position += lapPlaneReverse.transform.forward * 2;
             CreateLap(lapPlaneReverse.transform, 3);
 
-            return new SingleWay(waypointContainer, lapPlane, config.trafficCarNum, manager.spawpoints);
+            return new SingleWay(waypointContainer, lapPlane, config.lapCount, manager.spawpoints);
         }
         
     }
@@ -87,6 +87,14 @@ public abstract class RaceWay {
             return this.mStartWP;
         }
     }
+    public Transform dumy { get { return startWP; } }
+    public float distance { get { return roadDistance; } }
+    public float totalDistance { get { return roadDistance; } }
+    public float lapLength { get { return roadDistance; } }
+    public int wayPointCount { get { return pointCount; } }
+    public int rwCount { get { return lookBackWaypoint; } }
+    public int raceSession { get { return watchCarWaypoint; } }
+    public bool raceFinished;
     public WayPointItem[] waypoints {
         get {
             return this.mWaypoints;

@@ -157,6 +157,9 @@ public class TrafficInfo {
             return this.mIndex;
         }
     }
+    public int laneSide { get { return index; } }
+    public float laneOffset { get { return positionRatio; } }
+    public int wayPointIndex { get { return currentWayPoint; } }
     public bool isDirectionToWatchCar {
         get {
             return this.lineDirection;

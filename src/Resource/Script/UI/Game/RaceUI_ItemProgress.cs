@@ -84,7 +84,7 @@ public class RaceUI_ItemProgress : AbstractWidget
             labelCount.text = propCountHolding.ToString();
         }
 
-        processValue = 0;
+        progress = 0;
     }
 
     /// <summary>
@@ -126,7 +126,7 @@ public class RaceUI_ItemProgress : AbstractWidget
     /// <summary>
     /// Set/Get RandomProp
     /// </summary>
-    public int RandomProp
+    public int propType
     {
         set
         {
@@ -161,7 +161,7 @@ public class RaceUI_ItemProgress : AbstractWidget
     /// <summary>
     /// Fill amount of the process circle
     /// </summary>
-    public float processValue
+    public float progress
     {
         set
         {
@@ -196,7 +196,7 @@ public class RaceUI_ItemProgress : AbstractWidget
     /// <summary>
     /// Number of actual property
     /// </summary>
-    public int PropCountHolding
+    public int timeSecond
     {
         set
         {

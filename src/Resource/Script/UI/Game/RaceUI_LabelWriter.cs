@@ -74,7 +74,7 @@ public class RaceUI_LabelWriter : AbstractWidget {
                 showLength = nc > strlen ? strlen : nc;
                 label.text = text.Substring(0, chatIndex[showLength - 1]);
                 if (showLength == strlen) { 
-					onFinishChat(cachedGameObject); 
+					onFinishChat(selfObject); 
 				}
             }
         }

@@ -285,7 +285,7 @@ public class StoreController : AbstractController
         return go.GetComponent<StoreController>();
     }
 
-    public bool FlagOfUpdate
+    public bool IsSwitchSceneView
     {
         set
         {

@@ -12,6 +12,7 @@ public class ShopInfo
     private int idValueText;
     private string icon;
     private BuyInfo globalBuyInfo;
+    private BuyInfo asyncBuyInfo;
 
     public ShopInfo(int idOfShop, string type, int idNameText, int constValue, int idValueText, string icon, int idOfBuyInfo, int idAsync)
     {
@@ -22,7 +23,21 @@ public class ShopInfo
         this.idValueText = idValueText;
         this.icon = icon;
         globalBuyInfo = BuyInfoModel.GetInfo(idOfBuyInfo);
+        asyncBuyInfo = BuyInfoModel.GetInfo(idAsync);
     }
+
+    public int buyInfoId { get { return globalBuyInfo.buyId; } }
+
+    public int productName { get { return idNameText; } }
+
+    public int buyName { get { return idNameText; } }
+
+    public BuyInfo priceInfo { get { return globalBuyInfo; } }
+
+    /// <summary>
+    /// 补足货币时购买所用的物品信息
+    /// </summary>
+    public BuyInfo currency { get { return asyncBuyInfo; } }
 
     public BuyInfo BuyInfo
     {

@@ -22,6 +22,16 @@ public class TCar : WMCar_6
 
 	protected GameObject[] lights = new GameObject[4];
 
+	protected bool isBrakeLightOn;
+
+	protected Transform particleTransform
+	{
+		get
+		{
+			return this.viewPoint;
+		}
+	}
+
 	public void Setup(int type, RaceManager mgr, WMCar_EngineData engData, TrafficInfo info)
 	{
 		this.trafficInfo = info;
@@ -127,7 +137,7 @@ public class TCar : WMCar_6
 			base.Update();
 			if (this.statusPlane != null)
 			{
-				this.statusPlane.UpdatePlanePosition(base.raceMgr.player.cameraTransform.position);
+				this.statusPlane.UpdatePlanePosition(base.raceMgr.raceCamera.cameraTransform.position);
 			}
 			this.lightBlinkTimer += Time.deltaTime;
 			if (this.lightBlinkTimer > 0.3f)

@@ -53,13 +53,13 @@ public class TCar_R : TCar
 				SoundController.SoundType type;
 				if (this.IsSmallCar())
 				{
-					type = SoundController.SoundType.AUDIO_SMALLCARGETCLOSE;
+					type = SoundController.SoundType.AUDIO_SMALLCAR;
 				}
 				else
 				{
-					type = SoundController.SoundType.AUDIO_CARGETCLOSE;
+					type = SoundController.SoundType.AUDIO_BIGCAR;
 				}
-				base.raceMgr.soundController.PlayToolSound(type);
+				base.raceMgr.raceSound.PlayToolSound(type);
 			}
 		}
 	}

@@ -64,6 +64,16 @@ public class WMCar : WMCar_6
 
 	public Prop_Magnet magnetStockProp;
 
+	public GameObject carRoot;
+
+	protected GameObject sparkDisplay;
+
+	public int iTheCurEquip;
+
+	public int iTheCurSuper;
+
+	public int iTheCurMagnet;
+
 	protected int[] headBoxLayer = new int[]
 	{
 		14,
@@ -119,7 +129,7 @@ public class WMCar : WMCar_6
 		this.SetupEquipment();
 		this.CreateRandomProps();
 		this.UpdateRaceRegister();
-		this.SetCrashPower(vehicleInfo.engData.carMask);
+		this.SetCrashPower(vehicleInfo.engData.cms);
 		this.carPowerRestore = base.carCrashPower;
 	}
 
@@ -151,7 +161,7 @@ public class WMCar : WMCar_6
 		GameObject gameObject = Object.Instantiate(base.raceMgr.crashEmitter) as GameObject;
 		gameObject.transform.parent = this.kartTransform;
 		gameObject.transform.localEulerAngles = new Vector3(0f, 180f, 0f);
-		this.fireObj = gameObject;
+		this.sparkDisplay = gameObject;
 	}
 
 	protected void SetupMagnentParticle()
@@ -179,7 +189,7 @@ public class WMCar : WMCar_6
 		this.raceRegister.isValid = (this.outsideDistance < 0f);
 		this.raceRegister.lapProgress = this.relativeT;
 		this.raceRegister.totalDistance = this.raceTrack.lapLength * (this.raceRegister.lapCount + this.raceRegister.lapOffset) + this.raceRegister.lapProgress;
-		this.raceRegister.remainingDistance = this.raceTrack.lapLength * RaceManager.levelConfig.laps - this.raceRegister.totalDistance;
+		this.raceRegister.remainingDistance = this.raceTrack.lapLength * RaceManager.levelConfig.lapCount - this.raceRegister.totalDistance;
 	}
 
 	public override void CheckFinish(int lap)
@@ -950,4 +960,31 @@ public class WMCar : WMCar_6
 			return this.carPowerRestore;
 		}
 	}
+
+	// 车偏出路面的距离（在路面内为负），路面左右宽度取当前路点的
+	protected float outsideDistance
+	{
+		get
+		{
+			float side = (this.localRelativeTarget.x < 0f) ? this.currentTarget.minSteerFactor : this.currentTarget.maxSteerFactor;
+			return Mathf.Abs(this.localRelativeTarget.x) - side;
+		}
+	}
+
+	// 其他脚本对同一成员的叫法
+	public RaceRegister currentRaceInfo { get { return this.raceRegister; } }
+
+	public RaceRegister point { get { return this.raceRegister; } }
+
+	public int carindex { get { return this.carIndex; } }
+
+	public float isEatCoin { get { return this.eatCoinTimer; } set { this.eatCoinTimer = value; } }
+
+	public bool HadBonusItem { get { return this.hasRandomProp; } set { this.hasRandomProp = value; } }
+
+	public bool canStrikeTraffic { get { return this.inTrafficZone; } }
+
+	public bool isNearest { get { return this.isMagnetActive; } }
+
+	public WayPointItem wayPointItem { get { return this.currentTarget; } }
 }

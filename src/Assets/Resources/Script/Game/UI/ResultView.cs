@@ -238,4 +238,22 @@ public class ResultView : AbstractView
 			return _playerMe;
 		}
 	}
+
+	// 再次挑战
+	public LabelButtonWidget ToBattleCoreBtn
+	{
+		get
+		{
+			return _btnShare;
+		}
+	}
+
+	// 领取奖励
+	public LabelButtonWidget mContinueButton
+	{
+		get
+		{
+			return _btnContinueRobbery;
+		}
+	}
 }

@@ -56,6 +56,34 @@ public class SignInView : AbstractView
 		}
 	}
 
+	public ItemSignInWidget finishViewIconSign
+	{
+		get
+		{
+			return _isCurrent;
+		}
+	}
+
+	public LabelButtonWidget VIEW_BUTTON_SIGN_IN
+	{
+		get
+		{
+			return _btnSign;
+		}
+	}
+
+	public Constant.VoidVoidDelegate FinishGuide
+	{
+		get
+		{
+			return _actDel;
+		}
+		set
+		{
+			_actDel = value;
+		}
+	}
+
 	public void MoveOut ()
 	{
 		foreach (SwitchScaleWidget logo in this._aivLogo) {

@@ -75,6 +75,9 @@ public class AwardInfo{
 		}
 	}
 
+	// 奖励所属关卡（与关卡ID相同）
+	public int level { get { return iD; } }
+
 	public int[] AwardResult {
 		get {
 			return awardResult;
@@ -84,6 +87,8 @@ public class AwardInfo{
 		}
 	}
 
+	public int[] awards { get { return awardResult; } }
+
 	public int AwardCoin {
 		get {
 			return awardCoin;
@@ -92,6 +97,9 @@ public class AwardInfo{
 			awardCoin = value;
 		}
 	}
+
+	// 刷新记录的奖励
+	public int breakAward { get { return awardCoin; } }
 
 	public TreasureInfo[] TreasureStage1 {
 		get {

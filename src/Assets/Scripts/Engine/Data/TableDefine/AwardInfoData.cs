@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class AwardInfoData{
 
-	public static readonly AwardInfo[] dataArray = new AwardInfo[] {
+	public static readonly AwardInfo[] awardInfoList = new AwardInfo[] {
 		new AwardInfo(0	,500,250,"T_1"	,"T_D_CAR1"	,100),
 		new AwardInfo(1	,500,250,"T_1_N2O",	"T_D_1"		,100),
 		new AwardInfo(2	,500,250,"T_1_DASH"	,"T_D_1"	,100),

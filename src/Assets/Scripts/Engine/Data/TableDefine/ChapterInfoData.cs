@@ -1,7 +1,7 @@
 public class ChapterInfoData
 {
 	// 章节表
-	public static readonly ChapterInfo[] dataArray = new ChapterInfo[]{
+	public static readonly ChapterInfo[] listChapterInfo = new ChapterInfo[]{
 		new ChapterInfo(131,null),
 
 		new ChapterInfo(132,0),

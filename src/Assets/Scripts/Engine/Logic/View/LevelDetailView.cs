@@ -35,6 +35,14 @@ public class LevelDetailView : AbstractView{
 	
 	public LabelButtonWidget urlSelectCar;
 
+	public LabelButtonWidget mActionFightButton {
+		get { return urlSelectCar; }
+	}
+
+	public LabelButtonWidget VIEW_BTN_START_LEVEL {
+		get { return urlSelectCar; }
+	}
+
 	private void Awake(){
 		urlTarget.text = i18n.GetString(191);
 		urlTargetText.text = i18n.GetString(192);
@@ -63,9 +71,9 @@ public class LevelDetailView : AbstractView{
 	public void SetLevelInfo( LevelInfo levelInfo ){
 		this.nowLevelInfo = levelInfo;
 
-		if( levelInfo.mode.Equals(LevelInfo.LevelModeEnum.career.ToString()) ){
+		if( levelInfo.levelMode.Equals(LevelInfo.LevelModeEnum.career.ToString()) ){
 			urlChapterLevel.text = i18n.GetString(levelInfo.chapterName) + " " + levelInfo.LevelName;
-		}else if( levelInfo.mode.Equals(LevelInfo.LevelModeEnum.special.ToString()) ){
+		}else if( levelInfo.levelMode.Equals(LevelInfo.LevelModeEnum.special.ToString()) ){
 			urlChapterLevel.text = i18n.GetString(129) + i18n.GetString(496)
 			+ i18n.GetString(levelInfo.SpecialInfo.descirption) + i18n.GetString(497);
 		}

@@ -2,6 +2,11 @@ using UnityEngine;
 
 public class LevelGuide : AbstractGuide
 {
+    public enum GuideTypeEnum
+    {
+        first
+    }
+
     LevelView levelView;
     LevelDetailView levelDisplayView;
 

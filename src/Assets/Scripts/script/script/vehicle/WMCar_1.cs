@@ -170,7 +170,7 @@ public class WMCar_1 : MonoBehaviour
 	// 初始化
 	public virtual void Awake() 
 	{
-		carObject = gameObject;
+		carObject = base.gameObject;
 		carTransform = transform;
 		carBody = carTransform.GetChild(0);
 		carRigidbody = carObject.AddComponent<Rigidbody>();
@@ -549,4 +549,53 @@ public class WMCar_1 : MonoBehaviour
 	{
 		paused = false;
 	}
+
+	// 其他车辆脚本对同一成员的叫法
+	public Transform myTransform { get { return carTransform; } }
+
+	public Transform cachedTransform { get { return carTransform; } }
+
+	public Transform kartTransform { get { return carTransform; } }
+
+	public Transform my_transform { get { return carTransform; } }
+
+	public Transform t_Self { get { return carTransform; } }
+
+	public GameObject kartRoot { get { return carObject; } }
+
+	public GameObject carDisplay { get { return carObject; } }
+
+	public GameObject mRenderer { get { return carObject; } }
+
+	public GameObject bodyObj { get { return colliderObject; } }
+
+	public GameObject carModel { get { return colliderObject; } }
+
+	public GameObject[] particleNitro { get { return nitroFlames; } }
+
+	public Material[] matNitro { get { return nitroMaterials; } set { nitroMaterials = value; } }
+
+	public Material[] materials { get { return bodyMaterials; } }
+
+	public ParticleEmitter skidParticle { get { return skidSmoke; } set { skidSmoke = value; } }
+
+	public float realSpeed { get { return speed; } }
+
+	public bool isFrozen { get { return paused; } }
+
+	public bool isHandBraking { get { return isHardBraking; } set { isHardBraking = value; } }
+
+	public bool hasControl { get { return isDrifting; } set { isDrifting = value; } }
+
+	public float steerFactor { get { return steerInput; } }
+
+	protected Vector3 kartSize { get { return bodySize; } }
+
+	protected Vector3 centerOfMass { get { return frontAxleCenter; } }
+
+	protected float driftingTime { get { return driftTime; } set { driftTime = value; } }
+
+	protected float lastCrashedTime { get { return lastGroundedTime; } set { lastGroundedTime = value; } }
+
+	protected bool mayhaveAVANTcolloision { get { return allGrounded; } }
 }

@@ -454,4 +454,19 @@ public class WMCar_2 : WMCar_1
 			return engineStopped;
 		}
 	}
+
+	// 其他车辆脚本对同一成员的叫法
+	public int currentGear { get { return gear; } }
+
+	public BoolDelegate onEffectWindy { get { return onNitroChanged; } set { onNitroChanged = value; } }
+
+	public float targetMaxSpeed { get { return topSpeed; } set { topSpeed = value; } }
+
+	public float maxSpeed { get { return topSpeed; } }
+
+	public float steerResponse { get { return minTurn; } set { minTurn = value; } }
+
+	public float steerRange { get { return maxTurn; } set { maxTurn = value; } }
+
+	protected float StraightLevel { get { return maxSteerAngle; } }
 }

@@ -23,15 +23,15 @@ public class CarPaintController : AbstractController {
 	private void OnClickBuy(GameObject sender) {
 		CarInfo carInfo = CarInfoModel.GetSelected();
 		if(carInfo.locked) {
-			ComponentConstant.CreateDialog(currentController, nextController, i18n.GetString(ID.STRING_487), buyDelegate, null);
+			ComponentConstant.CreateDialog(currentController, nextController, i18n.GetString(StringData.DIALOG_BUY_CAR_FIRST), buyDelegate, null);
 		} else {
-			BuyInfoModel.Buy(carPaintView.GetPaintBuyId(), null, nextController, OnComplete);
+			BuyInfoModel.Buy(carPaintView.GetPaintBuyId(), null, nextController, OnComplete, null);
 		}
 	}
 	
 	private void OnComplete(string label) {
 		carPaintView.UnlockPaint();
-		UMengConstant.OnEvent("Color", string.Format("{0}_{1}", CarInfoModel.GetSelected().name, (GameSettings.GetIndexCarPaint(CarInfoModel.GetSelected())).FormatDoubleDigit()));
+		UMengConstant.OnEvent("Color", string.Format("{0}_{1}", CarInfoModel.GetSelected().name, Utils.FormatDoubleDigit(GameSettings.GetIndexCarPaint(CarInfoModel.GetSelected()))));
 	}
 	
 	/************************ public ************************/

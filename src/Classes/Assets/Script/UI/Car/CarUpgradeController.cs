@@ -31,14 +31,14 @@ public class CarUpgradeController : AbstractController {
 		/************ buy ************/
 		CarInfo carInfo = CarInfoModel.GetSelected();
 		BuyInfo check = BuyInfoModel.GetInfo(carInfo.dMaxspeed);
-		BuyInfoModel.Buy(check, null, current, OnMaxspeedUpgradeComplete);
+		BuyInfoModel.Buy(check, null, current, OnMaxspeedUpgradeComplete, null);
 	}
 	
 	private void OnMaxspeedUpgradeComplete(string label) {
 		CarInfo carInfo = CarInfoModel.GetSelected();
-		GameSettings.UpgradeLevelMaxspeed(carInfo);
+		GameSettings.UpgradeLevelMaxspeed(carInfo, null);
 		carUpgradeView.UpdateMaxspeed(carInfo);
-		UMengConstant.OnEvent("CarUp", string.Format("{0}_Max_{1}", carInfo.name, carInfo.perMaxspeed.FormatDoubleDigit()));
+		UMengConstant.OnEvent("CarUp", string.Format("{0}_Max_{1}", carInfo.name, Utils.FormatDoubleDigit(carInfo.perMaxspeed)));
 		CheckUpgShowHelp();
 		upgradedDelegate();
 		upgradeDelegate();
@@ -48,14 +48,14 @@ public class CarUpgradeController : AbstractController {
 		/************ buy ************/
 		CarInfo carInfo = CarInfoModel.GetSelected();
 		BuyInfo check = BuyInfoModel.GetInfo(carInfo.dAccele);
-		BuyInfoModel.Buy(check, null, current, OnAcceleUpgradeComplete);
+		BuyInfoModel.Buy(check, null, current, OnAcceleUpgradeComplete, null);
 	}
 	
 	private void OnAcceleUpgradeComplete(string label) {
 		CarInfo carInfo = CarInfoModel.GetSelected();
-		GameSettings.UpgradeLevelAccele(carInfo);
+		GameSettings.UpgradeLevelAccele(carInfo, null);
 		carUpgradeView.UpdateAccele(carInfo);
-		UMengConstant.OnEvent("CarUp", string.Format("{0}_Acc_{1}", carInfo.name, carInfo.perAccele.FormatDoubleDigit()));
+		UMengConstant.OnEvent("CarUp", string.Format("{0}_Acc_{1}", carInfo.name, Utils.FormatDoubleDigit(carInfo.perAccele)));
 		CheckUpgShowHelp();
 		upgradedDelegate();
 		upgradeDelegate();
@@ -65,14 +65,14 @@ public class CarUpgradeController : AbstractController {
 		/************ buy ************/
 		CarInfo carInfo = CarInfoModel.GetSelected();
 		BuyInfo check = BuyInfoModel.GetInfo(carInfo.dControl);
-		BuyInfoModel.Buy(check, null, current, OnControlUpgradeComplete);
+		BuyInfoModel.Buy(check, null, current, OnControlUpgradeComplete, null);
 	}
 	
 	private void OnControlUpgradeComplete(string label) {
 		CarInfo carInfo = CarInfoModel.GetSelected();
-		GameSettings.UpgradeLevelControl(carInfo);
+		GameSettings.UpgradeLevelControl(carInfo, null);
 		carUpgradeView.UpdateControl(carInfo);
-		UMengConstant.OnEvent("CarUp", string.Format("{0}_Con_{1}", carInfo.name, carInfo.perControl.FormatDoubleDigit()));
+		UMengConstant.OnEvent("CarUp", string.Format("{0}_Con_{1}", carInfo.name, Utils.FormatDoubleDigit(carInfo.perControl)));
 		CheckUpgShowHelp();
 		upgradedDelegate();
 		upgradeDelegate();
@@ -82,14 +82,14 @@ public class CarUpgradeController : AbstractController {
 		/************ buy ************/
 		CarInfo carInfo = CarInfoModel.GetSelected();
 		BuyInfo check = BuyInfoModel.GetInfo(carInfo.dCrash);
-		BuyInfoModel.Buy(check, null, current, OnCrashUpgradeComplete);
+		BuyInfoModel.Buy(check, null, current, OnCrashUpgradeComplete, null);
 	}
 	
 	private void OnCrashUpgradeComplete(string label) {
 		CarInfo carInfo = CarInfoModel.GetSelected();
-		GameSettings.UpgradeLevelCrash(carInfo);
+		GameSettings.UpgradeLevelCrash(carInfo, null);
 		carUpgradeView.UpdateCrash(carInfo);
-		UMengConstant.OnEvent("CarUp", string.Format("{0}_Str_{1}", carInfo.name, carInfo.perCrash.FormatDoubleDigit()));
+		UMengConstant.OnEvent("CarUp", string.Format("{0}_Str_{1}", carInfo.name, Utils.FormatDoubleDigit(carInfo.perCrash)));
 		CheckUpgShowHelp();
 		upgradedDelegate();
 		upgradeDelegate();
@@ -99,7 +99,7 @@ public class CarUpgradeController : AbstractController {
 		/************ buy ************/
 		CarInfo carInfo = CarInfoModel.GetSelected();
 		BuyInfo check = carInfo.dAll;
-        BuyInfoModel.Buy(check, null, current, OnAllUpgradeComplete);
+        BuyInfoModel.Buy(check, null, current, OnAllUpgradeComplete, null);
 	}
 	
 	private void OnAllUpgradeComplete(string label) {
@@ -125,7 +125,7 @@ public class CarUpgradeController : AbstractController {
 	}
 
 	private void OnClickPaint(GameObject sender) {
-		carView.onClickPaint(sender);
+		carView.goInstallTrade(sender);
 	}
 	
 	/************************ public ************************/
@@ -141,7 +141,7 @@ public class CarUpgradeController : AbstractController {
 		/************ move ************/
 		this.carView.panelUpgrade.GetComponent<SwitchWidget>().In();
 		/************ paint ************/
-		if(carView.needSwitchCarPaint) {
+		if(carView.IsEntryGarage) {
 			carUpgradeView.btnPaint.Hide();
 		}
 		

@@ -24,15 +24,20 @@ public class CarUpgradeView : AbstractView {
 	public UIEventListener.VoidDelegate onClickCrashUpgrade;
 	public UIEventListener.VoidDelegate onClickAllUpgrade;
 	public UIEventListener.VoidDelegate onClickPaint;
+
+	////////////////////////// guide //////////////////////////
+	public ItemUpgradeWidget enginePowerCell { get { return itemUpgradeAccele; } }
+	public ItemUpgradeWidget tireGripCell { get { return itemUpgradeControl; } }
+	public ItemUpgradeWidget mUpgradeWidget { get { return itemUpgradeAccele; } }
 	
 	private void Awake() {
-		lblUpgradeTitle.text = i18n.GetString(ID.STRING_245);
-		itemUpgradeMaxspeed.Init(i18n.GetString(ID.STRING_218), i18n.GetString(ID.STRING_246), onClickMaxspeedUpgrade);
-		itemUpgradeAccele.Init(i18n.GetString(ID.STRING_219), i18n.GetString(ID.STRING_247), onClickAcceleUpgrade);
-		itemUpgradeControl.Init(i18n.GetString(ID.STRING_220), i18n.GetString(ID.STRING_248), onClickControlUpgrade);
-		itemUpgradeCrash.Init(i18n.GetString(ID.STRING_221), i18n.GetString(ID.STRING_249), onClickCrashUpgrade);
-		btnUpgradeAll.SetLabel(i18n.GetString(ID.STRING_251));
-		btnPaint.SetLabel(ID.STRING_229);
+		lblUpgradeTitle.text = i18n.GetString(StringData.UPGRADE_TITLE);
+		itemUpgradeMaxspeed.Init(i18n.GetString(StringData.CAR_SPEED), i18n.GetString(StringData.UPGRADE_SPEED_DESC), onClickMaxspeedUpgrade);
+		itemUpgradeAccele.Init(i18n.GetString(StringData.CAR_ACCELERATION), i18n.GetString(StringData.UPGRADE_ACCELERATION_DESC), onClickAcceleUpgrade);
+		itemUpgradeControl.Init(i18n.GetString(StringData.CAR_CONTROL), i18n.GetString(StringData.UPGRADE_CONTROL_DESC), onClickControlUpgrade);
+		itemUpgradeCrash.Init(i18n.GetString(StringData.CAR_CRASH), i18n.GetString(StringData.UPGRADE_CRASH_DESC), onClickCrashUpgrade);
+		btnUpgradeAll.SetLabel(i18n.GetString(StringData.UPGRADE_ALL_MAX));
+		btnPaint.SetLabel(StringData.CAR_CONTINUE);
 	}
 	
 	private void Start() {
@@ -93,7 +98,7 @@ public class CarUpgradeView : AbstractView {
 			btnUpgradeAll.Remove();
 			TaskInfoModel.CompleteTask(TaskInfo.ScopeEnum.overall.ToString(), 
 			                           TaskInfo.ConditionEnum.equal.ToString(), 
-			                           TaskInfo.TypeEnum.car_upgrade.ToString());
+			                           TaskInfo.TypeEnum.car_upgrade.ToString(), null);
 		}
 	}
 }

@@ -8,6 +8,10 @@ public class WMCar_3:WMCar{
 	float speedoffsetPerMeter = 0.033333335f;
 	float checksphereinterval = -100; 
 	float brakebydistancemul_max;
+	float maxspeed;
+	float AVANTGRAD;
+	float currentspeedoffset;
+	int avoidSuspendCount;
 
 	Vector3 estimateLocation = Vector3.zero;
 	float driftControl;
@@ -126,7 +130,7 @@ public class WMCar_3:WMCar{
 	public override void EatAProp(RaceConst.PropItemType angrycomfigure)
 	{
 		HadBonusItem = true;
-		if(angrycomfigure == RaceConst.PropItemType.AngryDemon){
+		if(angrycomfigure == RaceConst.PropItemType.NITRO){
 			FixupARandomProperty(2);
 		}else{
 			FixupARandomProperty(PropPointManager.QueryRandomProperty());

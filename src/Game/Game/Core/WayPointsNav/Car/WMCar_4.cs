@@ -34,10 +34,24 @@ public class WMCar_4:WMCar{
 
 	private float disableaauto = 7;
 
+	bool isAutoDrive;
+	bool isTeleporting;
+	bool isFixupDefaultNitro;
+	bool isFixupDefaultMagnet;
+	float driftInterval;
+	float steerFactorFine;
+
+	// 其他脚本对同一成员的叫法
+	public UserControlInput uiBase { get { return sinput; } set { sinput = value; } }
+	public Transform cameraPosition { get { return cameraPoint; } }
+	public Transform followPoint { get { return cameraPoint; } }
+	SoundController skidmarkPlayer { get { return soundController; } set { soundController = value; } }
+	Eq_ShieldPlane shieldPlane { get { return equipment as Eq_ShieldPlane; } }
+
 	public override void Setup(int roleid,VehicleInfo info, RaceManager manager, bool trace)
 	{	
 
-		base.Setup(info.roleid, info, manager, trace);
+		base.Setup(roleid, info, manager, trace);
 		checkPrevWaypoint = true;
 
         EquipBalkMask();
@@ -54,7 +68,7 @@ public class WMCar_4:WMCar{
 
         SetupImpactFire();
 
-		if (RaceManager.levelConfig.levelType == 4)
+		if (RaceManager.levelConfig.modeType == 4)
 			SetupShieldMask();
 		// 头顶的方向标示
         SetupHeadBox();
@@ -206,7 +220,7 @@ public class WMCar_4:WMCar{
 
 		StrikeCar(ramTrafficBike, Vector3.zero, Vector3.zero);
 
-        if (RaceManager.levelConfig.levelType == 4)
+        if (RaceManager.levelConfig.modeType == 4)
         {
             ShowShield(ramTrafficBike);
         }
@@ -281,7 +295,7 @@ public class WMCar_4:WMCar{
 								Invoke("StrikeATrafficCar", 0.1f);
 							}
 						}
-						else if (RaceManager.levelConfig.levelType == 2)
+						else if (RaceManager.levelConfig.modeType == 2)
 						{
 							input.raceUI.ShowStatusText(i18n.GetString(171));
 						}
@@ -443,14 +457,14 @@ public class WMCar_4:WMCar{
 		if ((myTransform.localEulerAngles.z > 70 && myTransform.localEulerAngles.z < 320) || 
 		    (myTransform.localEulerAngles.x > 70 && myTransform.localEulerAngles.x < 320) )		    
 		{
-			turnovertime += Time.deltaTime;
+			ࡓ += Time.deltaTime;
 		}else{
-			turnovertime = 0;
+			ࡓ = 0;
 		}
 		
 		
 		
-		if (( (((!mayhaveAVANTcolloision && (Time.time > lastCrashedTime + 2f)) || turnovertime > 2)))) {
+		if (( (((!mayhaveAVANTcolloision && (Time.time > lastCrashedTime + 2f)) || ࡓ > 2)))) {
 			RecoverFromCrashed ();
 			return true;
 		}
@@ -503,7 +517,7 @@ public class WMCar_4:WMCar{
 
 		myTransform.rotation = currentTarget.pos.rotation;
 				
-		turnovertime = 0;
+		ࡓ = 0;
 		carRigidbody.maxAngularVelocity = 0;
 		carRigidbody.isKinematic = false;
 
@@ -567,8 +581,8 @@ public class WMCar_4:WMCar{
 			base.UpdateCarControl();
 		else
 		{
-			isAccelerating = sinput.accelerate;
-			cybikesteer = sinput.horizontal;
+			isAccelerating = sinput.Up;
+			cybikesteer = sinput.Turn;
 			
 			Steer(cybikesteer);
             
@@ -576,7 +590,7 @@ public class WMCar_4:WMCar{
 
             if (!isDrifting)
             {
-				if (sinput.drifting && (speed > 50f) && driftingTime > driftInterval)
+				if (sinput.Drift && (speed > 50f) && driftingTime > driftInterval)
 					StartDrift();
             }else
 			{
@@ -608,7 +622,7 @@ public class WMCar_4:WMCar{
 	
 	protected override void ShowSuperBoost(bool isebling)
 	{
-		input.raceUI.ShowSuperProp (isebling ? RaceConst.RandomProperty.Booster : RaceConst.RandomProperty.none);
+		input.raceUI.ShowSuperProp (isebling ? RaceConst.RandomProperty.POWER : RaceConst.RandomProperty.NONE);
 	}
 	
 	protected override void ShowSuperMagnet(bool isebling)
@@ -616,12 +630,12 @@ public class WMCar_4:WMCar{
 		if (isFixupDefaultMagnet)
 			return;
 		
-        input.raceUI.ShowSuperProp(isebling ? RaceConst.RandomProperty.Magnet : RaceConst.RandomProperty.none);
+        input.raceUI.ShowSuperProp(isebling ? RaceConst.RandomProperty.MANGENT : RaceConst.RandomProperty.NONE);
 	}
 	
 	protected override void ShowSuperNitro (bool isebling)
 	{
-        input.raceUI.ShowSuperProp (isebling ? RaceConst.RandomProperty.Nitro : RaceConst.RandomProperty.none);
+        input.raceUI.ShowSuperProp (isebling ? RaceConst.RandomProperty.NITRO : RaceConst.RandomProperty.NONE);
 	}
 	
 	public override void FireNitro()

@@ -163,6 +163,20 @@ public class WMCar_5:WMCar_2{
 			return lowestargetwaypoint;
 		}
 	}
+
+	// 其他脚本对同一成员的叫法
+	protected RaceManager raceMgr { get { return input; } }
+	protected RaceWay raceTrack { get { return currentRaceWay; } }
+	protected int currentWaypointIndex { get { return targetwaypoint; } set { targetwaypoint = value; } }
+	protected int targetWaypointIndex { get { return lowestargetwaypoint; } set { lowestargetwaypoint = value; } }
+	public int wayPoint { get { return targetwaypoint; } }
+	public int closestWayPoint { get { return targetwaypoint; } }
+	public int targetWayPoint { get { return lowestargetwaypoint; } set { lowestargetwaypoint = value; } }
+	public Vector3 localPos { get { return localRelativeTarget; } }
+	public float currentDistance { get { return nearDistance; } }
+	protected float relativeT { get { return nearDistance; } }
+	public bool isActive { get { return enabled; } }
+
 	public virtual int StrikeByOther(WMCar bb, Vector3 normal, Vector3 dir)
 	{
 		Debug.Log ("StrikeByOther:" + bb.healthLevel + "," + normal + "," + dir);

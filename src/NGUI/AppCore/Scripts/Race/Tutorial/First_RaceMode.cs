@@ -3,12 +3,12 @@ using System;
 
 public class First_RaceMode : HelpStepBase
 {
-    public First_RaceMode(TutorialView tv, float wait): base(tv, new int[] { Index(RaceManager.levelConfig.mode) }, 606, wait)
+    public First_RaceMode(TutorialView tv, float wait): base(tv, new int[] { Index(RaceManager.levelConfig.modeType) }, 606, wait)
     { }
 
     public override bool Update(float deltaTime)
     {
-        if (RaceUI_ModeInfo.instance == null || !RaceUI_ModeInfo.instance.dltIsShow)
+        if (RaceUI_ModeInfo.instance == null || !RaceUI_ModeInfo.instance.isShow)
             return false;
         return base.Update(deltaTime);
     }

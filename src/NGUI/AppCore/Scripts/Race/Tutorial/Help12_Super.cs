@@ -13,7 +13,7 @@ public class Help12_Super : HelpStepBase
     }
 	public override void Show ()
 	{
-        RaceManager.instance.vehicle.activeProp.EndProp();
+        RaceManager.instance.heroCar.StopRandomProperty();
 		tutorialView.ShowSelector_Prop (RaceUI_NGUI.input_position_super, OnButtonClicked);
 		tutorialView.ShowControl_Super (true);
 		tutorialView.isClickable = false;

@@ -8,7 +8,7 @@ public class Help13_Magnent : HelpStepBase
 	{}
     public override bool Update(float time)
     {
-        if(dltLefttime > 0 && RaceManager.instance.vehicle.collectedNumber > dltLefttime)
+        if(dltLefttime > 0 && RaceManager.instance.heroCar.raceRegister.totalDistance > dltLefttime)
         {
             dltLefttime = -1;
             Show();

@@ -9,7 +9,7 @@ public class Help1_RaceMode : HelpStepBase
 	
 	public override bool Update (float time)
 	{
-        if (RaceUI_ModeInfo.instance == null || !RaceUI_ModeInfo.instance.dltIsShow)
+        if (RaceUI_ModeInfo.instance == null || !RaceUI_ModeInfo.instance.isShow)
             return false;
 		return base.Update (time);
 	}

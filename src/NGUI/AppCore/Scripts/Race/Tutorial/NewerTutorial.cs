@@ -8,7 +8,7 @@ public class NewerTutorial : TutorialController
         HelpStepBase[] steps = new HelpStepBase[9];
 		int i = 0;
 		RaceInitForTut();
-		if(GameSettings.GetFirstRaceOfMode(RaceManager.levelConfig.mode))
+		if(GameSettings.GetFirstRaceOfMode(RaceManager.levelConfig.modeType))
         	steps[i++] = new Help1_RaceMode(tutorialView, .5f);
         steps[i++] = new Help2_AutoAccel(tutorialView, 3f);
         steps[i++] = new Help3_Turn(tutorialView, 0f);

@@ -69,7 +69,7 @@ public class TutorialView : MonoBehaviour
 		{
 			if(clickState ==0)
 				touchListener(o);
-			else if(labelChat.isPlayAll == false)
+			else if(labelChat.isWriteOver == false)
 			{
 				labelChat.ShowAll();
 			}
@@ -226,7 +226,7 @@ public class TutorialView : MonoBehaviour
 	}
 	public bool isScreenInputMode()
 	{
-		return uiManager.GetInputMode() == RaceUIBase.InputMode.ScreenMode;
+		return uiManager.GetInputMode() == RaceUIBase.InputMode.INPUT_SCREEN;
 	}
 	public void ShowControl_InfoPanel(bool bo)
 	{

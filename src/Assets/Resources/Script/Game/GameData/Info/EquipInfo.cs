@@ -90,5 +90,12 @@ namespace GameDataInfo
 				_descResId = value;
 			}
 		}
+
+		public string type { get { return _poolKey; } }
+		public string icon { get { return _name; } }
+		public int nameID { get { return _price; } }
+		public int loadoutStr { get { return _nameResId; } }
+		public int vsID { get { return _descResId; } }
+		public int buyID { get { return _descResId; } }
 	}
 }

@@ -12,5 +12,6 @@ namespace GameDataInfo
 			new EquipInfo(1, GameData.ItemTypeEnum.dash.ToString(), "item_dash", 9, 255, 17),
 			new EquipInfo(2, GameData.ItemTypeEnum.magnet.ToString(), "item_magnet", 10, 256, 18)
 		};
+		public static EquipInfo[] dataMap { get { return Infos; } }
 	}
 }

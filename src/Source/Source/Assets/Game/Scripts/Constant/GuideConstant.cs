@@ -11,6 +11,32 @@ public class GuideConstant
         BOTTOM
     }
 
+	// 新手引导是否还未完成
+	public static bool IS_NEED_GUIDE
+	{
+		get
+		{
+			return NeedShowGuideOne();
+		}
+	}
+
+	// 新手引导完成后开放的功能（试驾等）
+	public static bool ENABLE
+	{
+		get
+		{
+			return !IS_NEED_GUIDE;
+		}
+	}
+
+	public static bool isGuideMainDone
+	{
+		get
+		{
+			return !NeedShowGuideSimpleMain();
+		}
+	}
+
 	public static bool guideSimpleOpen
 	{
 		get

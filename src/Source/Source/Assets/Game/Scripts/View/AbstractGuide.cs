@@ -14,6 +14,14 @@ public class AbstractGuide : MonoBehaviour
     public LabelButtonWidget btnSkip;
     public UIEventListener.VoidDelegate delConfirm;
 
+    // the guides of the other trees reach these three members under their own names
+    protected int stepIndex { get { return this.guideStep; } set { this.guideStep = value; } }
+    protected int step { get { return this.guideStep; } set { this.guideStep = value; } }
+    protected BetterList<Constant.VoidVoidDelegate> mStepDelegateList { get { return this.guideList; } set { this.guideList = value; } }
+    protected BetterList<Constant.VoidVoidDelegate> mLstDelegate { get { return this.guideList; } set { this.guideList = value; } }
+    protected ItemAssistantWidget mItemAssistantWidget { get { return this.itemAssistantWidget; } set { this.itemAssistantWidget = value; } }
+    protected ItemAssistantWidget chatTips { get { return this.itemAssistantWidget; } set { this.itemAssistantWidget = value; } }
+
     public enum StepEnum
     {
         race,

@@ -80,7 +80,7 @@ public class GiftView : AbstractView
 		}
 	}
 
-	public DialogCommonController dialogController
+	public DialogCommonController confirmDialog
 	{
 		set
 		{

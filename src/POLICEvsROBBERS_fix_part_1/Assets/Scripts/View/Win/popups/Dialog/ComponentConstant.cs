@@ -2,6 +2,9 @@ using UnityEngine;
 
 public class ComponentConstant:MonoBehaviour
 {
+    // 公共场景中助理的提示消息
+    public GameObject robotMessage;
+
     public ComponentConstant()
     {
     }

@@ -19,6 +19,18 @@ public class TaskInfo
     public bool getCompleted { get; set; }
     public bool getGot { get; set; }
 
+    // 界面和存档使用的名称
+    public int taskId { get { return getID; } }
+    public bool completed { get { return getCompleted; } set { getCompleted = value; } }
+    public bool got { get { return getGot; } set { getGot = value; } }
+    public bool IsAccomplished { get { return getCompleted; } }
+    public bool CompletedFlag { get { return getGot; } }
+    public string Type { get { return getCurrencyType; } }
+    public int Value { get { return getCurrencyValue; } }
+    public string Icon { get { return getImgIconName; } }
+    public int IdNameText { get { return getLabelID; } }
+    public string ConstValue { get { return getTextTitle; } }
+
     public TaskInfo(int id, string account, string condition, int labelID, int contentID, string name, int? value, string currencyType, int currencyValue)
     {
         getID = id;

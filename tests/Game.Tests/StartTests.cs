@@ -1,0 +1,64 @@
+using UnityEngine;
+using Xunit;
+
+public class StartTests
+{
+	// As the first scene loads Welcome: its AudioSource is set before Awake runs.
+	static Welcome LoadWelcome()
+	{
+		PlayerLoop.Reset();
+		var go = new GameObject("Welcome");
+		go.SetActive(false);
+		Welcome welcome = go.AddComponent<Welcome>();
+		welcome.sound = go.AddComponent<AudioSource>();
+		go.SetActive(true);
+		return welcome;
+	}
+
+	[Fact]
+	public void WelcomeWorksOutTheScreenScaleAndAsksForThePreloadSceneAfterItsWait()
+	{
+		PlayerPrefs.DeleteAll();
+		Welcome welcome = LoadWelcome();
+
+		PlayerLoop.RunUntil(() => Time.time >= 1.0f, 100);
+		Assert.Equal("", Application.loadedLevelName);
+		Assert.True(PlayerLoop.RunUntil(() => Application.loadedLevelName != "", 10));
+		Assert.Equal("PreloadScene", Application.loadedLevelName);
+		Assert.True(welcome.sound.enabled);
+		// 800x480 is narrower than the 960x540 layout: the width is scaled down, the height kept.
+		Assert.Equal(540f * 800f / (960f * 480f), Constant.xScale, 4);
+		Assert.Equal(1f, Constant.yScale);
+		Assert.Equal(Constant.xScale, Constant.yScaleInverse);
+	}
+
+	[Fact]
+	public void WelcomeTurnsItsSoundOffWhenTheSoundSwitchIsOff()
+	{
+		PlayerPrefs.DeleteAll();
+		PlayerPrefs.SetInt("sound_switch", 0);
+		Assert.False(LoadWelcome().sound.enabled);
+	}
+
+	[Fact]
+	public void OnTheChinaMobileRouteWelcomeFollowsTheBillingMusicSwitch()
+	{
+		PlayerPrefs.DeleteAll();
+		int route = Payment.m_curPayRouteID;
+		try
+		{
+			Payment.m_curPayRouteID = 14;
+			CmBillingAndroid.Instance.musicEnabled = false;
+			LoadWelcome();
+			Assert.Equal(0, GameSettings.soundEffectSwitch);
+			Assert.Equal(0, GameSettings.musicSwitch);
+			Assert.Equal(0f, NGUITools.soundVolume);
+		}
+		finally
+		{
+			Payment.m_curPayRouteID = route;
+			CmBillingAndroid.Instance.musicEnabled = true;
+			NGUITools.soundVolume = 1f;
+		}
+	}
+}
