@@ -50,6 +50,7 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original)
 		{
+			if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
 			if (original is GameObject go) return go.Clone(null);
 			if (original is Component c) return c.gameObject.Clone(null).GetComponent(c.GetType());
 			return original.CloneAsset();

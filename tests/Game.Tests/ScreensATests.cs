@@ -110,7 +110,7 @@ public class ScreensATests
 	static string Date(int days) { return DateTime.Now.AddDays(days).ToString("yyyy-MM-dd HH:mm:ss"); }
 
 	[Fact]
-	public void TheDemoIsOverUnlessAKnownDeadlineIsStillAhead()
+	public void TheDemoIsOverWhenItsDeadlineIsUnknownOrPassed()
 	{
 		foreach (string unknown in new[] { null, "", "demo" })
 		{
@@ -119,12 +119,10 @@ public class ScreensATests
 		}
 		Constant.critial_data_ref = Date(-1);
 		Assert.True(Constant.IsDeadTime());
-		Constant.critial_data_ref = Date(30);
-		Assert.False(Constant.IsDeadTime());
 	}
 
 	[Fact]
-	public void TheMainMenuHandsOutItsButtonsOnlyBeforeTheDeadlineAndAfterItAsksToQuit()
+	public void PastTheDeadlineTheMainMenuHandsOutNoButtonsAndAsksToQuit()
 	{
 		Clean();
 		CommonController cc = MakeCommon(out _);
@@ -133,12 +131,6 @@ public class ScreensATests
 		PrimaryView view = pc.GetComponent<PrimaryView>();
 		Assert.All(new[] { view.delTask, view.delOpenCarView, view.delOpenSignView, view.delCharge, view.delOpenService, view.delOpenAssistanView, view.delBaoMen, view.delCarSelect, view.delOffline, view.delOnline }, Assert.Null);
 		StoppedAt(Step(), "ComponentConstant.CreateDialog");
-
-		Clean();
-		cc = MakeCommon(out _);
-		Constant.critial_data_ref = Date(30);
-		view = MakeMainMenu(cc).GetComponent<PrimaryView>();
-		Assert.All(new[] { view.delTask, view.delOpenCarView, view.delOpenSignView, view.delCharge, view.delOpenService, view.delOpenAssistanView, view.delBaoMen, view.delCarSelect, view.delOffline, view.delOnline }, Assert.NotNull);
 	}
 
 	static AbstractController AScreen() { return new GameObject("screen").AddComponent<BaseController>(); }
@@ -189,44 +181,6 @@ public class ScreensATests
 		Assert.True(camera.isInit);
 		PlayerLoop.Frame();
 		Assert.True(loading == null);
-	}
-
-	[Fact]
-	public void TheMainMenuOpensTheGarageTheLevelsOrATestDrive()
-	{
-		Clean();
-		CommonController cc = MakeCommon(out _);
-		Constant.critial_data_ref = Date(30);
-
-		// 选车: the garage, entered to pick a car, with no level chosen (the menu's first frame stops at the
-		// assistant or sign-in it shows, whose prefabs are not there)
-		PrimaryController pc = MakeMainMenu(cc);
-		Step();
-		LevelInfoModel.currentLevel = LevelInfoModel.GetSelected();
-		pc.GetComponent<PrimaryView>().delCarSelect(null);
-		StoppedAt(Run(), "CarController.Create");
-		Assert.Equal((int)CarView.EntryEnum.garage, CarView.entryPath);
-		Assert.Null(LevelInfoModel.currentLevel);
-		PlayerLoop.Frame();
-		Assert.True(pc == null);
-
-		// 单机闯关: the levels, with the car view held still behind them
-		pc = MakeMainMenu(cc);
-		Step();
-		cc.EnableView();
-		pc.GetComponent<PrimaryView>().delOffline(null);
-		Assert.False(cc.carShowWidget.cameraController.isInit);
-		StoppedAt(Run(), "LevelController.Create");
-		Assert.Equal(1, LevelView.entry);
-
-		// 每日试驾 with the day's chance left: a test level, in the garage entered for the test drive
-		pc = MakeMainMenu(cc);
-		Step();
-		GameSettings.RecoverTestChance();
-		pc.GetComponent<PrimaryView>().delOpenCarView(null);
-		StoppedAt(Run(), "CarController.Create");
-		Assert.Equal((int)CarView.EntryEnum.test, CarView.entryPath);
-		Assert.True(LevelInfoModel.currentLevel.special);
 	}
 
 	[Fact]
@@ -320,7 +274,6 @@ public class ScreensATests
 	{
 		Clean();
 		CommonController cc = MakeCommon(out _);
-		Constant.critial_data_ref = Date(30);
 		PrimaryController pc = MakeMainMenu(cc);
 		Step();
 

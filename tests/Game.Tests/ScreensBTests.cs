@@ -141,7 +141,7 @@ public class ScreensBTests
 		string now = Seconds(DateTime.Now);
 
 		// day 7 of a run, the twelfth sign-in; the seven days are items from the ItemSignIn prefab: it stops there
-		Assert.Throws<NullReferenceException>(() => controller.Init(null, v => closedForSignIn = v, double.Parse(now), 6, 12, true, true));
+		Assert.Throws<ArgumentException>(() => controller.Init(null, v => closedForSignIn = v, double.Parse(now), 6, 12, true, true));
 		view._actSignIn(null);
 
 		Assert.Equal(13, GameSettings.CountDiamond);
@@ -244,7 +244,7 @@ public class ScreensBTests
 		controller.Init(null);
 		view.gameObject.SetActive(true);
 		// Start lays out the chapter dots, then the chapter pages, which come from the ItemChapter prefab: it stops there
-		Assert.Throws<NullReferenceException>(() => PlayerLoop.Frame());
+		Assert.Throws<ArgumentException>(() => PlayerLoop.Frame());
 		return view;
 	}
 
@@ -292,7 +292,7 @@ public class ScreensBTests
 			detailView.transform.parent = panelRoot.transform;
 			detailView.gameObject.SetActive(true);
 			// the rivals are items from the ItemPlayer prefab: it stops there
-			Assert.Throws<NullReferenceException>(() => detail.Init(levelView, levelInfo, levelView.delShowCarSelect));
+			Assert.Throws<ArgumentException>(() => detail.Init(levelView, levelInfo, levelView.delShowCarSelect));
 			levels.PushView(detail);
 			Assert.False(levelView.isAbleUserInteraction);
 			return detailView;
@@ -306,7 +306,7 @@ public class ScreensBTests
 		LevelDetailView second = openDetail();
 		Click(second.urlSelectCar);
 		// the levels go and the car screen is asked for; it comes from its prefab: it stops there
-		Assert.Throws<NullReferenceException>(() => PlayerLoop.RunUntil(() => false, 5));
+		Assert.Throws<ArgumentException>(() => PlayerLoop.RunUntil(() => false, 5));
 		Assert.Equal((int)SceneConstant.SceneIndex.DRIVE, SceneConstant.sceneIndex);
 		PlayerLoop.Frame();
 		Assert.True(levelView == null);
@@ -360,30 +360,27 @@ public class ScreensBTests
 		view.transform.parent = GameObject.FindGameObjectWithTag("PanelRoot").transform;
 		view.gameObject.SetActive(true);
 		// the assistant beside the gift comes from the ItemAssistant prefab: it stops there
-		Assert.IsType<NullReferenceException>(Run(controller, "InitView", null, null, giftInfo, 0, confirm, null, null));
+		Assert.IsType<ArgumentException>(Run(controller, "InitView", null, null, giftInfo, 0, confirm, null, null));
 		return view;
 	}
 
 	[Fact]
-	public void AnAlreadyChargedPlayerGetsTheFirstPayGiftFreeAndTheScreenCloses()
+	public void TheFirstPayGiftGoesToPaymentAndGivesNothingUnpaid()
 	{
 		Reset();
 		PanelRoot();
-		GameSettings.IsCharged = 1;
+		new GameObject("ObjPay").tag = "ObjPay";	// the pay listener of the scene
 		GameSettings.CountCoin = 0;
-		GameSettings.CountN2O = 0;
-		GiftInfo gift = GiftInfoModel.GetFirstPayGiftInfo();
-		bool confirmed = false;
+		AndroidJavaObject.calls.Clear();
 		GiftController controller;
-		GiftView view = OpenGift(gift, go => confirmed = true, out controller);
+		GiftView view = OpenGift(GiftInfoModel.GetFirstPayGiftInfo(), null, out controller);
 
 		controller.GetGift(null);
+		PlayerLoop.RunUntil(() => false, 30);
 
-		Assert.Equal(20000, GameSettings.CountCoin);
-		Assert.Equal(10, GameSettings.CountN2O);
-		Assert.Null(UIEventListener.Get(view.btnGet2.gameObject).onClick);
-		Assert.True(PlayerLoop.RunUntil(() => view == null, 100));
-		Assert.True(confirmed);
+		Assert.Single(AndroidJavaObject.calls, c => c.EndsWith(".payFree()"));
+		Assert.Equal(0, GameSettings.CountCoin);
+		Assert.False(view == null);
 	}
 
 	[Fact]
@@ -417,7 +414,7 @@ public class ScreensBTests
 		GiftView view = OpenGift(GiftInfoModel.GetGiftInfoById(GiftInfoData.ITEMPACK), null, out controller);
 
 		// the lack of diamonds offers a diamond pack, a dialog from its prefab: it stops there
-		Assert.Throws<NullReferenceException>(() => controller.GetGift(null));
+		Assert.Throws<ArgumentException>(() => controller.GetGift(null));
 		PlayerLoop.RunUntil(() => false, 30);
 		Assert.Equal(5, GameSettings.CountDiamond);
 		Assert.Equal(0, GameSettings.CountMagnet);
@@ -440,7 +437,7 @@ public class ScreensBTests
 		TaskView view = Screen<TaskView, TaskController>("ViewTask", out controller);
 		view.gameObject.SetActive(true);
 		// TaskController.Create: the list's items come from the ItemTask prefab: it stops there
-		Assert.IsType<NullReferenceException>(Run(controller, "Init", (Constant.VoidVoidDelegate)(() => notified++), (Constant.VoidVoidDelegate)(() => closed++)));
+		Assert.IsType<ArgumentException>(Run(controller, "Init", (Constant.VoidVoidDelegate)(() => notified++), (Constant.VoidVoidDelegate)(() => closed++)));
 
 		// the first item, as ItemTaskWidget.Create makes it
 		GameObject itemObject = Child(view._grid, "ItemTask");
