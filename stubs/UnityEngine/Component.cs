@@ -263,7 +263,5 @@ namespace UnityEngine
 			foreach (Coroutine c in coroutines.ToList())
 				if (!c.Step()) coroutines.Remove(c);
 		}
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

@@ -58,11 +58,6 @@ namespace UnityEngine
 			if (wasActive != activeInHierarchy) transform.HierarchyActivated(activeInHierarchy);
 		}
 
-		public void SetActiveRecursively(bool value)
-		{
-			foreach (Transform t in transform.GetComponentsInChildren<Transform>(true)) t.gameObject.SetActive(value);
-		}
-
 		public bool CompareTag(string tag) { return this.tag == tag; }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }

@@ -140,7 +140,7 @@ namespace UnityEngine
 		readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
 		public Texture mainTexture;
 		public int renderQueue = -1;
-		public Vector2 mainTextureOffset, mainTextureScale = Vector2.one;
+		public Vector2 mainTextureOffset, mainTextureScale = new Vector2(1f, 1f);
 
 		public Material(Material source)
 		{
@@ -218,23 +218,21 @@ namespace UnityEngine
 		public float volume = 1f, pitch = 1f, time;
 		public bool loop, playOnAwake = true;
 		public bool isPlaying { get; private set; }
-		// The clips played once, in order: nothing is heard.
-		public readonly List<AudioClip> playedOneShots = new List<AudioClip>();
 
 		public void Play() { isPlaying = true; }
 		public void Pause() { isPlaying = false; }
 		public void Stop() { isPlaying = false; time = 0f; }
-		public void PlayOneShot(AudioClip clip, float volumeScale) { playedOneShots.Add(clip); }
+		public void PlayOneShot(AudioClip clip, float volumeScale) { }
+		
 	}
 
 	public class ParticleSystem : Component
 	{
 		public bool enableEmission = true;
 		public Color startColor = Color.white;
-		public int particleCount { get; private set; }
 
-		public void Emit(int count) { particleCount += count; }
-		public void Clear() { particleCount = 0; }
+		public void Emit(int count) { }
+		public void Clear() { }
 		public void Simulate(float t) { }
 	}
 
@@ -242,9 +240,8 @@ namespace UnityEngine
 	{
 		public bool emit = true;
 		public float minSize, minEnergy;
-		public int particleCount { get; private set; }
 
-		public void Emit(Vector3 pos, Vector3 velocity, float size, float energy, Color color) { particleCount++; }
+		public void Emit(Vector3 pos, Vector3 velocity, float size, float energy, Color color) { }
 	}
 
 	public class Light : Behaviour { }

@@ -17,7 +17,6 @@ namespace UnityEngine
 		public static float realtimeSinceStartup { get; internal set; }
 		public static float timeScale = 1f;
 		public static float fixedDeltaTime = 0.02f;
-		public static int frameCount { get; internal set; }
 	}
 
 	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
@@ -79,7 +78,6 @@ namespace UnityEngine
 	public static class Debug
 	{
 		public static void Log(object message) { Console.WriteLine(message); }
-		public static void LogWarning(object message) { Console.WriteLine("Warning: " + message); }
 		public static void LogError(object message) { Console.Error.WriteLine("Error: " + message); }
 	}
 
@@ -132,13 +130,6 @@ namespace UnityEngine
 		public static string GetString(string key, string defaultValue)
 		{
 			return Values().TryGetValue(key, out string v) && v[0] == 's' ? v.Substring(1) : defaultValue;
-		}
-
-		public static bool HasKey(string key) { return Values().ContainsKey(key); }
-
-		public static void DeleteKey(string key)
-		{
-			if (Values().Remove(key)) Save();
 		}
 
 		public static void DeleteAll()

@@ -19,7 +19,6 @@ namespace UnityEngine
 			Time.deltaTime = frameTime * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Time.realtimeSinceStartup += frameTime;
-			Time.frameCount++;
 
 			foreach (MonoBehaviour b in Running().Where(b => !b.started))
 			{
@@ -60,7 +59,6 @@ namespace UnityEngine
 			Time.time = 0f;
 			Time.deltaTime = 0f;
 			Time.timeScale = 1f;
-			Time.frameCount = 0;
 			Application.loadedLevelName = "";
 		}
 

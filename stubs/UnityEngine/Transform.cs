@@ -65,17 +65,6 @@ namespace UnityEngine
 
 		static float Div(float a, float b) { return b == 0f ? 0f : a / b; }
 
-		public void DetachChildren()
-		{
-			foreach (Transform c in Children().ToList()) c.parent = null;
-		}
-
-		public bool IsChildOf(Transform p)
-		{
-			for (Transform t = this; t != null; t = t.parentT) if (t == p) return true;
-			return false;
-		}
-
 		public Vector3 position
 		{
 			get { return parentT == null ? localPosition : parentT.TransformPoint(localPosition); }
