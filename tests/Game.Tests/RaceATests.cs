@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
 // The race flow (raceA): the race manager's statuses, the standings, the race UI and the race tutorial. The track, the
 // cars, the camera and the UI are scene objects and prefabs the engine holds: each test makes the ones it needs, as
 // RaceManager.Setup would have them (Setup itself instantiates prefabs the stand-in does not hold).
-public class RaceATests
+public class RaceATests : RaceScene
 {
 	// The race UI: records what the race tells it (its screens are prefabs).
 	class UI : RaceUIBase
@@ -23,132 +22,47 @@ public class RaceATests
 		public override void ShowFinishedWindow() { Tell("Finished"); }
 	}
 
-	const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-	RaceManager mgr;
-	WMCar_4 car;
-
-	static GameObject Prefab(string name, params Type[] childComponents)
-	{
-		GameObject go = new GameObject(name);
-		new GameObject(name + "Child", childComponents).transform.parent = go.transform;
-		return go;
-	}
-
 	// A car as its prefab holds it: the model (child 0) with four wheels, two nitro pipes, the body and the collider.
-	static GameObject CarObject(string name)
-	{
-		GameObject root = new GameObject(name);
-		GameObject model = new GameObject("Model");
-		model.transform.parent = root.transform;
-		foreach (string part in new[] { "WheelFL", "WheelFR", "WheelRL", "WheelRR", "Nitro1", "Nitro2", "Body", "Collider" })
-		{
-			GameObject go = new GameObject(part, typeof(MeshRenderer));
-			go.transform.parent = model.transform;
-			go.renderer.bounds = new Bounds { size = new Vector3(2f, 1.2f, 4f) };
-			go.renderer.sharedMaterials = new Material[] { new Material((Material)null) };
-		}
-		model.transform.Find("Collider").gameObject.AddComponent<BoxCollider>();
-		new GameObject("Shadow").transform.parent = root.transform;
-		return root;
-	}
+	public RaceATests() : base(new[] { "WheelFL", "WheelFR", "WheelRL", "WheelRR", "Nitro1", "Nitro2", "Body", "Collider" }) { }
 
-	// A rank race of the level on a loop of waypoints, with the player's car, its sound, the camera and the UI.
+	// A rank race of the level on the loop of waypoints, with the player's car, its sound, the camera and the UI.
 	T Race<T>() where T : RaceUIBase
 	{
-		PlayerLoop.Reset();
-		PlayerPrefs.DeleteAll();
-		GameSettings.LoadData();
+		Level(0, 2);
 		for (int mode = 0; mode < 6; mode++)
 		{
 			GameSettings.SetSkipModeIntroduce(mode, true);	// each mode's introduction and tutorial seen before
 			GameSettings.SetFirstRaceOfMode(mode, false);
 		}
-		LevelInfo level = LevelInfoData.listLevelInfo[0][0];
-		LevelInfoModel.CurrentLevel = level;
-		level.laps = 2;
-		RaceManager.levelConfig = new RaceConfig(level, 0, 0, 0, 0, "S01", RaceConst.RoadDirection.Positive, new VehicleInfo[0], 0, 0, 0);
-
-		GameObject mgrObject = new GameObject("RaceManager");
-		mgrObject.SetActive(false);
-		mgr = mgrObject.AddComponent<RaceManager>();
-		foreach (FieldInfo f in typeof(RaceManager).GetFields())
-		{
-			if (f.FieldType == typeof(GameObject))
-			{
-				f.SetValue(mgr, Prefab(f.Name, typeof(ParticleEmitter), typeof(ParticleSystem), typeof(MeshRenderer), typeof(UISprite)));
-			}
-		}
-		mgr.hSkidMarks.AddComponent<MeshFilter>();
-		mgr.hSkidMarks.AddComponent<Skidmarks>();
-		mgr.matCarGhost = new Material((Material)null);
-
-		// the way, a loop of twelve waypoints 20 m apart around the car: its lap-plane prefabs are engine assets, so it is
-		// made from its waypoints alone
-		WayPointItem[] points = new WayPointItem[12];
-		float radius = 10f / Mathf.Sin(Mathf.PI / 12);
-		for (int i = 0; i < points.Length; i++)
-		{
-			GameObject go = new GameObject(i.ToString());
-			go.transform.position = new Vector3(radius * Mathf.Sin(Mathf.PI * i / 6), 0, -radius * Mathf.Cos(Mathf.PI * i / 6));
-			go.transform.rotation = Quaternion.LookRotation(new Vector3(Mathf.Cos(Mathf.PI * (i - 0.5f) / 6), 0, Mathf.Sin(Mathf.PI * (i - 0.5f) / 6)));
-			points[i] = go.AddComponent<WayPointItem>();
-			points[i].transform = go.transform;
-			points[i].roadWidth = points[i].shoulderWidth = 8f;
-		}
-		LoopWay way = (LoopWay)RuntimeHelpers.GetUninitializedObject(typeof(LoopWay));
-		way.mWaypoints = points;
-		way.pointCount = points.Length;
-		way.watchCarWaypoint = -1;
-		typeof(LoopWay).GetMethod("InitWaypointInformation", Private).Invoke(way, null);
-		typeof(RaceManager).GetField("way", Private).SetValue(mgr, way);
-
-		GameObject resObject = new GameObject("RaceResource");
-		resObject.SetActive(false);
-		RaceResource res = resObject.AddComponent<RaceResource>();
-		typeof(RaceManager).GetField("raceResource", Private).SetValue(mgr, res);
-
-		GameObject camera = new GameObject("Camera", typeof(Camera));
-		camera.SetActive(false);
-		mgr.raceCamera = camera.AddComponent<CarCamera>();
-		mgr.raceCamera.objWindy = new GameObject("Windy", typeof(ParticleSystem));
-		mgr.raceCamera.thirdViewPoint = new CarCamera.ViewPoint { distance = 6, height = 2 };
-		mgr.raceCamera.ownerViewPoint = new CarCamera.ViewPoint { distance = 0, height = 1 };
-		mgr.raceCamera.blurEffect = camera.AddComponent<BlurEffect>();
-		camera.SetActive(true);
-		mgr.raceSound = new GameObject("Sound").AddComponent<SoundController>();
-		mgr.raceSound.raceSounds = new AudioClip[(int)SoundController.SoundType.AUDIO_COUNT];
-		for (int i = 0; i < mgr.raceSound.raceSounds.Length; i++)
-		{
-			mgr.raceSound.raceSounds[i] = Resources.Load<AudioClip>("Sounds/race_" + i);
-		}
-		T ui = typeof(T) == typeof(RaceUI_NGUI) ? (T)(object)RaceUIObject() : new GameObject("RaceUI").AddComponent<T>();
-		mgr.raceUI = ui;
-
-		car = CarObject("Player").AddComponent<WMCar_4>();
-		MaterialFactory.SetupForRace(car, null);
-		car.Setup(0, new VehicleInfo(true, "hero", "", CarInfoData.RESULT[0][0], null), mgr, false);
-		car.OnPauseGame();
-		mgr.heroCar = car;
+		Scene(false, typeof(Camera));
+		CarCamera camera = mgr.raceCamera;
+		camera.objWindy = new GameObject("Windy", typeof(ParticleSystem));
+		camera.thirdViewPoint = new CarCamera.ViewPoint { distance = 6, height = 2 };
+		camera.ownerViewPoint = new CarCamera.ViewPoint { distance = 0, height = 1 };
+		camera.blurEffect = camera.gameObject.AddComponent<BlurEffect>();
+		camera.gameObject.SetActive(true);
+		T ui = typeof(T) == typeof(RaceUI_NGUI) ? Filled<T>("RaceUI") : new GameObject("RaceUI").AddComponent<T>();
+		HeroCar(ui);
 		mgr.allCars = new WMCar[] { car };
 		mgr.allRegisters = new RaceRegister[] { car.raceRegister };
-		typeof(RaceManager).GetField("totalCars", Private).SetValue(mgr, 1);
+		SetPrivate("totalCars", 1);
 		mgr.raceSound.Setup(res, car);
-		mgr.raceCamera.SetTarget(car, car.followPoint);
-		mgrObject.SetActive(true);
+		camera.SetTarget(car, car.followPoint);
+		mgr.gameObject.SetActive(true);
 		ui.gameObject.SetActive(true);
 		car.uiBase = ui;
 		return ui;
 	}
 
-	// The race UI as its prefab holds it: every widget it names made, each with the widgets it names in turn.
-	static RaceUI_NGUI RaceUIObject()
+	// A component as its prefab holds it, on an inactive object: every widget it names made, each with the widgets it names
+	// in turn.
+	static T Filled<T>(string name) where T : Component
 	{
-		GameObject root = new GameObject("RaceUI");
+		GameObject root = new GameObject(name);
 		root.SetActive(false);
-		RaceUI_NGUI ui = root.AddComponent<RaceUI_NGUI>();
-		Fill(ui);
-		return ui;
+		T owner = root.AddComponent<T>();
+		Fill(owner);
+		return owner;
 	}
 
 	static void Fill(Component owner)
@@ -189,11 +103,17 @@ public class RaceATests
 		return c;
 	}
 
-	// The statuses as RaceManager.Setup chains them, starting from Idle.
-	void StartRace()
+	// The statuses as RaceManager.Setup chains them, starting from Idle; the real time they start at is returned. Racing:
+	// on until the race is on, and the manager then disabled (the race's own frames move the lap plane, an engine asset).
+	float StartRace(bool racing = false)
 	{
+		float start = Time.realtimeSinceStartup;
 		mgr.SendMessage("SetupStatus");
 		mgr.SwitchStatus(RaceStatus.Idle);
+		if (!racing) return start;
+		PlayerLoop.RunUntil(() => mgr.raceStatus == RaceStatus.Racing, 100);
+		mgr.enabled = false;
+		return start;
 	}
 
 	// ---------------------------------------------------------------- the status chain
@@ -203,8 +123,7 @@ public class RaceATests
 	{
 		UI ui = Race<UI>();
 		ui.Setup(mgr);
-		float start = Time.realtimeSinceStartup;
-		StartRace();
+		float start = StartRace();
 		// no mode introduction to wait for: the countdown starts at once and the race's time stands still
 		Assert.Equal(RaceStatus.Ready, mgr.raceStatus);
 		Assert.Equal(0f, Time.timeScale);
@@ -237,8 +156,7 @@ public class RaceATests
 	{
 		UI ui = Race<UI>();
 		ui.Setup(mgr);
-		float start = Time.realtimeSinceStartup;
-		StartRace();
+		float start = StartRace();
 		PlayerLoop.RunUntil(() => Time.realtimeSinceStartup - start > 1.5f, 100);
 		mgr.Pause();
 		mgr.Resume();	// back to the status it paused: the countdown, from its start
@@ -261,7 +179,7 @@ public class RaceATests
 		RaceRegister b = new RaceRegister(new VehicleInfo(false, "b", "", CarInfoData.RESULT[0][2], null), 0);
 		mgr.allRegisters = new[] { me, a, b };
 		mgr.allCars = new WMCar[] { car, null, null };
-		typeof(RaceManager).GetField("totalCars", Private).SetValue(mgr, 3);
+		SetPrivate("totalCars", 3);
 		me.remainingDistance = 300f;
 		a.remainingDistance = 100f;
 		b.remainingDistance = 500f;
@@ -290,8 +208,7 @@ public class RaceATests
 		RaceUI_NGUI ui = Race<RaceUI_NGUI>();
 		RaceManager.levelConfig.modeType = 3;	// a coin race
 		ui.Setup(mgr);
-		float start = Time.realtimeSinceStartup;
-		StartRace();
+		float start = StartRace();
 		Assert.Equal("1 /", ui.labelLap.text);
 		PlayerLoop.RunUntil(() => Time.realtimeSinceStartup - start > 1.5f, 100);
 		Assert.Equal(new[] { false, false, true, false }, Array.ConvertAll(ui.spriteCountDown.numbers, n => n.activeSelf));
@@ -331,9 +248,7 @@ public class RaceATests
 	{
 		RaceUI_NGUI ui = Race<RaceUI_NGUI>();
 		ui.Setup(mgr);
-		StartRace();
-		PlayerLoop.RunUntil(() => mgr.raceStatus == RaceStatus.Racing, 100);
-		mgr.enabled = false;
+		StartRace(racing: true);
 		RaceUI_ButtonX left = ui.btnTurnLeft;
 		left.rectAction = new Rect(0, 0, 200, 200);
 		left.TestTouch(3, TouchPhase.Began, new Vector2(300, 100));	// outside the button
@@ -370,22 +285,15 @@ public class RaceATests
 		traffic.SetActive(false);
 		mgr.levelView.traffic = traffic.AddComponent<TrafficManager>();
 		mgr.levelView.propPointContainer = new GameObject("Props").AddComponent<PropPointManager>();
-		// the tutorial as its prefab holds it
-		GameObject tutorialObject = new GameObject("Tutorial");
-		tutorialObject.SetActive(false);
-		TutorialView view = tutorialObject.AddComponent<TutorialView>();
-		Fill(view);
+		TutorialView view = Filled<TutorialView>("Tutorial");	// the tutorial as its prefab holds it
 		view.screen.gameObject.AddComponent<BoxCollider>();
 		foreach (GameObject hidden in new[] { view.cameraObject, view.turnLeftCollider, view.turnRightCollider, view.btnSelectorCamera })
 		{
 			hidden.SetActive(false);
 		}
-		NewerTutorial tutorial = tutorialObject.AddComponent<NewerTutorial>();
-		tutorial.ShowHelp(ui);
-		tutorialObject.SetActive(true);
-		StartRace();
-		PlayerLoop.RunUntil(() => mgr.raceStatus == RaceStatus.Racing, 100);
-		mgr.enabled = false;
+		view.gameObject.AddComponent<NewerTutorial>().ShowHelp(ui);
+		view.gameObject.SetActive(true);
+		StartRace(racing: true);
 		Assert.False(ui.btnTurnLeft.gameObject.activeSelf);	// the controls wait for their steps
 		Assert.False(mgr.levelView.propPointContainer.gameObject.activeSelf);
 		Assert.False(view.cameraObject.activeSelf);

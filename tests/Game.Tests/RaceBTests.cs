@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using Xunit;
 
 // The race's cars, track, props and equipment (raceB). The track, the cars and the effects are scene objects and prefabs
 // the engine holds: each test makes them, moves the car itself and plays the engine's trigger and collision messages,
 // as nothing is simulated.
-public class RaceBTests : IDisposable
+public class RaceBTests : RaceScene, IDisposable
 {
 	// The race UI: records what the race tells it.
 	class UI : RaceUIBase
@@ -22,128 +20,21 @@ public class RaceBTests : IDisposable
 		public override void ShowDangrous(bool show) { told.Add("Danger " + show); }
 	}
 
-	const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-	LevelInfo level;
-	int levelLaps;
-	RaceManager mgr;
-	RaceResource res;
 	UI ui;
-	WMCar_4 car;
-	WayPointItem[] points;
 
-	static GameObject Prefab(string name, params Type[] childComponents)
-	{
-		GameObject go = new GameObject(name);
-		new GameObject(name + "Child", childComponents).transform.parent = go.transform;
-		return go;
-	}
+	// A car as its prefab holds it: the model (child 0) with four wheels, two nitro pipes, a light, the body and the collider
+	// (on layer 14), each at its place.
+	public RaceBTests() : base(new[] { "WheelFL", "WheelFR", "WheelRL", "WheelRR", "Nitro1", "Nitro2", "LightF", "Body", "Collider" },
+		new[] { new Vector3(-1, 0, 1.5f), new Vector3(1, 0, 1.5f), new Vector3(-1, 0, -1.5f), new Vector3(1, 0, -1.5f),
+			new Vector3(-0.5f, 0.3f, -2), new Vector3(0.5f, 0.3f, -2), new Vector3(0, 0.5f, 2), Vector3.zero, Vector3.zero }, 14) { }
 
-	// A car as its prefab holds it: the model (child 0) with four wheels, two nitro pipes, a light, the body and the collider.
-	static GameObject CarObject(string name)
-	{
-		GameObject root = new GameObject(name);
-		GameObject model = new GameObject("Model");
-		model.transform.parent = root.transform;
-		string[] parts = { "WheelFL", "WheelFR", "WheelRL", "WheelRR", "Nitro1", "Nitro2", "LightF", "Body", "Collider" };
-		Vector3[] at = { new Vector3(-1, 0, 1.5f), new Vector3(1, 0, 1.5f), new Vector3(-1, 0, -1.5f), new Vector3(1, 0, -1.5f),
-			new Vector3(-0.5f, 0.3f, -2), new Vector3(0.5f, 0.3f, -2), new Vector3(0, 0.5f, 2), Vector3.zero, Vector3.zero };
-		for (int i = 0; i < parts.Length; i++)
-		{
-			GameObject part = new GameObject(parts[i], typeof(MeshRenderer));
-			part.transform.parent = model.transform;
-			part.transform.localPosition = at[i];
-			part.renderer.bounds = new Bounds { size = new Vector3(2f, 1.2f, 4f) };
-			part.renderer.sharedMaterials = new Material[] { new Material((Material)null) };
-		}
-		model.transform.Find("Collider").gameObject.AddComponent<BoxCollider>();
-		model.transform.Find("Collider").gameObject.layer = 14;
-		new GameObject("Shadow").transform.parent = root.transform;
-		return root;
-	}
-
-	const int POINTS = 12;
-	const float SIDE = 20f;
-
-	// A loop of twelve waypoints 20 m apart, each facing the way the cars arrive at it.
-	static WayPointItem[] Track()
-	{
-		WayPointItem[] items = new WayPointItem[POINTS];
-		Vector3[] at = new Vector3[POINTS];
-		float radius = SIDE / (2f * Mathf.Sin(Mathf.PI / POINTS));
-		for (int i = 0; i < POINTS; i++)
-		{
-			at[i] = new Vector3(radius * Mathf.Sin(2f * Mathf.PI * i / POINTS), 0, -radius * Mathf.Cos(2f * Mathf.PI * i / POINTS));
-		}
-		for (int i = 0; i < POINTS; i++)
-		{
-			GameObject go = new GameObject(i.ToString());
-			go.transform.position = at[i];
-			go.transform.rotation = Quaternion.LookRotation(at[i] - at[(i + POINTS - 1) % POINTS]);
-			items[i] = go.AddComponent<WayPointItem>();
-			items[i].transform = go.transform;
-			items[i].roadWidth = items[i].shoulderWidth = 8f;
-		}
-		return items;
-	}
-
-	// A race of the mode on the square loop, the player's car made as RaceManager.CreateVehicle makes it (paused).
+	// A race of the mode on the loop, the player's car made as RaceManager.CreateVehicle makes it (paused).
 	void Race(GameConstant.ModeEnum mode, int laps)
 	{
-		PlayerLoop.Reset();
-		PlayerPrefs.DeleteAll();
-		GameSettings.LoadData();
-		level = LevelInfoData.listLevelInfo[0][0];
-		levelLaps = level.laps;
-		LevelInfoModel.CurrentLevel = level;
-		level.laps = laps;
-		RaceManager.levelConfig = new RaceConfig(level, (int)mode, 0, 0, 0, "S01", RaceConst.RoadDirection.Positive, new VehicleInfo[0], 0, 0, 0);
-
-		mgr = new GameObject("RaceManager").AddComponent<RaceManager>();
-		mgr.enabled = false;
-		foreach (FieldInfo f in typeof(RaceManager).GetFields())
-		{
-			if (f.FieldType == typeof(GameObject))
-			{
-				f.SetValue(mgr, Prefab(f.Name, typeof(ParticleEmitter), typeof(ParticleSystem), typeof(MeshRenderer), typeof(UISprite)));
-			}
-		}
-		mgr.hSkidMarks.AddComponent<MeshFilter>();
-		mgr.hSkidMarks.AddComponent<Skidmarks>();
-		mgr.matCarGhost = new Material((Material)null);
-
-		// the lap-plane prefabs the RaceWay constructor loads are engine assets: the loop is built from its waypoints alone
-		points = Track();
-		LoopWay way = (LoopWay)RuntimeHelpers.GetUninitializedObject(typeof(LoopWay));
-		way.mWaypoints = points;
-		way.pointCount = POINTS;
-		way.watchCarWaypoint = -1;
-		way.lookBackWaypoint = 0;
-		typeof(LoopWay).GetMethod("InitWaypointInformation", Private).Invoke(way, null);
-		typeof(RaceManager).GetField("way", Private).SetValue(mgr, way);
-
-		GameObject resObject = new GameObject("RaceResource");
-		resObject.SetActive(false);
-		res = resObject.AddComponent<RaceResource>();
-		typeof(RaceManager).GetField("raceResource", Private).SetValue(mgr, res);
-		GameObject camera = new GameObject("Camera");
-		camera.SetActive(false);
-		mgr.raceCamera = camera.AddComponent<CarCamera>();
-		mgr.raceSound = new GameObject("Sound").AddComponent<SoundController>();
-		mgr.raceSound.raceSounds = new AudioClip[(int)SoundController.SoundType.AUDIO_COUNT];
-		for (int i = 0; i < mgr.raceSound.raceSounds.Length; i++)
-		{
-			mgr.raceSound.raceSounds[i] = Resources.Load<AudioClip>("Sounds/race_" + i);
-		}
+		Level((int)mode, laps);
+		Scene(true);
 		ui = new GameObject("RaceUI").AddComponent<UI>();
-		mgr.raceUI = ui;
-
-		car = CarObject("Player").AddComponent<WMCar_4>();
-		MaterialFactory.SetupForRace(car, null);
-		VehicleInfo hero = new VehicleInfo(true, "hero", "", CarInfoData.RESULT[0][0], null);
-		car.Setup(0, hero, mgr, false);
-		car.OnPauseGame();
-		mgr.heroCar = car;
+		HeroCar(ui);
 		car.uiBase = ui;
 		ui.Setup(mgr);
 	}
