@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
+using static SceneParts;
 
 // The race flow (raceA): the race manager's statuses, the standings, the race UI and the race tutorial. The track, the
 // cars, the camera and the UI are scene objects and prefabs the engine holds: each test makes the ones it needs, as
@@ -60,35 +60,12 @@ public class RaceATests : RaceScene
 	{
 		GameObject root = new GameObject(name);
 		root.SetActive(false);
-		T owner = root.AddComponent<T>();
-		Fill(owner);
-		return owner;
+		return Fill(root.AddComponent<T>(), Beside);
 	}
 
-	static void Fill(Component owner)
+	// What the race UI's widgets have beside them on their objects.
+	static void Beside(GameObject go, Type t)
 	{
-		foreach (FieldInfo f in owner.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-		{
-			Type t = f.FieldType;
-			if (f.DeclaringType.Assembly != typeof(RaceUI_NGUI).Assembly || f.GetValue(owner) != null || typeof(RaceUIBase).IsAssignableFrom(t)) continue;
-			if (t.IsArray && (t.GetElementType() == typeof(GameObject) || typeof(Component).IsAssignableFrom(t.GetElementType())))
-			{
-				Array items = Array.CreateInstance(t.GetElementType(), 4);
-				for (int i = 0; i < items.Length; i++) items.SetValue(Make(t.GetElementType(), f.Name + i), i);
-				f.SetValue(owner, items);
-			}
-			else if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
-			{
-				f.SetValue(owner, Make(t, f.Name));
-			}
-		}
-	}
-
-	static object Make(Type t, string name)
-	{
-		GameObject go = new GameObject(name);
-		if (t == typeof(GameObject)) return go;
-		if (t == typeof(Transform)) return go.transform;
 		if (t == typeof(ScreenChange)) go.AddComponent<UITexture>();
 		if (t == typeof(RaceUI_LabelWriter)) go.AddComponent<UILabel>();
 		if (t == typeof(MiniMap))
@@ -98,9 +75,6 @@ public class RaceATests : RaceScene
 			mapPlane.renderer.sharedMaterial = new Material((Material)null);
 			mapPlane.transform.parent = go.transform;
 		}
-		Component c = go.AddComponent(t);
-		Fill(c);
-		return c;
 	}
 
 	// The statuses as RaceManager.Setup chains them, starting from Idle; the real time they start at is returned. Racing:

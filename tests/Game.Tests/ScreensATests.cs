@@ -1,8 +1,7 @@
 using System;
-using System.Collections.Generic;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
+using static SceneParts;
 
 // Screens, navigation, the demo deadline, main menu, garage, store and dialogs. A screen's prefab is an engine asset
 // that is not there: a test makes the scene objects a screen needs, and a Create stops where it loads its prefab.
@@ -18,31 +17,6 @@ public class ScreensATests
 		Constant.critial_data_ref = null;
 		CarView.entryPath = 0;
 		LevelInfoModel.currentLevel = null;
-	}
-
-	// Gives every empty public field of a scene script the object it points at, made under it (as the prefab holds).
-	static T Fill<T>(T c, int depth = 0) where T : Component
-	{
-		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-		{
-			Type t = f.FieldType;
-			if (f.GetValue(c) != null || f.DeclaringType == typeof(AbstractWidget)) continue;
-			object v = null;
-			if (t == typeof(GameObject)) v = Child(c, f.Name).gameObject;
-			else if (t == typeof(Transform)) v = Child(c, f.Name);
-			else if (typeof(Behaviour).IsAssignableFrom(t) && !t.IsAbstract && depth < 3) v = Fill(Child(c, f.Name).gameObject.AddComponent(t), depth + 1);
-			else if (t.IsArray) v = Array.CreateInstance(t.GetElementType(), 0);
-			else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) v = Activator.CreateInstance(t);
-			if (v != null) f.SetValue(c, v);
-		}
-		return c;
-	}
-
-	static Transform Child(Component parent, string name)
-	{
-		var go = new GameObject(name);
-		go.transform.parent = parent.transform;
-		return go.transform;
 	}
 
 	// Runs one frame; a Start or Invoke that stops at a missing prefab ends the frame there.
@@ -284,9 +258,9 @@ public class ScreensATests
 		view.viewScroolWidget = new GameObject[4];
 		for (int i = 0; i < 4; i++)
 		{
-			view.viewTab[i] = Fill(Child(view, "tab").gameObject.AddComponent<ItemStoreTabWidget>());
+			view.viewTab[i] = Fill(Child(view.gameObject, "tab").AddComponent<ItemStoreTabWidget>());
 			view.viewTab[i].gameObject.AddComponent<UIToggle>();
-			view.viewScroolWidget[i] = Child(view, "page").gameObject;
+			view.viewScroolWidget[i] = Child(view.gameObject, "page");
 			view.viewScroolWidget[i].transform.localPosition = new Vector3(600f * i, 0, 0);
 		}
 		Fill(view);
@@ -322,8 +296,6 @@ public class ScreensATests
 		PlayerLoop.Frame();
 		return view;
 	}
-
-	static void Click(Component button) { UIEventListener.Get(button.gameObject).onClick(button.gameObject); }
 
 	[Fact]
 	public void CommonDialogAnswersOnceThenClosesAndGivesTheCarViewBack()

@@ -1,9 +1,9 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
+using static SceneParts;
 
 // Levels, sign-in, settings, assistant upgrade, gifts, tasks, service and personal info screens. Prefabs are engine
 // assets the stand-in doesn't hold: a test makes the objects of a screen itself (Screen/Fill), then runs the rest of
@@ -15,49 +15,6 @@ public class ScreensBTests
 		PlayerLoop.Reset();
 		PlayerPrefs.DeleteAll();
 		GameSettings.LoadData();
-	}
-
-	static GameObject Child(GameObject parent, string name)
-	{
-		GameObject go = new GameObject(name);
-		if (null != parent) go.transform.parent = parent.transform;
-		return go;
-	}
-
-	static bool IsPart(Type t)
-	{
-		return typeof(Component).IsAssignableFrom(t) && t != typeof(Transform) && !t.IsAbstract && !typeof(AbstractController).IsAssignableFrom(t);
-	}
-
-	static object Part(GameObject parent, Type t, string name, int depth)
-	{
-		if (t == typeof(GameObject)) return Child(parent, name);
-		Component c = Child(parent, name).AddComponent(t);
-		if (depth > 0) Fill(c, depth - 1);
-		return c;
-	}
-
-	// What the prefab holds: each empty public field gets a child object with its component (one for an array or list).
-	static void Fill(Component c, int depth = 2)
-	{
-		foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-		{
-			Type t = f.FieldType;
-			if (null != f.GetValue(c)) continue;
-			if (t == typeof(GameObject) || IsPart(t)) f.SetValue(c, Part(c.gameObject, t, f.Name, depth));
-			else if (t.IsArray && (t.GetElementType() == typeof(GameObject) || IsPart(t.GetElementType())))
-			{
-				Array a = Array.CreateInstance(t.GetElementType(), 1);
-				a.SetValue(Part(c.gameObject, t.GetElementType(), f.Name, depth), 0);
-				f.SetValue(c, a);
-			}
-			else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsPart(t.GetGenericArguments()[0]))
-			{
-				IList list = (IList)Activator.CreateInstance(t);
-				list.Add(Part(c.gameObject, t.GetGenericArguments()[0], f.Name, depth));
-				f.SetValue(c, list);
-			}
-		}
 	}
 
 	// A screen's prefab as the test makes it: inactive until its parts are set, as Unity sets them before Awake.
@@ -77,11 +34,6 @@ public class ScreensBTests
 		GameObject go = new GameObject("PanelRoot");
 		go.tag = "PanelRoot";
 		return go;
-	}
-
-	static void Click(Component c)
-	{
-		UIEventListener.Get(c.gameObject).onClick(c.gameObject);
 	}
 
 	// A private step of a Create (after its prefab) on the test's objects; answers what stopped it, if anything.
@@ -537,7 +489,7 @@ public class ScreensBTests
 		view.tabs = new ItemOptionTabWidget[OptionController.TYPE_TEXT.Length];
 		for (int i = 0; i < view.tabs.Length; i++)
 		{
-			view.tabs[i] = (ItemOptionTabWidget)Part(view.gameObject, typeof(ItemOptionTabWidget), "tab" + i, 1);
+			view.tabs[i] = Fill(Child(view.gameObject, "tab" + i).AddComponent<ItemOptionTabWidget>());
 			view.tabs[i].gameObject.AddComponent<UIToggle>();
 		}
 		view.gameObject.SetActive(true);

@@ -1,6 +1,7 @@
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static SceneParts;
 
 // The game's own NGUI widgets, built as their prefabs hold them and used as the screens use them.
 public class WidgetTests
@@ -24,8 +25,6 @@ public class WidgetTests
 	static UILabel Label(Component parent) { return NGUITools.AddWidget<UILabel>(parent.gameObject); }
 
 	static UISprite Sprite(Component parent) { return NGUITools.AddWidget<UISprite>(parent.gameObject); }
-
-	static void Click(Component widget) { UIEventListener.Get(widget.gameObject).onClick(widget.gameObject); }
 
 	static void RunSeconds(float seconds) { PlayerLoop.RunUntil(() => false, Mathf.CeilToInt(seconds / PlayerLoop.frameTime)); }
 
