@@ -336,4 +336,67 @@ public class DataATests
 		Assert.False(GuideConstant.NeedShowGuideSimpleMain());
 		Assert.True(TaskInfoModel.GetTaskInfoById(0).completed);
 	}
+
+	// ---- real-money purchases ----
+
+	// A player on China Mobile's pay route (14), in a scene holding the ObjPay prefab's pay listener, buys a diamond pack.
+	static void BuyDiamondsOnTheChinaMobileRoute(bool expectPaid)
+	{
+		GameSettings.LoadData();
+		Payment.m_curPayRouteID = 14;
+		GameObject objPay = new GameObject("ObjPay");
+		objPay.tag = "ObjPay";
+		objPay.AddComponent<PayListener>();
+		AndroidJavaObject.calls.Clear();
+		string granted = null;
+		bool failed = false;
+
+		BuyInfoModel.Buy(BuyInfoData.ITEM_DIAMONDPACK_2, "diamonds", null, s => granted = s, go => failed = true);
+
+		Assert.Equal(expectPaid, granted != null);
+		Assert.Equal(!expectPaid, failed);
+		Assert.Equal(expectPaid ? 5 + 75 : 5, GameSettings.CountDiamond);
+		Assert.Equal(expectPaid ? 1 : -1, GameSettings.IsCharged);
+		// the second real-money goods of the table is pay point 02, on the China Mobile plugin
+		Assert.Equal(new string[] { "currentActivity.onEvent(Pay, Goods_02_Start_PayAnd_CM)",
+			expectPaid ? "currentActivity.onEvent(Pay, Goods_02_OK_PayAnd_CM)" : "currentActivity.onEvent(Pay, Goods_02_Failed10_PayAnd_CM)" },
+			AndroidJavaObject.calls);
+	}
+
+	[Fact]
+	public void DiamondsBillingLeavesUnpaidAreNotGrantedAndTheFailureReachesTheScreen()
+	{
+		NewPlayer(nameof(BuyDiamondsUnpaid));
+	}
+
+	static void BuyDiamondsUnpaid()
+	{
+		BuyDiamondsOnTheChinaMobileRoute(false);
+	}
+
+	[Fact]
+	public void DiamondsBillingAnswersPaidAreGrantedAndKeptForTheNextRun()
+	{
+		CmBillingAndroid.Instance.paidForTest = true;
+		try
+		{
+			NewPlayer(nameof(BuyDiamondsPaid), nameof(FindTheBoughtDiamonds));
+		}
+		finally
+		{
+			CmBillingAndroid.Instance.paidForTest = false;
+		}
+	}
+
+	static void BuyDiamondsPaid()
+	{
+		BuyDiamondsOnTheChinaMobileRoute(true);
+	}
+
+	static void FindTheBoughtDiamonds()
+	{
+		GameSettings.LoadData();
+		Assert.Equal(5 + 75, GameSettings.CountDiamond);
+		Assert.Equal(1, GameSettings.IsCharged);	// a paying player: the first-pay gift is no longer offered
+	}
 }
