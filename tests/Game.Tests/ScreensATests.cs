@@ -107,6 +107,27 @@ public class ScreensATests
 		StoppedAt(Step(), "ComponentConstant.CreateDialog");
 	}
 
+	[Fact]
+	public void TheCommonSceneStopsOrStartsTheBackgroundMusicAsTheMusicSettingSays()
+	{
+		Clean();
+		var music = new GameObject("SoundBackground") { tag = "SoundBackground" };
+		AudioSource audio = music.AddComponent<AudioSource>();
+		TweenVolume fadeIn = music.AddComponent<TweenVolume>();
+		fadeIn.enabled = false;
+		audio.Play();
+		GameSettings.musicSwitch = 0;
+		MakeCommon(out _);
+		Assert.False(audio.isPlaying);
+
+		// music on again: a silenced background fades in as it plays
+		audio.volume = 0f;
+		GameSettings.musicSwitch = 1;
+		MakeCommon(out _);
+		Assert.True(audio.isPlaying);
+		Assert.True(fadeIn.enabled);
+	}
+
 	static AbstractController AScreen() { return new GameObject("screen").AddComponent<BaseController>(); }
 
 	[Fact]

@@ -61,4 +61,21 @@ public class StartTests
 			NGUITools.soundVolume = 1f;
 		}
 	}
+
+	[Fact]
+	public void TheAdaptersFitTheCameraAndTheUIToTheScreenWelcomeMeasured()
+	{
+		PlayerPrefs.DeleteAll();
+		LoadWelcome();
+		var camera = new GameObject("Camera");
+		camera.AddComponent<Camera>();
+		camera.AddComponent<AdapterScript>();
+		var widget = new GameObject("widget");
+		widget.transform.localPosition = new Vector3(100f, 50f, 3f);
+		widget.AddComponent<AdapterAloneScript>();
+		PlayerLoop.Frame();
+		Assert.Equal(16f / 9f, camera.camera.aspect);
+		// 800x480: narrower than the layout, so only x moves in
+		Assert.Equal(new Vector3(93.75f, 50f, 3f), widget.transform.localPosition);
+	}
 }

@@ -497,4 +497,22 @@ public class WidgetTests
 		Assert.False(show.carRoot.gameObject.activeSelf);
 		Assert.True(show.gameObject.activeSelf);
 	}
+
+	[Fact]
+	public void EachEasingCurveStartsAtItsFromValueEndsAtItsToValueAndHasItsShapeHalfway()
+	{
+		// from 10 by 20 over 2 seconds: value at 0, at 1 (halfway) and at 2
+		float[][] expected = {
+			new[] { 10f, 20f, 30f },	// Linear
+			new[] { 10f, 27.5f, 30f },	// OutCubic: 7/8 of the way at half time
+			new[] { 10f, 25.3125f, 30f },	// Bounce: on its second bounce
+			new[] { 10f, 26.25f, 30f },	// Elastic
+			new[] { 10f, 35f, 30f },	// OutBackCubic: past the end at half time
+		};
+		System.Func<float, float, float, float, float>[] curves = { Easing.Linear, Easing.OutCubic, Easing.Bounce, Easing.Elastic, Easing.OutBackCubic };
+		for (int i = 0; i < curves.Length; i++)
+		{
+			Assert.Equal(expected[i], new[] { 0f, 1f, 2f }.Select(t => (float)System.Math.Round(curves[i](t, 10f, 20f, 2f), 4)).ToArray());
+		}
+	}
 }
