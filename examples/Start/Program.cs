@@ -1,6 +1,7 @@
-// The start: does the engine's part for the game's first scene and no more. It makes the scene's object, Welcome,
-// with the AudioSource the scene gives it, runs the player loop until Welcome asks for the next scene, and prints
-// that scene and the screen scale Welcome worked out.
+// The start: does the engine's part for the game's first two scenes and no more. It makes the first scene's object,
+// Welcome, with the AudioSource the scene gives it, runs the player loop until Welcome asks for the next scene, then
+// makes the preload scene's object and runs the loop until it asks for the common scene, whose screens come from
+// prefabs (engine assets). It prints each scene asked for, the screen scale and what the preload loaded.
 using System;
 using UnityEngine;
 
@@ -22,5 +23,16 @@ class Program
 		}
 		Console.WriteLine("Scene asked for: " + Application.loadedLevelName);
 		Console.WriteLine("Screen " + Screen.width + "x" + Screen.height + ", scale: xScale=" + Constant.xScale + " yScale=" + Constant.yScale + " yScaleInverse=" + Constant.yScaleInverse);
+
+		// The preload scene replaces the first one.
+		PlayerLoop.Reset();
+		new GameObject("Preload").AddComponent<Preload>();
+		if (!PlayerLoop.RunUntil(() => Application.loadedLevelName != "", 600))
+		{
+			Console.WriteLine("The preload asked for no scene.");
+			Environment.Exit(1);
+		}
+		Console.WriteLine("Scene asked for: " + Application.loadedLevelName + " (screen " + (SceneConstant.SceneIndex)SceneConstant.sceneIndex + ")");
+		Console.WriteLine("Loaded: coins=" + GameSettings.CountCoin + " diamonds=" + GameSettings.CountDiamond + " main car=" + GameSettings.MAIN_CAR_ID + " demo deadline passed=" + Constant.IsDeadTime());
 	}
 }

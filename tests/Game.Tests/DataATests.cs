@@ -22,14 +22,15 @@ public class DataATests
 		}
 	}
 
-	// Runs one of the static methods below in a new launch of the game.
-	static void Launch(string run)
+	// Runs one of the static methods below (or of the owner's) in a new launch of the game.
+	internal static void Launch(string run, Type owner = null)
 	{
+		owner = owner ?? typeof(DataATests);
 		PlayerLoop.Reset();
 		Launcher launcher = new Launcher();
 		try
 		{
-			Type type = launcher.LoadFromAssemblyName(typeof(DataATests).Assembly.GetName()).GetType(typeof(DataATests).FullName);
+			Type type = launcher.LoadFromAssemblyName(typeof(DataATests).Assembly.GetName()).GetType(owner.FullName);
 			type.GetMethod(run, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
 		}
 		catch (TargetInvocationException e)

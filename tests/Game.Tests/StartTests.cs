@@ -19,6 +19,14 @@ public class StartTests
 	public void WelcomeWorksOutTheScreenScaleAndAsksForThePreloadSceneAfterItsWait()
 	{
 		PlayerPrefs.DeleteAll();
+		PlayerPrefs.SetString("count_coin", "1234");
+		PlayerPrefs.SetInt("main_car_id", 3);
+		// a new launch, so that the preload is the first to load the player's data
+		DataATests.Launch(nameof(StartTheGame), typeof(StartTests));
+	}
+
+	static void StartTheGame()
+	{
 		Welcome welcome = LoadWelcome();
 
 		PlayerLoop.RunUntil(() => Time.time >= 1.0f, 100);
@@ -30,6 +38,15 @@ public class StartTests
 		Assert.Equal(540f * 800f / (960f * 480f), Constant.xScale, 4);
 		Assert.Equal(1f, Constant.yScale);
 		Assert.Equal(Constant.xScale, Constant.yScaleInverse);
+
+		// the preload scene loads the kept data and asks for the common scene with the main menu
+		PlayerLoop.Reset();
+		new GameObject("Preload").AddComponent<Preload>();
+		Assert.True(PlayerLoop.RunUntil(() => Application.loadedLevelName != "", 10));
+		Assert.Equal(SceneConstant.COMMON_SCENE, Application.loadedLevelName);
+		Assert.Equal((int)SceneConstant.SceneIndex.LOAD, SceneConstant.sceneIndex);
+		Assert.Equal(1234, GameSettings.CountCoin);
+		Assert.Equal(3, GameSettings.MAIN_CAR_ID);
 	}
 
 	[Fact]
