@@ -22,6 +22,13 @@ public class RaceATests : RaceScene
 		public override void ShowFinishedWindow() { Tell("Finished"); }
 	}
 
+	// The race UI as its prefab holds it; its pause window (a prefab) only recorded.
+	class PausingUI : RaceUI_NGUI
+	{
+		public bool pauseShown;
+		public override void ShowPauseWindow() { pauseShown = true; }
+	}
+
 	// A car as its prefab holds it: the model (child 0) with four wheels, two nitro pipes, the body and the collider.
 	public RaceATests() : base(new[] { "WheelFL", "WheelFR", "WheelRL", "WheelRR", "Nitro1", "Nitro2", "Body", "Collider" }) { }
 
@@ -41,7 +48,7 @@ public class RaceATests : RaceScene
 		camera.ownerViewPoint = new CarCamera.ViewPoint { distance = 0, height = 1 };
 		camera.blurEffect = camera.gameObject.AddComponent<BlurEffect>();
 		camera.gameObject.SetActive(true);
-		T ui = typeof(T) == typeof(RaceUI_NGUI) ? Filled<T>("RaceUI") : new GameObject("RaceUI").AddComponent<T>();
+		T ui = typeof(RaceUI_NGUI).IsAssignableFrom(typeof(T)) ? Filled<T>("RaceUI") : new GameObject("RaceUI").AddComponent<T>();
 		HeroCar(ui);
 		mgr.allCars = new WMCar[] { car };
 		mgr.allRegisters = new RaceRegister[] { car.raceRegister };
@@ -123,6 +130,27 @@ public class RaceATests : RaceScene
 		Assert.False(car.enabled);	// the player's car drives itself over the line
 		Assert.True(PlayerLoop.RunUntil(() => Screen.sleepTimeout == SleepTimeout.SystemSetting, 1000));
 		Assert.InRange(Time.time, 30f, 30.1f);
+	}
+
+	[Fact]
+	public void AtTheFinishEveryRivalIsFinishedWithItsEstimatedTime()
+	{
+		UI ui = Race<UI>();
+		ui.Setup(mgr);
+		WMCar_3 rival = CarObject("Rival").AddComponent<WMCar_3>();
+		MaterialFactory.SetupForRace(rival, null);
+		rival.Setup(1, new VehicleInfo(false, "rival", "", CarInfoData.RESULT[0][1], null), mgr, true);
+		mgr.allCars = new WMCar[] { car, rival };
+		mgr.allRegisters = new[] { car.raceRegister, rival.raceRegister };
+		SetPrivate("totalCars", 2);
+		StartRace(racing: true);
+		// the rival half way round its first lap after 30 s when the player finishes
+		rival.raceRegister.lapTimes[0] = 30f;
+		rival.raceRegister.lapProgress = mgr.currentWay.lapLength / 2f;
+		mgr.Finished(0);
+		Assert.True(rival.raceRegister.finished);
+		Assert.Equal(2 * 64f, rival.raceRegister.totalTime, 3);	// 32 s for the half lap (2 s added): 64 s a lap, two laps
+		Assert.True(mgr.currentWay.raceFinished);	// cars crossing the line now are finished already
 	}
 
 	[Fact]
@@ -215,6 +243,43 @@ public class RaceATests : RaceScene
 		Assert.InRange(ui.itemNitro.progress, 0.9f, 1f);
 		ui.NitroFire();	// burning: not fired again
 		Assert.Equal(1, car.NitroCount);
+	}
+
+	[Fact]
+	public void TheRaceButtonsPauseSwitchTheCameraAndTheInputAndPutTheCarBack()
+	{
+		PausingUI ui = Race<PausingUI>();
+		ui.Setup(mgr);
+		StartRace(racing: true);
+		PlayerLoop.RunUntil(() => Time.time > 1f, 100);	// the camera settled behind the car
+		bool front = mgr.raceCamera.isFrontView;
+		Click(ui.btnCamera);
+		Assert.NotEqual(front, mgr.raceCamera.isFrontView);
+		RaceUIBase.InputMode input = ui.GetInputMode();
+		Click(ui.btnSwitchInput);
+		Assert.NotEqual(input, ui.GetInputMode());
+		car.transform.position = new Vector3(0, 30, 0);	// off the road
+		Click(ui.btnResetCar);
+		Assert.Equal(car.currentTarget.pos.position, car.transform.position);
+		Click(ui.btnPause);
+		Assert.Equal(RaceStatus.Paused, mgr.raceStatus);
+		Assert.True(ui.pauseShown);
+		Assert.Equal(0f, Time.timeScale);
+	}
+
+	[Fact]
+	public void ANitroBoughtWithAnEmptyStockFiresAndBothStocksAgree()
+	{
+		RaceUI_NGUI ui = Race<RaceUI_NGUI>();
+		ui.Setup(mgr);
+		StartRace(racing: true);
+		car.NitroCount = 0;
+		GameSettings.CountDiamond = 30;
+		ui.NitroFire();	// none in stock: bought at once with diamonds (10 nitros for 10)
+		Assert.Equal(20, GameSettings.CountDiamond);
+		Assert.True(car.nitroActive);
+		Assert.Equal(9, car.NitroCount);
+		Assert.Equal(9, GameSettings.nitroCount);
 	}
 
 	[Fact]

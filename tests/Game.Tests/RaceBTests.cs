@@ -258,6 +258,15 @@ public class RaceBTests : RaceScene, IDisposable
 	public void InSurvivalATrafficCarsHitShowsTheDangerAndCostsALife()
 	{
 		Race(GameConstant.ModeEnum.survivor, 1);
+		// the survival level's own config keeps the road's traffic, on two lanes (a narrow road)
+		RaceManager.levelConfig = RaceConfig.GetLevelConfig(LevelInfoModel.GetLevelInfoById(7));
+		GameObject traffic = new GameObject("Traffic");
+		traffic.SetActive(false);
+		res.traffic = traffic.AddComponent<TrafficManager>();
+		mgr.SendMessage("SetupTraffic");
+		Assert.Same(res.traffic, mgr.traffic);
+		Assert.True(traffic.activeSelf);
+		Assert.Equal(2, mgr.traffic.trafficLines.Length);
 		int lives = car.raceRegister.lives;
 		HitHeadOnByTraffic();
 		Assert.Equal(new[] { "Crashes 1", "Danger True" }, ui.told.ToArray());

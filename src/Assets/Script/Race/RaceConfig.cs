@@ -14,7 +14,7 @@ public class RaceConfig
     public int ࠂ;
     public int cqg;
     public LevelInfo cqh;
-    // 赛道设置：道具概率档、交通车档、交通车道数、是否用检查点、赛道长度(关卡数据里没有，0为没有道具/交通车/检查点)
+    // 赛道设置：道具概率档、交通车档、交通车道数、是否用检查点、检查点的时间预算(关卡数据里没有，由GetLevelConfig按模式和赛道给出；0为没有道具/交通车/检查点)
     public int propButton;
     public int trafficLevel;
     public int trafficLineNum;
@@ -59,11 +59,22 @@ public class RaceConfig
         }
         VehicleInfo[] aiVehicles = vehicles.ToArray();
         RaceConst.RoadDirection roadDirection = (levelInfo.isTax ? RaceConst.RoadDirection.Positive : RaceConst.RoadDirection.Reverse);
+        RaceConfig config;
         if (1 == levelInfo.mode || 0 == levelInfo.mode)
         {
-            return new RaceConfig(levelInfo, levelInfo.mode, levelInfo.laps, levelInfo.condition_gold, levelInfo.condition_gold, levelInfo.thumbnail, roadDirection, aiVehicles, levelInfo.bonus, levelInfo.coinQuantity, levelInfo.qualifiingTime);
+            config = new RaceConfig(levelInfo, levelInfo.mode, levelInfo.laps, levelInfo.condition_gold, levelInfo.condition_gold, levelInfo.thumbnail, roadDirection, aiVehicles, levelInfo.bonus, levelInfo.coinQuantity, levelInfo.qualifiingTime);
         }
-        return new RaceConfig(levelInfo, levelInfo.mode, levelInfo.laps, levelInfo.condition_copper, levelInfo.condition_gold, levelInfo.thumbnail, roadDirection, aiVehicles, levelInfo.bonus, levelInfo.coinQuantity, levelInfo.qualifiingTime);
+        else
+        {
+            config = new RaceConfig(levelInfo, levelInfo.mode, levelInfo.laps, levelInfo.condition_copper, levelInfo.condition_gold, levelInfo.thumbnail, roadDirection, aiVehicles, levelInfo.bonus, levelInfo.coinQuantity, levelInfo.qualifiingTime);
+        }
+        // 每场都有道具；撞击和求生模式有交通车；计时模式用检查点，以关卡限时为时间预算
+        config.propButton = 1;
+        config.trafficLevel = (levelInfo.mode == (int)GameConstant.ModeEnum.impact || levelInfo.mode == (int)GameConstant.ModeEnum.survivor) ? 1 : 0;
+        config.trafficLineNum = config.IsWideRoad() ? 4 : 2;
+        config.threeDimensional = (levelInfo.mode == (int)GameConstant.ModeEnum.time) ? 1 : 0;
+        config.distance = levelInfo.qualifiingTime;
+        return config;
     }
 
     public bool IsMountainRoad()

@@ -254,6 +254,7 @@ public class RaceManager : MonoBehaviour
         {
             allCars[i].Reset(rotatioin, way.GetStartPosition(totalCars, i));
         }
+        way.raceFinished = false;
         SwitchStatus(RaceStatus.Idle);
         raceResource.Reset();
         if (traffic != null)
@@ -296,6 +297,12 @@ public class RaceManager : MonoBehaviour
     public void OnRaceStart(){
         for(int i=0;i<totalCars;i++){
             allCars[i].OnRaceStart();
+        }
+    }
+    public void OnRaceFinished(){
+        way.raceFinished = true;
+        for(int i=0;i<totalCars;i++){
+            allCars[i].OnRaceFinished();
         }
     }
 	public void StopTheTime()

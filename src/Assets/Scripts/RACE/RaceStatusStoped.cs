@@ -11,7 +11,7 @@ public class RaceStatusStoped : RaceStatusItem
     public override void Enter(RaceStatus previous)
     {
         raceManager.UpdateStandings(true);
-        raceManager.heroCar.OnRaceFinished();
+        raceManager.OnRaceFinished();
         raceManager.raceUI.StopHelp();
         raceManager.raceUI.HideRacingWindow();
         raceManager.raceSound.StopBackgroundMusic();

@@ -16,6 +16,7 @@ public class RaceUIBase : AbstractController, RaceUI, UserControlInput
 	protected float memberTime;
 	private AbstractController pauseWindow;
 	private AbstractController finishedWindow;
+	private SettingController settingWindow;
 
 	public virtual void Setup(RaceManager mgr)
 	{
@@ -41,9 +42,16 @@ public class RaceUIBase : AbstractController, RaceUI, UserControlInput
 	public virtual void ShowCountDown(int clock) { }
 	public virtual void ShowSettingWindow()
 	{
-		SettingController.Create(pauseWindow, null);
+		settingWindow = SettingController.Create(pauseWindow, go => HideSettingWindow());
 	}
-	public virtual void HideSettingWindow() { }
+	public virtual void HideSettingWindow()
+	{
+		if (settingWindow != null)
+		{
+			settingWindow.Remove();
+			settingWindow = null;
+		}
+	}
 	public virtual void ShowRacingWindow(bool showGo)
 	{
 		gameObject.SetActive(true);

@@ -109,6 +109,10 @@ public class RaceUI_NGUI : RaceUIBase {
 			btnTurnLeft,
 			btnTurnRight
 		};
+		UIEventListener.Get(btnPause.gameObject).onClick = go => raceManager.Pause();
+		UIEventListener.Get(btnCamera.gameObject).onClick = go => SwitchCameraView();
+		UIEventListener.Get(btnSwitchInput.gameObject).onClick = go => SwitchInputImp();
+		UIEventListener.Get(btnResetCar.gameObject).onClick = go => player.RecoverFromCrashed();
 		var flag = GameSettings.InputMethod == 1;
 		SwitchInputMode(flag ? RaceUIBase.InputMode.INPUT_SCREEN : RaceUIBase.InputMode.INPUT_SENSOR, true);
 
@@ -599,7 +603,10 @@ public class RaceUI_NGUI : RaceUIBase {
 	private void OnConfirmSuccess(string msg) {
 		this.raceManager.Continue();
 		player.iTheCurEquip = itemNitro.GetBuyInfo().id;
-		player.stockProp.FireProp();
+		player.stockProp.Refresh(GameSettings.nitroCount);
+		if (GameSettings.UseN2O()) {
+			player.stockProp.FireProp();
+		}
 		UMengConstant.OnEvent("Exchange", string.Format("Race_N2_{0}", (Utils.FormatDoubleDigit(LevelInfoModel.GetSelected().id))));
 	}
 
@@ -623,7 +630,10 @@ public class RaceUI_NGUI : RaceUIBase {
 	private void OnSuperConfirmSuccess(string msg) {
 		this.raceManager.Continue();
 		player.iTheCurSuper = itemSuper.GetBuyInfo().id;
-		player.sprintStockProp.FireProp();
+		player.sprintStockProp.Refresh(GameSettings.superSprintCount);
+		if (GameSettings.UseDash()) {
+			player.sprintStockProp.FireProp();
+		}
 		UMengConstant.OnEvent("Exchange", string.Format("Race_Spurt_{0}", (Utils.FormatDoubleDigit(LevelInfoModel.GetSelected().id))));
 	}
 
@@ -643,20 +653,23 @@ public class RaceUI_NGUI : RaceUIBase {
 	private void OnMagnetConfirmSuccess(string msg) {
 		this.raceManager.Continue();
 		player.iTheCurMagnet = itemMagnet.GetBuyInfo().id;
-		player.magnetStockProp.FireProp();
+		player.magnetStockProp.Refresh(GameSettings.magnetCount);
+		if (GameSettings.UseMagnet()) {
+			player.magnetStockProp.FireProp();
+		}
 		UMengConstant.OnEvent("Exchange", string.Format("Race_Magnet_{0}", (Utils.FormatDoubleDigit(LevelInfoModel.GetSelected().id))));
 	}
 
 	private bool ShowBuyAlert(int stringResId, BuyInfo info, Constant.VoidStringDelegate method, UIEventListener.VoidDelegate noCallback) {
 		if (info.currencyType.Equals(GameData.CurrencyTypeEnum.DIA.ToString())) {
 			if (GameSettings.SubCountDiamond(info.buyCount)) {
-				method.Invoke(null);
+				method.Invoke(BuyInfoModel.GetItem(info.ItemTypeName, info.itemValue));
 				return true;
 			}
 		}
 		else {
 			if (GameSettings.SubCountCoin(info.buyCount)) {
-				method.Invoke(null);
+				method.Invoke(BuyInfoModel.GetItem(info.ItemTypeName, info.itemValue));
 				return true;
 			}
 		}

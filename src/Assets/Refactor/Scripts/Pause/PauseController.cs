@@ -33,7 +33,7 @@ public class PauseController : AbstractController
 	private void ControlRestart(GameObject go)
 	{
 		UMengConstant.Resume();
-		UMengConstant.StartLevel(LevelInfoModel.GetSelected().id.ToString());
+		UMengConstant.StartLevel(LevelInfoModel.GetSelected().gameRecordKey);
 		RaceManager.instance.raceController.RestartRace();
 	}
 	

@@ -57,7 +57,7 @@ public class ResultController : AbstractController
 			{
 				view.EnableAllButton();
 			}
-			UMengConstant.FinishLevel(level.id.ToString());
+			UMengConstant.FinishLevel(level.gameRecordKey);
 		}
 		else
 		{
@@ -69,7 +69,7 @@ public class ResultController : AbstractController
 			{
 				view.ShowViewAfterLose(level);
 			}
-			UMengConstant.FailLevel(level.id.ToString());
+			UMengConstant.FailLevel(level.gameRecordKey);
 		}
 		resultInfo.Save();
 	}
