@@ -55,6 +55,8 @@ public class DataBTests
 		Assert.Equal(0, GameSettings.CountN2O);
 		// the smallest diamond pack that covers the lack is a real-money purchase: it goes to the pay plugin, unanswered
 		Assert.Single(AndroidJavaObject.calls, c => c.EndsWith(".payFree()"));
+		// the store's pack of 20 (pay point 01), not its iOS twin
+		Assert.Contains("currentActivity.onEvent(Pay, Goods_01_Start_PayAnd_FREE)", AndroidJavaObject.calls);
 	}
 
 	[Fact]
@@ -63,8 +65,7 @@ public class DataBTests
 		Clean();
 		GameSettings.CountDiamond = 10;
 		GameSettings.CountCoin = 0;
-		BuyInfo coinPack = ShopInfoModel.GetSuitedShopInfo(ShopInfo.TypeEnum.exchange.ToString(), 1).currency;
-		BuyInfoModel.Buy(coinPack, "coins", null, s => { }, null);
+		BuyInfoModel.Buy(BuyInfoData.ITEM_COINPACK_1_IOS, "coins", null, s => { }, null);
 		Assert.Equal(0, GameSettings.CountDiamond);
 		Assert.Equal(10000, GameSettings.CountCoin);
 		Assert.Equal(10000f, BuyInfoModel.ExchangeCurrency("DIA", 10, 2));

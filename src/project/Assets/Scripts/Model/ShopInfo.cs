@@ -12,7 +12,6 @@ public class ShopInfo
     private int idValueText;
     private string icon;
     private BuyInfo globalBuyInfo;
-    private BuyInfo asyncBuyInfo;
 
     public ShopInfo(int idOfShop, string type, int idNameText, int constValue, int idValueText, string icon, int idOfBuyInfo, int idAsync)
     {
@@ -23,7 +22,6 @@ public class ShopInfo
         this.idValueText = idValueText;
         this.icon = icon;
         globalBuyInfo = BuyInfoModel.GetInfo(idOfBuyInfo);
-        asyncBuyInfo = BuyInfoModel.GetInfo(idAsync);
     }
 
     public int buyInfoId { get { return globalBuyInfo.buyId; } }
@@ -37,7 +35,7 @@ public class ShopInfo
     /// <summary>
     /// 补足货币时购买所用的物品信息
     /// </summary>
-    public BuyInfo currency { get { return asyncBuyInfo; } }
+    public BuyInfo currency { get { return globalBuyInfo; } }
 
     public BuyInfo BuyInfo
     {
