@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 using static SceneParts;
@@ -289,6 +290,13 @@ public class ScreensATests
 		go.SetActive(true);
 		// the goods of each tab come from a prefab
 		StoppedAt(Record.Exception(() => store.Init(pc, (int)StoreController.StoreEnum.CAR_PACK, cc)), "ItemStoreGoodsWidget.Create4Scroll");
+		// the nitro goods as their prefab holds them, with the count mark the ItemMarkCorner prefab gives: the nitro count
+		GameSettings.CountN2O = 7;
+		ItemStoreGoodsWidget n2o = Fill(Child(go, "goods").AddComponent<ItemStoreGoodsWidget>());
+		ItemMarkCornerWidget mark = Fill(Child(n2o.gameObject, "mark").AddComponent<ItemMarkCornerWidget>());
+		typeof(ItemStoreGoodsWidget).GetField("iamcw", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(n2o, mark);
+		n2o.Init(store, ShopInfoModel.GetShopInfo(ShopInfoData.ITEM1), 0);
+		Assert.Equal("7", mark.levelInfo.text);
 		Step();
 		Assert.False(cc.carShowWidget.carRoot.gameObject.activeSelf);
 

@@ -1635,7 +1635,7 @@ public class GameSettings {
 	public static int _countDash { get { return CountDash; } }
 	public static int dashUpgradeLv { get { return CountDash; } }
 	public static int superSprintCount { set { CountDash = value; } get { return CountDash; } }
-	public static int GasNumber { get { return CountGas; } }
+	public static int GasNumber { get { return CountN2O; } }
 	
 	public static string PlayerName { get { return HeroName; } }
 	public static string riderName { set { HeroName = value; } get { return HeroName; } }
