@@ -302,6 +302,11 @@ public class WidgetTests
 		item.carUpgradeButton.mActionDelegate(item.carUpgradeButton.gameObject);
 		Assert.True(clicked);
 
+		// the top as CarInfo hands it: the last of the five levels (4), with no buy and no next value
+		item.UpdateValue(4, "228", "-1", -1);
+		Assert.Equal("", item.labelExtra.text);
+		Assert.False(item.mUpgradeButton.gameObject.activeSelf);
+
 		item.UpdateValue(5, "240", "0", -1);
 		Assert.Equal(5, cells.Count(c => c.alpha == 1f));
 		Assert.Equal("", item.labelExtra.text);

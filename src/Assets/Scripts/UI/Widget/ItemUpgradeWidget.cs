@@ -65,7 +65,7 @@ public class ItemUpgradeWidget : AbstractWidget
             cellList[i].alpha = i < level ? 1f : ALPHA_VALUE_UNSELECTED;
         }
         labelValue.text = value;
-        if (level < cellList.Count) {
+        if (level < cellList.Count - 1) {
             labelExtra.text = "+" + extra;
             mUpgradeButton.Show();
             mUpgradeButton.ShowCurrencyContent(buyId);
