@@ -109,6 +109,25 @@ public class ScreensBTests
 		Assert.True(guideGoesOn);
 	}
 
+	[Fact]
+	public void TodaysItemOnceSignedGrantsNothingOnASecondTap()
+	{
+		Reset();
+		PanelRoot();
+		GameSettings.CountDiamond = 3;
+		SignInController controller;
+		SignInView view = Screen<SignInView, SignInController>("ViewSignIn", out controller);
+		view.gameObject.SetActive(true);
+		Assert.Throws<ArgumentException>(() => controller.Init(null, null, 0, 6, 12, true, true));
+		// today's item (day 7, 10 diamonds) as the ItemSignIn prefab holds it, handed to the controller as ShowItemSignIn does
+		ItemSignInWidget today = Fill(Child(view._rootGameObject, "ItemSignIn").AddComponent<ItemSignInWidget>()).Init(6, view._actSignIn, 6, true);
+		typeof(SignInController).GetField("_itemOld", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(controller, today);
+		Click(today);
+		Assert.Equal(13, GameSettings.CountDiamond);
+		UIEventListener.Get(today.gameObject).onClick?.Invoke(today.gameObject);
+		Assert.Equal(13, GameSettings.CountDiamond);
+	}
+
 	// ---------------------------------------------------------------- settings
 
 	class SettingsListener : SettingController.SettingChangedListener

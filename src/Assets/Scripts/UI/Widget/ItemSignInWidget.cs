@@ -27,6 +27,7 @@ public class ItemSignInWidget : AbstractWidget
     public void SetStateGetted() {
         getted.SetActive(true);
         highlight.SetActive(false);
+        Disabled();
     }
 
     /**
