@@ -315,6 +315,27 @@ public class DataATests
 		Assert.True(TaskInfoModel.GetTaskInfoById(7).completed);
 	}
 
+	[Fact]
+	public void AWonRaceCompletesItsLevelPassAndMedalTasks()
+	{
+		NewPlayer(nameof(WinTheFirstLevel));
+	}
+
+	// level 1 won in first place (three medals, 24 in all) with 25 cars crashed, saved as the result screen saves it
+	static void WinTheFirstLevel()
+	{
+		GameSettings.LoadData();
+		GameSettings.CountMedal = 21;
+		SceneParts.Race().crashCount = 25;
+		new ResultInfo(LevelInfoModel.GetLevelInfoById(1), 1, true, 0).Save();
+		Assert.True(TaskInfoModel.GetTaskInfoById(7).completed);	// level_pass 1
+		Assert.False(TaskInfoModel.GetTaskInfoById(8).completed);	// level_pass 2
+		Assert.True(TaskInfoModel.GetTaskInfoById(1).completed);	// medal_amount 3 in the race
+		Assert.True(TaskInfoModel.GetTaskInfoById(16).completed);	// medal_amount 24 in all
+		Assert.True(TaskInfoModel.GetTaskInfoById(3).completed);	// impact_amount 25 in the race
+		Assert.False(TaskInfoModel.GetTaskInfoById(2).completed);	// n2o_distance 1500 in the race
+	}
+
 	// ---- guides ----
 
 	[Fact]

@@ -54,6 +54,16 @@ public static class SceneParts
 		return Fill(go.AddComponent(t), beside, depth - 1);
 	}
 
+	// The race a result is saved from: the manager and the player's car (inactive, only read), with the car's register.
+	public static RaceRegister Race()
+	{
+		GameObject go = new GameObject("RaceManager");
+		go.SetActive(false);
+		RaceManager.instance = go.AddComponent<RaceManager>();
+		RaceManager.instance.heroCar = Child(go, "Player").AddComponent<WMCar_4>();
+		return RaceManager.instance.heroCar.raceRegister = new RaceRegister(new VehicleInfo(true, "hero", "", CarInfoData.RESULT[0][0], null), 0);
+	}
+
 	// A click on a widget, as NGUI hands it on.
 	public static void Click(Component widget)
 	{

@@ -161,6 +161,7 @@ public class ScreensCTests
 	public void AWinPaysPassRecordAndPickedCoinsGivesATreasurePerMedalAndKeepsTheBestMedalAndRecord()
 	{
 		Clean();
+		SceneParts.Race();
 		LevelInfo level = Level(2);		// award 2: 500 coins for three medals, 250 for a record, dash treasures
 		ResultInfo first = new ResultInfo(level, 80, true, 30);
 		Assert.True(first.isWin);
