@@ -316,12 +316,12 @@ public class DataATests
 	}
 
 	[Fact]
-	public void AWonRaceCompletesItsLevelPassAndMedalTasks()
+	public void AWonRaceCompletesItsLevelPassAndMedalTasksAndALossOnThePassedLevelItsRacesTasks()
 	{
 		NewPlayer(nameof(WinTheFirstLevel));
 	}
 
-	// level 1 won in first place (three medals, 24 in all) with 25 cars crashed, saved as the result screen saves it
+	// level 1 won in first place (three medals, 24 in all) with 25 cars crashed, saved as the result screen saves it; then lost
 	static void WinTheFirstLevel()
 	{
 		GameSettings.LoadData();
@@ -334,6 +334,11 @@ public class DataATests
 		Assert.True(TaskInfoModel.GetTaskInfoById(16).completed);	// medal_amount 24 in all
 		Assert.True(TaskInfoModel.GetTaskInfoById(3).completed);	// impact_amount 25 in the race
 		Assert.False(TaskInfoModel.GetTaskInfoById(2).completed);	// n2o_distance 1500 in the race
+		Assert.False(TaskInfoModel.GetTaskInfoById(5).completed);	// life_save: only a survival race's lives count
+		// a lost race on the level, now passed, still counts its race's tasks
+		SceneParts.Race().crnitropoints = 1600f;
+		new ResultInfo(LevelInfoModel.GetLevelInfoById(1), 4, false, 0).Save();
+		Assert.True(TaskInfoModel.GetTaskInfoById(2).completed);
 	}
 
 	// ---- guides ----

@@ -113,6 +113,7 @@ public class ResultInfo
 		GameSettings.AddLevelPlayCount(levelInfo.levelId);
 		if (!isWin)
 		{
+			SaveTasks();
 			return;
 		}
 		GameSettings.SetLevelMedal(levelInfo, medal);
@@ -133,8 +134,12 @@ public class ResultInfo
 			}
 		}
 		UMengConstant.CheckFirstPassRace(levelInfo, medal);
+		SaveTasks();
+	}
 
-		// 任务：过关、奖章（本局和累计），本局的氮气距离、撞毁、金币、生命、漂移
+	// 任务（关卡已通过时才算）：过关、奖章（本局和累计），本局的氮气距离、撞毁、金币、生命（求生模式）、漂移
+	private void SaveTasks()
+	{
 		RaceRegister register = RaceManager.instance.heroCar.raceRegister;
 		TaskInfoModel.CompleteTask4Level(levelInfo, TaskInfo.ScopeEnum.overall.ToString(), TaskInfo.ConditionEnum.equal.ToString(), TaskInfo.TypeEnum.level_pass.ToString(), levelInfo.levelId);
 		TaskInfoModel.CompleteTask4Level(levelInfo, TaskInfo.ScopeEnum.inning.ToString(), TaskInfo.ConditionEnum.equal.ToString(), TaskInfo.TypeEnum.medal_amount.ToString(), medal);
@@ -142,7 +147,10 @@ public class ResultInfo
 		TaskInfoModel.CompleteTask4Level(levelInfo, TaskInfo.ScopeEnum.inning.ToString(), TaskInfo.ConditionEnum.more.ToString(), TaskInfo.TypeEnum.n2o_distance.ToString(), register.crnitropoints);
 		TaskInfoModel.CompleteTask4Level(levelInfo, TaskInfo.ScopeEnum.inning.ToString(), TaskInfo.ConditionEnum.more.ToString(), TaskInfo.TypeEnum.impact_amount.ToString(), register.crashCount);
 		TaskInfoModel.CompleteTask4Level(levelInfo, TaskInfo.ScopeEnum.inning.ToString(), TaskInfo.ConditionEnum.more.ToString(), TaskInfo.TypeEnum.coin_amount.ToString(), register.coinCount);
-		TaskInfoModel.CompleteTask4Level(levelInfo, TaskInfo.ScopeEnum.inning.ToString(), TaskInfo.ConditionEnum.more.ToString(), TaskInfo.TypeEnum.life_save.ToString(), register.lives);
+		if (levelInfo.mode == (int)GameConstant.ModeEnum.survivor)
+		{
+			TaskInfoModel.CompleteTask4Level(levelInfo, TaskInfo.ScopeEnum.inning.ToString(), TaskInfo.ConditionEnum.more.ToString(), TaskInfo.TypeEnum.life_save.ToString(), register.lives);
+		}
 		TaskInfoModel.CompleteTask4Level(levelInfo, TaskInfo.ScopeEnum.inning.ToString(), TaskInfo.ConditionEnum.more.ToString(), TaskInfo.TypeEnum.drift_distance.ToString(), register.crmypoints);
 	}
 }
