@@ -78,15 +78,22 @@ public class ScreensBTests
 		Assert.True(SignInController.CheckNeedSignIn());
 	}
 
-	[Fact]
-	public void SigningInAwardsTheDaysItemKeepsTheDayAndClosesTheScreen()
+	// The sign-in screen, shown, with 3 diamonds in the purse.
+	static SignInView SignInScreen(out SignInController controller)
 	{
 		Reset();
 		PanelRoot();
 		GameSettings.CountDiamond = 3;
-		SignInController controller;
 		SignInView view = Screen<SignInView, SignInController>("ViewSignIn", out controller);
 		view.gameObject.SetActive(true);
+		return view;
+	}
+
+	[Fact]
+	public void SigningInAwardsTheDaysItemKeepsTheDayAndClosesTheScreen()
+	{
+		SignInController controller;
+		SignInView view = SignInScreen(out controller);
 		bool? closedForSignIn = null;
 		bool guideGoesOn = false;
 		view.FinishGuide = () => guideGoesOn = true;
@@ -112,12 +119,8 @@ public class ScreensBTests
 	[Fact]
 	public void TodaysItemOnceSignedGrantsNothingOnASecondTap()
 	{
-		Reset();
-		PanelRoot();
-		GameSettings.CountDiamond = 3;
 		SignInController controller;
-		SignInView view = Screen<SignInView, SignInController>("ViewSignIn", out controller);
-		view.gameObject.SetActive(true);
+		SignInView view = SignInScreen(out controller);
 		Assert.Throws<ArgumentException>(() => controller.Init(null, null, 0, 6, 12, true, true));
 		// today's item (day 7, 10 diamonds) as the ItemSignIn prefab holds it, handed to the controller as ShowItemSignIn does
 		ItemSignInWidget today = Fill(Child(view._rootGameObject, "ItemSignIn").AddComponent<ItemSignInWidget>()).Init(6, view._actSignIn, 6, true);
