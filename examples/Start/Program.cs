@@ -7,6 +7,16 @@ using UnityEngine;
 
 class Program
 {
+	// Runs the player loop until the scene's script asks for the next scene; ends the program if it never does.
+	static void RunUntilASceneIsAskedFor(string asker)
+	{
+		if (!PlayerLoop.RunUntil(() => Application.loadedLevelName != "", 600))
+		{
+			Console.WriteLine(asker + " asked for no scene.");
+			Environment.Exit(1);
+		}
+	}
+
 	static void Main()
 	{
 		// As a scene loads: the object's fields are set before its Awake runs.
@@ -16,22 +26,14 @@ class Program
 		welcome.sound = go.AddComponent<AudioSource>();
 		go.SetActive(true);
 
-		if (!PlayerLoop.RunUntil(() => Application.loadedLevelName != "", 600))
-		{
-			Console.WriteLine("Welcome asked for no scene.");
-			Environment.Exit(1);
-		}
+		RunUntilASceneIsAskedFor("Welcome");
 		Console.WriteLine("Scene asked for: " + Application.loadedLevelName);
 		Console.WriteLine("Screen " + Screen.width + "x" + Screen.height + ", scale: xScale=" + Constant.xScale + " yScale=" + Constant.yScale + " yScaleInverse=" + Constant.yScaleInverse);
 
 		// The preload scene replaces the first one.
 		PlayerLoop.Reset();
 		new GameObject("Preload").AddComponent<Preload>();
-		if (!PlayerLoop.RunUntil(() => Application.loadedLevelName != "", 600))
-		{
-			Console.WriteLine("The preload asked for no scene.");
-			Environment.Exit(1);
-		}
+		RunUntilASceneIsAskedFor("The preload");
 		Console.WriteLine("Scene asked for: " + Application.loadedLevelName + " (screen " + (SceneConstant.SceneIndex)SceneConstant.sceneIndex + ")");
 		Console.WriteLine("Loaded: coins=" + GameSettings.CountCoin + " diamonds=" + GameSettings.CountDiamond + " main car=" + GameSettings.MAIN_CAR_ID + " demo deadline passed=" + Constant.IsDeadTime());
 	}
