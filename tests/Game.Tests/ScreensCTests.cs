@@ -195,6 +195,7 @@ public class ScreensCTests
 	public void AnUnfinishedRaceOrAMissedPassConditionIsALossThatPaysNothing()
 	{
 		Clean();
+		SceneParts.Race();
 		LevelInfo level = Level(2);
 		ResultInfo notArrived = new ResultInfo(level, 60, false, 40);
 		Assert.False(notArrived.isWin);
