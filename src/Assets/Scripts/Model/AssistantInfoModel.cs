@@ -34,8 +34,9 @@ public class AssistantInfoModel{
 	public static AssistantInfo instance{ get { return current; } }
 
 	public static void UpgradeAssistant(){
+        AssistantInfo info = current;
         if (GameSettings.AddAssistantLevel()) {
-            _current.Upgrade(AssistantInfoData.dat[GameSettings.AssistantLevel - 1]);
+            info.Upgrade(AssistantInfoData.dat[GameSettings.AssistantLevel - 1]);
         }
 	}
 
