@@ -29,6 +29,7 @@ public class RaceUI_Num : AbstractWidget {
 		if (this.lastNum == num) {
 			return;
 		}
+		this.lastNum = num;
 		if (!this.container.activeSelf) {
 			this.container.SetActive(true);
 		}
