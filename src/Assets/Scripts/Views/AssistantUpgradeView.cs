@@ -106,7 +106,7 @@ public class AssistantUpgradeView : AbstractView {
 				lbl_next_info_pre.text = strs [0];
 				lbl_next_info_aft.text = strs [1];
 			}
-			BuyInfo buyinfo = next.buy_info ;
+			BuyInfo buyinfo = null == next ? null : next.buy_info ;
 			if (null != buyinfo) {
 				if(buyinfo.type.Equals(GameData.CurrencyTypeEnum.COI.ToString())){
 					sprite_stuff.spriteName = GameData.ItemImgEnum.item_coin.ToString();
