@@ -152,7 +152,7 @@ public class WMCar_2 : WMCar_1
 			if (speedKmh < topSpeed)
 			{
 				driveForce *= performanceFactor * engineFactor;
-				if (speedKmh < 20f && driveForce < 10000f)
+				if (speedKmh < 20f && throttleInput > 0f && driveForce < 10000f)
 				{
 					driveForce = 20000f;
 				}
@@ -190,7 +190,7 @@ public class WMCar_2 : WMCar_1
 		{
 			ShiftUp();
 		}
-		else if (rpm <= maxRpm * (0.3f + 0.5f * shiftFactor) && gear > 2)
+		else if (gear > 2 && rpm * gearRatios[gear - 1] / gearRatios[gear] < maxRpm * (0.3f + 0.5f * shiftFactor))
 		{
 			ShiftDown();
 		}
