@@ -141,7 +141,7 @@ public class CarInfoModel {
 		for(int i=CarInfoData.RESULT.Length-1; i>=0; i--) {
 			for(int j=CarInfoData.RESULT[i].Length-1; j>=0; j--) {
 				if(!CarInfoData.RESULT[i][j].locked) {
-					GameSettings.CLASS_INDEX = i;
+					GameSettings.CLASS_INDEX = GetCarClassIndex(CarInfoData.RESULT[i][j]);
 					GameSettings.CAR_INDEX   = j;
 					return;
 				}
@@ -157,7 +157,7 @@ public class CarInfoModel {
 		for(int i=0; i<CarInfoData.RESULT.Length; i++) {
 			for(int j=0; j<CarInfoData.RESULT[i].Length; j++) {
 				if(CarInfoData.RESULT[i][j].idx == id.Value) {
-					GameSettings.CLASS_INDEX = i;
+					GameSettings.CLASS_INDEX = GetCarClassIndex(CarInfoData.RESULT[i][j]);
 					GameSettings.CAR_INDEX   = j;
 					break;
 				}
