@@ -105,6 +105,7 @@ public class WMCar_3:WMCar{
 		}
 		else if(distToPlayer < checksphereinterval)
 		{
+			currentspeedoffset = 0;
 			targetMaxSpeed = trafficmaxspeed - 20;
 		}
 		else if(currentspeedoffset != 1)
