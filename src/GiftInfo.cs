@@ -105,7 +105,7 @@ public class GiftInfo
 
         this._labelText = titleTextId == null ? string.Empty : i18n.GetString((int)titleTextId);
         this._pricePrefix = descTextId == null ? string.Empty : string.Format(i18n.GetString((int)descTextId), labelText);
-        this._priceName = i18n.GetString((int)priceTextId);
+        this._priceName = priceTextId == null ? string.Empty : i18n.GetString((int)priceTextId);
 
         this._isItemGot = GameSettings.GetGiftGot(this);
 
