@@ -217,7 +217,7 @@ public class TutorialView : MonoBehaviour
 	}
 	public void HilightSelectorObject(GameObject o, bool highlight)
 	{
-		if(highlight)highlighter = o.GetComponentsInChildren<UIWidget>();
+		highlighter = o.GetComponentsInChildren<UIWidget>();
 		int dlt = highlight? 300:-300;
 		for(int i=0;i<highlighter.Length;++i)
 		{
