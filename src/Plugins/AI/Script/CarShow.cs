@@ -193,7 +193,7 @@ public class CarShow : MonoBehaviour
             }
 
             Quaternion rot = Quaternion.Euler(xDegree, yDegree, zDegree);
-            Vector3 pos = rot * (new Vector3(0, 0, -distance));
+            Vector3 pos = rot * (new Vector3(0, 0, -distance)) + lookCar.position;
 
             transform.rotation = rot;
             transform.position = pos;
