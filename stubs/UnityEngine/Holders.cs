@@ -117,8 +117,6 @@ namespace UnityEngine
 		public int cullingMask = -1;
 		public float[] layerCullDistances = new float[32];
 
-		public float far { get { return farClipPlane; } set { farClipPlane = value; } }
-
 		// A ray from the camera's position through the screen point, on a plain perspective projection.
 		public Ray ScreenPointToRay(Vector3 position)
 		{

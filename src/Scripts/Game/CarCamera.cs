@@ -50,7 +50,7 @@ public class CarCamera : MonoBehaviour
 	public void Setup(RaceResource casRes)
 	{
 		Camera camera = GetComponent<Camera>();
-		camera.far = casRes.cameraFarClipping;
+		camera.farClipPlane = casRes.cameraFarClipping;
 		layerCameraDistances[27] = 150.0f;
 		layerCameraDistances[12] = 150.0f;	//ROAD1
 		layerCameraDistances[13] = 150.0f;	//ROAD2
