@@ -86,9 +86,12 @@ public class MiniMap : MonoBehaviour {
         carAngle	= angle;
 
         Vector3 vecPos = raceManager.heroCar.carTransform.position;
-        mapOffset.x = (offsetX + vecPos.x * x2yUVOffset - resWidth / 2) / mapRes.width;
-        mapOffset.y = 1 - (offsetY - vecPos.z * x2yUVOffset + resWidth / 2) / mapRes.height;
-		mapMat.mainTextureOffset = mapOffset;
+        if (mapRes)
+        {
+            mapOffset.x = (offsetX + vecPos.x * x2yUVOffset - resWidth / 2) / mapRes.width;
+            mapOffset.y = 1 - (offsetY - vecPos.z * x2yUVOffset + resWidth / 2) / mapRes.height;
+            mapMat.mainTextureOffset = mapOffset;
+        }
 		
 		//AI sign position
         if(raceManager.raceStatus != RaceStatus.Stoped)
