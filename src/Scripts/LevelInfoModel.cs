@@ -45,7 +45,9 @@ public class LevelInfoModel {
 					s_allStarCount += 3;
 					levelInfoListInPage.Add( levelInfoNow );
 					if ( levelInfoNow.isCareerMode ) {
-						++s_gotStarCount;
+						if ( levelInfoNow.levelPass ) {
+							++s_gotStarCount;
+						}
 					} else if ( levelInfoNow.unlocked ) {
 						++s_gotCupCount;
 					}
