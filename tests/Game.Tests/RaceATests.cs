@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 using static SceneParts;
@@ -311,6 +312,23 @@ public class RaceATests : RaceScene
 		Assert.False(ui.Drift);
 		Assert.Equal(Color.white, ui.spriteTurnLeft.color);
 		Assert.Equal(0f, left.pressTime);
+	}
+
+	[Fact]
+	public void AtASteadySpeedTheGearHolds()
+	{
+		Race<UI>().Setup(mgr);
+		StartRace(racing: true);
+		FieldInfo gear = typeof(WMCar_2).GetField("gear", BindingFlags.NonPublic | BindingFlags.Instance);
+		List<int> gears = new List<int>();
+		for (int i = 0; i < 10; i++)
+		{
+			car.carRigidbody.velocity = car.carTransform.forward * 30f;
+			PlayerLoop.Frame();
+			gears.Add((int)gear.GetValue(car));
+		}
+		Assert.True(gears[9] > 2);	// up from the lowest forward gear
+		Assert.Equal(new[] { gears[9], gears[9], gears[9] }, gears.GetRange(7, 3));	// and held, not shifted back and forth
 	}
 
 	// ---------------------------------------------------------------- the tutorial
