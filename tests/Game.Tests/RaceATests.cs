@@ -348,6 +348,8 @@ public class RaceATests : RaceScene
 		{
 			hidden.SetActive(false);
 		}
+		UISprite leftImage = ui.btnTurnLeft.target.gameObject.AddComponent<UISprite>();	// the turn buttons' images
+		UISprite rightImage = ui.btnTurnRight.target.gameObject.AddComponent<UISprite>();
 		view.gameObject.AddComponent<NewerTutorial>().ShowHelp(ui);
 		view.gameObject.SetActive(true);
 		StartRace(racing: true);
@@ -370,12 +372,14 @@ public class RaceATests : RaceScene
 		Assert.True(view.turnLeftCollider.activeSelf);
 		Assert.True(ui.btnTurnLeft.gameObject.activeSelf);
 		Assert.Equal(i18n.GetString(607), view.labelCondition.text);
+		Assert.Equal(new[] { 300, 300 }, new[] { leftImage.depth, rightImage.depth });	// raised over the tutorial's cover
 		click(view.screen.gameObject);
 		PlayerLoop.Frame();
 		click(view.screen.gameObject);	// only a turn button hands this step on
 		Assert.True(view.turnLeftCollider.activeSelf);
 		click(view.turnLeftCollider);
 		Assert.False(view.turnLeftCollider.activeSelf);
+		Assert.Equal(new[] { 0, 0 }, new[] { leftImage.depth, rightImage.depth });	// and each put back
 		Assert.False(view.cameraObject.activeSelf);
 		Assert.False(mgr.IsSuspended());	// the race goes on
 		Assert.Equal(1f, Time.timeScale);
