@@ -98,6 +98,18 @@ public class RaceATests : RaceScene
 		return start;
 	}
 
+	// A rival beside the player's car, as RaceManager.CreateVehicle makes it.
+	WMCar_3 Rival()
+	{
+		WMCar_3 rival = CarObject("Rival").AddComponent<WMCar_3>();
+		MaterialFactory.SetupForRace(rival, null);
+		rival.Setup(1, new VehicleInfo(false, "rival", "", CarInfoData.RESULT[0][1], null), mgr, true);
+		mgr.allCars = new WMCar[] { car, rival };
+		mgr.allRegisters = new[] { car.raceRegister, rival.raceRegister };
+		SetPrivate("totalCars", 2);
+		return rival;
+	}
+
 	// ---------------------------------------------------------------- the status chain
 
 	[Fact]
@@ -138,12 +150,7 @@ public class RaceATests : RaceScene
 	{
 		UI ui = Race<UI>();
 		ui.Setup(mgr);
-		WMCar_3 rival = CarObject("Rival").AddComponent<WMCar_3>();
-		MaterialFactory.SetupForRace(rival, null);
-		rival.Setup(1, new VehicleInfo(false, "rival", "", CarInfoData.RESULT[0][1], null), mgr, true);
-		mgr.allCars = new WMCar[] { car, rival };
-		mgr.allRegisters = new[] { car.raceRegister, rival.raceRegister };
-		SetPrivate("totalCars", 2);
+		WMCar_3 rival = Rival();
 		StartRace(racing: true);
 		// the rival half way round its first lap after 30 s when the player finishes
 		rival.raceRegister.lapTimes[0] = 30f;
@@ -152,6 +159,24 @@ public class RaceATests : RaceScene
 		Assert.True(rival.raceRegister.finished);
 		Assert.Equal(2 * 64f, rival.raceRegister.totalTime, 3);	// 32 s for the half lap (2 s added): 64 s a lap, two laps
 		Assert.True(mgr.currentWay.raceFinished);	// cars crossing the line now are finished already
+	}
+
+	[Fact]
+	public void ARivalFarBehindIsSlowedAndBackNearThePlayerDrivesAtItsOwnSpeedAgain()
+	{
+		UI ui = Race<UI>();
+		ui.Setup(mgr);
+		WMCar_3 rival = Rival();
+		StartRace(racing: true);
+		float own = rival.currentRaceInfo.vehicleInfo.mytraffic.destroyspeed;
+		PlayerLoop.Frame();
+		Assert.Equal(own, rival.targetMaxSpeed);
+		car.raceRegister.lapOffset = 1;	// the player a lap ahead
+		PlayerLoop.Frame();
+		Assert.Equal(own - 20, rival.targetMaxSpeed);
+		car.raceRegister.lapOffset = 0;
+		PlayerLoop.Frame();
+		Assert.Equal(own, rival.targetMaxSpeed);
 	}
 
 	[Fact]
