@@ -151,7 +151,7 @@ public class RaceBTests : RaceScene, IDisposable
 		car.stockProp.FireProp();	// still burning: not fired again
 		Assert.Equal(1, car.NitroCount);
 		Assert.True(PlayerLoop.RunUntil(() => !car.nitroActive, 300));
-		Assert.InRange(Time.time, car.stockProp.cnf, car.stockProp.cnf + 0.05f);
+		Assert.InRange(Time.time, car.stockProp.duration, car.stockProp.duration + 0.05f);
 		Assert.False(car.nitroFlames[0].activeSelf);
 		Assert.Equal(1, car.raceRegister.ࢣ);	// the nitros used this race
 	}
@@ -167,7 +167,7 @@ public class RaceBTests : RaceScene, IDisposable
 		Assert.Equal(26, car.bodyObj.layer);
 		Assert.True(car.nitroActive);
 		Assert.True(PlayerLoop.RunUntil(() => car.carCrashPower != 3, 400));
-		Assert.InRange(Time.time, car.sprintStockProp.cnf, car.sprintStockProp.cnf + 0.05f);
+		Assert.InRange(Time.time, car.sprintStockProp.duration, car.sprintStockProp.duration + 0.05f);
 		Assert.Equal(power, car.carCrashPower);
 		Assert.Equal(14, car.bodyObj.layer);
 		Assert.False(car.nitroActive);
@@ -185,7 +185,7 @@ public class RaceBTests : RaceScene, IDisposable
 		Assert.True(car.isMagnetActive);
 		Assert.Equal(0, car.MagnetCount);
 		Assert.True(PlayerLoop.RunUntil(() => !car.isMagnetActive, 600));
-		Assert.InRange(Time.time, car.magnetStockProp.cnf, car.magnetStockProp.cnf + 0.05f);
+		Assert.InRange(Time.time, car.magnetStockProp.duration, car.magnetStockProp.duration + 0.05f);
 		Assert.Equal(1, car.raceRegister.cre);
 	}
 

@@ -10,19 +10,19 @@ public class Prop_Magnet : RandomProp
 
 	protected override void FirePropImp()
 	{
-		if (ࢋ)
+		if (isPlayer)
 		{
-			if (++cnh.raceRegister.cre == 1)
+			if (++car.raceRegister.cre == 1)
 			{
 				UMengConstant.CheckFirstUseMagnet();
 			}
 		}
-		cnh.FireMagnet();
+		car.FireMagnet();
 	}
 
 	protected override void EndPropImp()
 	{
-		cnh.StopMagnet();
+		car.StopMagnet();
 	}
 
 

@@ -10,19 +10,19 @@ public class Prop_Nitro : RandomProp
 
 	protected override void FirePropImp()
 	{
-		if (ࢋ)
+		if (isPlayer)
 		{
-			if (++cnh.raceRegister.ࢣ == 1)
+			if (++car.raceRegister.ࢣ == 1)
 			{
 				UMengConstant.CheckFirstUseN2O();
 			}	
 		}
-		cnh.FireNitro();
+		car.FireNitro();
 	}
 
 	protected override void EndPropImp()
 	{
-		cnh.StopNitro();
+		car.StopNitro();
 	}
 
 }

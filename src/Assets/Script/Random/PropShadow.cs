@@ -11,12 +11,12 @@ public class Prop_Shadow : RandomProp
 
     protected override void FirePropImp()
     {
-        cnh.EnableGhost(true);
+        car.EnableGhost(true);
     }
 
     protected override void EndPropImp()
     {
-        cnh.EnableGhost(false);
+        car.EnableGhost(false);
     }
 
 

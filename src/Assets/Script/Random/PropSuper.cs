@@ -10,18 +10,18 @@ public class Prop_Super : RandomProp
 
 	protected override void FirePropImp()
 	{
-		if (ࢋ)
+		if (isPlayer)
 		{
-			if (++cnh.raceRegister.crf == 1)
+			if (++car.raceRegister.crf == 1)
 			{
 				UMengConstant.CheckFirstUseSpurt();
 			}
 		}
-		cnh.EnableSuperMode();
+		car.EnableSuperMode();
 	}
 
 	protected override void EndPropImp()
 	{
-		cnh.DisableSuperMode();
+		car.DisableSuperMode();
 	}
 }

@@ -2,35 +2,35 @@ using UnityEngine;
 
 public class RandomProp
 {
-	public RaceConst.RandomProperty cnd;
+	public RaceConst.RandomProperty propType;
 
-	public bool ࢋ;
+	public bool isPlayer;
 
 	public int count;
 
-	public float cnf;
+	public float duration;
 
-	public float cng;
+	public float timeLeft;
 
-	public WMCar cnh;
+	public WMCar car;
 
 	public int keepTime { get { return count; } }
 
 	public RandomProp(WMCar car, RaceConst.RandomProperty propType, int count, float duration, bool isPlayer)
 	{
-		cnd = propType;
-		cnh = car;
-		cng = 0f;
+		this.propType = propType;
+		this.car = car;
+		timeLeft = 0f;
 		this.count = count;
-		cnf = duration;
-		ࢋ = isPlayer;
+		this.duration = duration;
+		this.isPlayer = isPlayer;
 	}
 
 	public virtual void Reset()
 	{
-		if (0f < cng)
+		if (0f < timeLeft)
 		{
-			cng = 0f;
+			timeLeft = 0f;
 			EndProp();
 		}
 	}
@@ -42,15 +42,15 @@ public class RandomProp
 
 	public float GetProgress()
 	{
-		return cng / cnf;
+		return timeLeft / duration;
 	}
 
 	public void UpdateStatus(float deltaTime)
 	{
-		if (0f < cng)
+		if (0f < timeLeft)
 		{
-			cng -= deltaTime;
-			if (cng < 0f)
+			timeLeft -= deltaTime;
+			if (timeLeft < 0f)
 			{
 				EndProp();
 			}
@@ -59,19 +59,19 @@ public class RandomProp
 
 	public void FireProp()
 	{
-		if (0 < count && cng <= 0f)
+		if (0 < count && timeLeft <= 0f)
 		{
 			count--;
-			cng = cnf;
+			timeLeft = duration;
 			FirePropImp();
 		}
 	}
 
 	public void EndProp()
 	{
-		cng = 0f;
+		timeLeft = 0f;
 		EndPropImp();
-		cnh.FinishedRandomProperty(this);
+		car.FinishedRandomProperty(this);
 	}
 
 	protected virtual void FirePropImp()
@@ -86,6 +86,6 @@ public class RandomProp
 
 	public virtual void Interrupted()
 	{
-		cng = 0f;
+		timeLeft = 0f;
 	}
 }

@@ -217,7 +217,7 @@ public class RaceUI_NGUI : RaceUIBase {
 		itemMagnet.timeSecond = player.magnetStockProp.keepTime;
 		float delta = Time.deltaTime;
 		if (player.randomProp != null) {
-			this.itemProp.propType = ((int) player.randomProp.cnd);
+			this.itemProp.propType = ((int) player.randomProp.propType);
 			this.itemProp.progress = (player.randomProp.GetProgress());
 		} else {
 			this.itemProp.propType = -1;
