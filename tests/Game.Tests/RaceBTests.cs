@@ -153,7 +153,7 @@ public class RaceBTests : RaceScene, IDisposable
 		Assert.True(PlayerLoop.RunUntil(() => !car.nitroActive, 300));
 		Assert.InRange(Time.time, car.stockProp.duration, car.stockProp.duration + 0.05f);
 		Assert.False(car.nitroFlames[0].activeSelf);
-		Assert.Equal(1, car.raceRegister.ࢣ);	// the nitros used this race
+		Assert.Equal(1, car.raceRegister.nitroUseCount);	// the nitros used this race
 	}
 
 	[Fact]
@@ -173,7 +173,7 @@ public class RaceBTests : RaceScene, IDisposable
 		Assert.False(car.nitroActive);
 		car.sprintStockProp.FireProp();	// none left
 		Assert.Equal(power, car.carCrashPower);
-		Assert.Equal(1, car.raceRegister.crf);
+		Assert.Equal(1, car.raceRegister.dashUseCount);
 	}
 
 	[Fact]
@@ -186,7 +186,7 @@ public class RaceBTests : RaceScene, IDisposable
 		Assert.Equal(0, car.MagnetCount);
 		Assert.True(PlayerLoop.RunUntil(() => !car.isMagnetActive, 600));
 		Assert.InRange(Time.time, car.magnetStockProp.duration, car.magnetStockProp.duration + 0.05f);
-		Assert.Equal(1, car.raceRegister.cre);
+		Assert.Equal(1, car.raceRegister.magnetUseCount);
 	}
 
 	[Fact]

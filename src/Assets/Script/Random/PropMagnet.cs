@@ -12,7 +12,7 @@ public class Prop_Magnet : RandomProp
 	{
 		if (isPlayer)
 		{
-			if (++car.raceRegister.cre == 1)
+			if (++car.raceRegister.magnetUseCount == 1)
 			{
 				UMengConstant.CheckFirstUseMagnet();
 			}

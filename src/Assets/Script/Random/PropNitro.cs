@@ -12,7 +12,7 @@ public class Prop_Nitro : RandomProp
 	{
 		if (isPlayer)
 		{
-			if (++car.raceRegister.ࢣ == 1)
+			if (++car.raceRegister.nitroUseCount == 1)
 			{
 				UMengConstant.CheckFirstUseN2O();
 			}	

@@ -12,7 +12,7 @@ public class Prop_Super : RandomProp
 	{
 		if (isPlayer)
 		{
-			if (++car.raceRegister.crf == 1)
+			if (++car.raceRegister.dashUseCount == 1)
 			{
 				UMengConstant.CheckFirstUseSpurt();
 			}

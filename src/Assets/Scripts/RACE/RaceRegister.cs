@@ -43,12 +43,12 @@ public class RaceRegister
     //技能道具
     public int propType;
     //道具统计
-    public float cffTimer;	// 冲刺时间
-    public float nlbTimer;	// 护盾剩余时间
+    public float dashTimer;	// 冲刺时间
+    public float shieldTimer;	// 护盾剩余时间
     public int shieldlevel;	// 护盾等级
-    public int ࢣ;	// 使用氮气次数
-    public int cre;	// 使用磁铁次数
-    public int crf;	// 使用冲刺次数
+    public int nitroUseCount;	// 使用氮气次数
+    public int magnetUseCount;	// 使用磁铁次数
+    public int dashUseCount;	// 使用冲刺次数
     private int playerTeam;
     private int begin;
     private const int LIVES = 3;
@@ -88,12 +88,12 @@ public class RaceRegister
         totalSteps = 3 + playerTeam;
         
         // 道具统计
-        cffTimer = 0;
-        nlbTimer = 0;
+        dashTimer = 0;
+        shieldTimer = 0;
         shieldlevel = 0;
-        ࢣ = 0;
-        cre = 0;
-        crf = 0;
+        nitroUseCount = 0;
+        magnetUseCount = 0;
+        dashUseCount = 0;
     }
     public void UpdateCurrentTime()
     {
