@@ -19,8 +19,8 @@ public class Eq_ShieldPlane : Equipment
 		shieldTransform = plane.transform;
 		shieldSprite = plane.GetComponentInChildren<UISprite>();
 		shieldEmitter = plane.GetComponentInChildren<ParticleEmitter>();
-		shieldTransform.parent = ࡣ.carBody;
-		shieldTransform.localPosition = ࡣ.viewPoint.localPosition;
+		shieldTransform.parent = car.carBody;
+		shieldTransform.localPosition = car.viewPoint.localPosition;
 	}
 
 	public override void UpdatePlanePosition(Vector3 target)

@@ -5,7 +5,7 @@ public class Eq_StandingPlane : Equipment
 	private GameObject standingObject;
 	private Transform standingTransform;
 	private UILabel standingLabel;
-	public int cmx = -1;
+	public int lastStanding = -1;
 
 	public Eq_StandingPlane(WMCar_6 car, RaceManager raceManager)
 		: base(car, raceManager)
@@ -18,16 +18,16 @@ public class Eq_StandingPlane : Equipment
 		standingObject = plane;
 		standingTransform = plane.transform;
 		standingLabel = plane.GetComponentInChildren<UILabel>();
-		standingTransform.parent = ࡣ.carBody;
-		standingTransform.localPosition = ࡣ.viewPoint.localPosition;
+		standingTransform.parent = car.carBody;
+		standingTransform.localPosition = car.viewPoint.localPosition;
 	}
 
 	public override void UpdateStanding(int standing)
 	{
-		if ((bool)standingLabel && standing != cmx)
+		if ((bool)standingLabel && standing != lastStanding)
 		{
-			cmx = standing;
-			standingLabel.text = (cmx + 1).ToString();
+			lastStanding = standing;
+			standingLabel.text = (lastStanding + 1).ToString();
 		}
 	}
 

@@ -20,8 +20,8 @@ public class Eq_StatusPlane : Equipment
 		statusTransform = plane.transform;
 		iconTransform = statusTransform.GetChild(0);
 		iconPosition = iconTransform.localPosition;
-		statusTransform.parent = ࡣ.carBody;
-		statusTransform.localPosition = ࡣ.viewPoint.localPosition;
+		statusTransform.parent = car.carBody;
+		statusTransform.localPosition = car.viewPoint.localPosition;
 	}
 
 	public void HideMySelf()

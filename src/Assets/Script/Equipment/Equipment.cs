@@ -2,14 +2,14 @@ using UnityEngine;
 
 public class Equipment
 {
-	public WMCar_6 ࡣ;
+	public WMCar_6 car;
 
-	public bool ࢼ;
+	public bool hasCar;
 
 	public Equipment(WMCar_6 car, RaceManager raceManager)
 	{
-		ࡣ = car;
-		ࢼ = null != car;
+		this.car = car;
+		hasCar = null != car;
 	}
 
 	public virtual void UpdatePlanePosition(Vector3 target)
