@@ -4,16 +4,16 @@ public class RaceConfig
 {
     public static int cqa = 1;
     public int modeType;
-    public int ࡄ;
+    public int baseValue;
     public int codition;
-    public int cqc;
+    public int raceValue;
     public string mainScene;
     public RaceConst.RoadDirection roadDirection;
     public VehicleInfo[] enemyVehicles;
-    public int cqf;
-    public int ࠂ;
-    public int cqg;
-    public LevelInfo cqh;
+    public int rewardValue;
+    public int extraValue;
+    public int limitValue;
+    public LevelInfo levelInfo;
     // 赛道设置：道具概率档、交通车档、交通车道数、是否用检查点、检查点的时间预算(关卡数据里没有，由GetLevelConfig按模式和赛道给出；0为没有道具/交通车/检查点)
     public int propButton;
     public int trafficLevel;
@@ -23,17 +23,17 @@ public class RaceConfig
 
     public RaceConfig(LevelInfo levelInfo, int raceType, int raceValue, int targetValue, int baseValue, string roadName, RaceConst.RoadDirection roadDirection, VehicleInfo[] aiVehicles, int rewardValue, int extraValue, int limitValue)
     {
-        cqh = levelInfo;
+        this.levelInfo = levelInfo;
         modeType = raceType;
         codition = targetValue;
-        cqc = raceValue;
+        this.raceValue = raceValue;
         mainScene = roadName;
         this.roadDirection = roadDirection;
         enemyVehicles = aiVehicles;
-        cqf = rewardValue;
-        ࡄ = baseValue;
-        ࠂ = extraValue;
-        cqg = limitValue;
+        this.rewardValue = rewardValue;
+        this.baseValue = baseValue;
+        this.extraValue = extraValue;
+        this.limitValue = limitValue;
     }
 
     public int GetAICount()
@@ -92,7 +92,7 @@ public class RaceConfig
     /// </summary>
     public int lapCount
     {
-        get { return cqh.laps; }
+        get { return levelInfo.laps; }
     }
 
     /// <summary>
@@ -100,7 +100,7 @@ public class RaceConfig
     /// </summary>
     public int coinId
     {
-        get { return cqh.coinQuantity; }
+        get { return levelInfo.coinQuantity; }
     }
 
     public bool IsWideRoad()

@@ -502,17 +502,17 @@ public class RaceConst
 
     public static string GetRaceModeIcon(int mode)
     {
-        return (!RaceManager.levelConfig.cqh.isTest) ? cpr[mode] : "ico_type_level";
+        return (!RaceManager.levelConfig.levelInfo.isTest) ? cpr[mode] : "ico_type_level";
     }
 
     public static string GetRaceModeName(int mode)
     {
-        return RaceManager.levelConfig.cqh.isTest ? i18n.GetString(145) : i18n.GetString(modeNameIds[mode]);
+        return RaceManager.levelConfig.levelInfo.isTest ? i18n.GetString(145) : i18n.GetString(modeNameIds[mode]);
     }
 
     public static string GetRaceModeTip(int mode)
     {
-        return RaceManager.levelConfig.cqh.isTest ? i18n.GetString(167) : i18n.GetString(modeTipIds[mode]);
+        return RaceManager.levelConfig.levelInfo.isTest ? i18n.GetString(167) : i18n.GetString(modeTipIds[mode]);
     }
 
     public static bool IsNoob => LevelInfoModel.GetSelected().id == 0;
