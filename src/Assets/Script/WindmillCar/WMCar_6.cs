@@ -3,7 +3,7 @@ public class WMCar_6 : WMCar_5
 	protected UnityEngine.Vector3 target_location;
 	protected UnityEngine.Vector3 relativeTarget;
 	protected float targetAngle;
-	protected float ࡓ;
+	protected float crashedTime;
 	public bool isAI;
 	public bool isPlayerControlled;
 	public bool isStopped;
@@ -109,20 +109,20 @@ public class WMCar_6 : WMCar_5
 	protected void RestartCarCrashedCheck()
 	{
 		lastGroundedTime = UnityEngine.Time.time + 3f;
-		ࡓ = 0f;
+		crashedTime = 0f;
 	}
 
 	protected virtual bool IsCarCrashed()
 	{
 		if (speed < 5f || targetAngle < -75f || targetAngle > 75f)
 		{
-			ࡓ += UnityEngine.Time.deltaTime;
+			crashedTime += UnityEngine.Time.deltaTime;
 		}
 		else
 		{
-			ࡓ = 0f;
+			crashedTime = 0f;
 		}
-		if ((!allGrounded && UnityEngine.Time.time > lastGroundedTime + 2f) || ࡓ > 2f)
+		if ((!allGrounded && UnityEngine.Time.time > lastGroundedTime + 2f) || crashedTime > 2f)
 		{
 			RecoverFromCrashed();
 			return true;
@@ -135,7 +135,7 @@ public class WMCar_6 : WMCar_5
 		carRigidbody.isKinematic = true;
 		carTransform.position = currentTarget.ps.position;
 		carTransform.rotation = currentTarget.ps.rotation;
-		ࡓ = 0f;
+		crashedTime = 0f;
 		carRigidbody.isKinematic = false;
 		carRigidbody.velocity = UnityEngine.Vector3.zero;
 		carRigidbody.angularVelocity = UnityEngine.Vector3.zero;

@@ -457,14 +457,14 @@ public class WMCar_4:WMCar{
 		if ((myTransform.localEulerAngles.z > 70 && myTransform.localEulerAngles.z < 320) || 
 		    (myTransform.localEulerAngles.x > 70 && myTransform.localEulerAngles.x < 320) )		    
 		{
-			ࡓ += Time.deltaTime;
+			crashedTime += Time.deltaTime;
 		}else{
-			ࡓ = 0;
+			crashedTime = 0;
 		}
 		
 		
 		
-		if (( (((!mayhaveAVANTcolloision && (Time.time > lastCrashedTime + 2f)) || ࡓ > 2)))) {
+		if (( (((!mayhaveAVANTcolloision && (Time.time > lastCrashedTime + 2f)) || crashedTime > 2)))) {
 			RecoverFromCrashed ();
 			return true;
 		}
@@ -517,7 +517,7 @@ public class WMCar_4:WMCar{
 
 		myTransform.rotation = currentTarget.pos.rotation;
 				
-		ࡓ = 0;
+		crashedTime = 0;
 		carRigidbody.maxAngularVelocity = 0;
 		carRigidbody.isKinematic = false;
 
