@@ -519,7 +519,7 @@ public class RaceConst
 
     public static void Setup(VehicleInfo vehicle)
     {
-        float controllability = vehicle.engineData.cmo;
+        float controllability = vehicle.engineData.controllability;
         Debug.Log("controllability:" + controllability);
         cpp = ࢿ - controllability * ࡉ;
         ࡣ = Mathf.Clamp01(cpp - ࢽ);

@@ -27,9 +27,9 @@ public class VehicleInfo
         engineData = new WMCar_EngineData(newCar.quality, newCar.minTorque, newCar.maxTorque, newCar.minSpeed, newCar.maxSpeed, newCar.brake, GameData.AccelRatioBase(newCar.level),
             newCar.angleorientation, newCar.forceHardnessFront ,newCar.forceHardnessEnd, newCar.distanceBetweenAxles);
 		if(accel!=null){
-			engineData.cmk = (float)accel;
+			engineData.engineFactor = (float)accel;
 		}
-        engineData.cmt = GameData.GetDriftPowerFromClass(newCar.miracldLvl);
+        engineData.driftForce = GameData.GetDriftPowerFromClass(newCar.miracldLvl);
     }
 
     public WMCar_EngineData engData

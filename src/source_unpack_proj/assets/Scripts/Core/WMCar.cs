@@ -129,7 +129,7 @@ public class WMCar : WMCar_6
 		this.SetupEquipment();
 		this.CreateRandomProps();
 		this.UpdateRaceRegister();
-		this.SetCrashPower(vehicleInfo.engData.cms);
+		this.SetCrashPower(vehicleInfo.engData.crashPower);
 		this.carPowerRestore = base.carCrashPower;
 	}
 

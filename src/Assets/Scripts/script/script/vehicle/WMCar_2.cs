@@ -72,21 +72,21 @@ public class WMCar_2 : WMCar_1
 
 	public void SetEngineData(WMCar_EngineData data)
 	{
-		idleRpm = data.ࢃ;
-		maxRpm = data.ࢀ;
-		maxTorque = data.ࡉ;
-		maxTorqueRpm = data.ࡃ;
-		maxPower = data.cmj;
-		maxPowerRpm = data.ࠄ;
-		maxTurn = data.ࡒ;
-		minTurn = data.cml;
-		topSpeed = data.cmm;
-		performanceFactor = data.cmn;
-		nitroSpeedBonus = data.cmq;
-		nitroValue = data.ࡳ;
-		engineFactor = data.cmk;
-		Mass = data.cmr;
-		driftForce = data.cmt;
+		idleRpm = data.idleRpm;
+		maxRpm = data.maxRpm;
+		maxTorque = data.maxTorque;
+		maxTorqueRpm = data.maxTorqueRpm;
+		maxPower = data.maxPower;
+		maxPowerRpm = data.maxPowerRpm;
+		maxTurn = data.maxTurn;
+		minTurn = data.minTurn;
+		topSpeed = data.topSpeed;
+		performanceFactor = data.performanceFactor;
+		nitroSpeedBonus = data.nitroSpeedBonus;
+		nitroValue = data.nitroValue;
+		engineFactor = data.engineFactor;
+		Mass = data.mass;
+		driftForce = data.driftForce;
 	}
 
 	private void FixedUpdate()
