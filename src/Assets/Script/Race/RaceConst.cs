@@ -273,13 +273,13 @@ public class RaceConst
     /// 阈值修正：The PROGRESS FACTOR CHECK TIME.
     ///	每隔 PROGRESS_FACTOR_CHECK_TIME 差异一次总点数
     /// </summary>
-    public const float ࢣ = 5f;
+    public const float PROGRESS_FACTOR_CHECK_TIME = 5f;
 
     /// <summary>
     /// 阈值修正：The DIST FACTOR CHECK DIST.
     /// 每差异DIST_FACTOR_CHECK_DIST点数一次
     /// </summary>
-    public const float ࣂ = 10f;
+    public const float DIST_FACTOR_CHECK_DIST = 10f;
 
     /// <summary>
     /// 点数计算的系数
@@ -326,13 +326,13 @@ public class RaceConst
 
     public const float cpl = 27f;
 
-    public static float ࠇ;
+    public static float DRIFT_ACHIVEMENT_FACTOR;
 
-    public static float cpm = 0.8f;
+    public static float DRIFT_STOP_NOSTEERTIME = 0.8f;
 
-    public static float cpn = 0.4f;
+    public static float DRIFT_STOP_SMALL_STEER_TIME = 0.4f;
 
-    public static float cpo = 0.6f;
+    public static float DRIFT_STOP_SMALL_STEER_VALUE = 0.6f;
 
     public static float cpp = 0.4f;
 
@@ -403,7 +403,7 @@ public class RaceConst
 
     public static readonly Vector3 flySpeed = new Vector3(10f, 10f, 0.3f);
 
-    public static readonly string[] cpr = new string[6] { "ico_mode_rank", "ico_mode_time", "ico_mode_impact", "ico_mode_coin", "ico_mode_survivor", "ico_mode_drift" };
+    public static readonly string[] modeIconSprite = new string[6] { "ico_mode_rank", "ico_mode_time", "ico_mode_impact", "ico_mode_coin", "ico_mode_survivor", "ico_mode_drift" };
 
     public static readonly string[] modeTitleSprite = new string[6] { "img_mode_rank", "img_mode_time", "img_mode_impact", "img_mode_coin", "img_mode_survivor", "img_mode_drift" };
 
@@ -502,7 +502,7 @@ public class RaceConst
 
     public static string GetRaceModeIcon(int mode)
     {
-        return (!RaceManager.levelConfig.levelInfo.isTest) ? cpr[mode] : "ico_type_level";
+        return (!RaceManager.levelConfig.levelInfo.isTest) ? modeIconSprite[mode] : "ico_type_level";
     }
 
     public static string GetRaceModeName(int mode)
@@ -524,12 +524,12 @@ public class RaceConst
         cpp = ࢿ - controllability * ࡉ;
         ࡣ = Mathf.Clamp01(cpp - ࢽ);
         controllability *= ࡘ;
-        cpm = Mathf.Lerp(0.4f, ࢿ, controllability);
-        cpn = Mathf.Lerp(ࡄ, 1f, controllability);
-        cpo = Mathf.Lerp(ࡖ, coi, controllability);
-        Debug.Log("DRIFT_STOP_NOSTEERTIME=" + cpm + "; DRIFT_STOP_SMALL_STEER_TIME=" + cpn + "; DRIFT_STOP_SMALL_STEER_VALUE=" + cpo);
+        DRIFT_STOP_NOSTEERTIME = Mathf.Lerp(0.4f, ࢿ, controllability);
+        DRIFT_STOP_SMALL_STEER_TIME = Mathf.Lerp(ࡄ, 1f, controllability);
+        DRIFT_STOP_SMALL_STEER_VALUE = Mathf.Lerp(ࡖ, coi, controllability);
+        Debug.Log("DRIFT_STOP_NOSTEERTIME=" + DRIFT_STOP_NOSTEERTIME + "; DRIFT_STOP_SMALL_STEER_TIME=" + DRIFT_STOP_SMALL_STEER_TIME + "; DRIFT_STOP_SMALL_STEER_VALUE=" + DRIFT_STOP_SMALL_STEER_VALUE);
         string carType = vehicle.carInfo.dcr;
-        ࠇ = ((!carType.Equals("IMP")) ? ((!carType.Equals("SPD")) ? ࢽ : 0.25f) : ࡘ);
-        Debug.Log("DRIFT_ACHIVEMENT_FACTOR=" + ࠇ);
+        DRIFT_ACHIVEMENT_FACTOR = ((!carType.Equals("IMP")) ? ((!carType.Equals("SPD")) ? ࢽ : 0.25f) : ࡘ);
+        Debug.Log("DRIFT_ACHIVEMENT_FACTOR=" + DRIFT_ACHIVEMENT_FACTOR);
     }
 }

@@ -399,7 +399,7 @@ public class WMCar_1 : MonoBehaviour
 	{
 		if (steer > -0.1f && steer < 0.1f)
 		{
-			if (driftNoSteerTime > RaceConst.cpm)
+			if (driftNoSteerTime > RaceConst.DRIFT_STOP_NOSTEERTIME)
 			{
 				this.StopDrift(1f, 0);
 			}
@@ -416,9 +416,9 @@ public class WMCar_1 : MonoBehaviour
 
 	protected void UpdateDriftSmallSteerTime(float steer)
 	{
-		if (steer > 0f - RaceConst.cpo && steer < RaceConst.cpo)
+		if (steer > 0f - RaceConst.DRIFT_STOP_SMALL_STEER_VALUE && steer < RaceConst.DRIFT_STOP_SMALL_STEER_VALUE)
 		{
-			if (driftSmallSteerTime > RaceConst.cpn)
+			if (driftSmallSteerTime > RaceConst.DRIFT_STOP_SMALL_STEER_TIME)
 			{
 				this.StopDrift(1f, 0);
 			}
