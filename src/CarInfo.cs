@@ -1028,7 +1028,6 @@ public class CarInfo
     public int img { get { return this._carId; } }
     public string classes { get { return this._className; } }
     public string miracldLvl { get { return this._className; } }
-    public string dcr { get { return this._carName; } }
     public int name { get { return this._nameIndex; } }
     public int carNameId { get { return this._nameIndex; } }
     public int label { get { return this._nameIndex; } }
@@ -1036,7 +1035,6 @@ public class CarInfo
     public int titleId { get { return this._nameIndex; } }
     public int nameID { get { return this._nameIndex; } }
     public int descirption { get { return this._nameIndex; } }
-    public string crl { get { return this._uuid; } }
     public string classBigTypeImg { get { return "ico_carClassBig_" + this._className.ToLowerInvariant(); } }
     public string classSmallTypeImg { get { return "ico_carClass_" + this._className.ToLowerInvariant(); } }
 

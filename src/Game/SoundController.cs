@@ -158,11 +158,11 @@ public class SoundController : MonoBehaviour
 
     AudioClip getEngineSoundBySerieID()
     {
-        if (targetTransform.carInfo.dcr.Equals("SPD"))
+        if (targetTransform.carInfo.carName.Equals("SPD"))
         {
             return getSound(SoundType.AUDIO_CARSPD);
         }
-        else if (targetTransform.carInfo.dcr.Equals("IMP"))
+        else if (targetTransform.carInfo.carName.Equals("IMP"))
         {
             return getSound(SoundType.AUDIO_CARIMP);
         }

@@ -528,7 +528,7 @@ public class RaceConst
         DRIFT_STOP_SMALL_STEER_TIME = Mathf.Lerp(ࡄ, 1f, controllability);
         DRIFT_STOP_SMALL_STEER_VALUE = Mathf.Lerp(ࡖ, coi, controllability);
         Debug.Log("DRIFT_STOP_NOSTEERTIME=" + DRIFT_STOP_NOSTEERTIME + "; DRIFT_STOP_SMALL_STEER_TIME=" + DRIFT_STOP_SMALL_STEER_TIME + "; DRIFT_STOP_SMALL_STEER_VALUE=" + DRIFT_STOP_SMALL_STEER_VALUE);
-        string carType = vehicle.carInfo.dcr;
+        string carType = vehicle.carInfo.carName;
         DRIFT_ACHIVEMENT_FACTOR = ((!carType.Equals("IMP")) ? ((!carType.Equals("SPD")) ? ࢽ : 0.25f) : ࡘ);
         Debug.Log("DRIFT_ACHIVEMENT_FACTOR=" + DRIFT_ACHIVEMENT_FACTOR);
     }

@@ -20,7 +20,7 @@ public class VehicleInfo
         this.carId = carId;
         this.record = record;
         carName = i18n.GetString( newCar.name );
-        engineName = newCar.crl;
+        engineName = newCar.uuid;
         engineId = newCar.id;
         paintInfo = newCar.paintIndex;
         mainPaintInfo = newCar.paintIndex;
