@@ -352,5 +352,13 @@ public class ScreensATests
 		Assert.Equal(1, oks);
 		Assert.Equal(1, cancels);
 		Assert.True(cc.carShowWidget.cameraController.isInit);
+
+		// a price in coins shows its icon and price; one in no known currency shows neither
+		view = MakeDialog(cc, go => oks++, go => cancels++);
+		int before = view._window.GetComponentsInChildren<UIWidget>(true).Length;
+		view.AppendBuyInfo(new BuyInfo(-1, "T", "COI", 300, "coin"));
+		Assert.Equal(before + 2, view._window.GetComponentsInChildren<UIWidget>(true).Length);
+		view.AppendBuyInfo(new BuyInfo(-1, "T", "FREE", 0, "coin"));
+		Assert.Equal(before + 2, view._window.GetComponentsInChildren<UIWidget>(true).Length);
 	}
 }

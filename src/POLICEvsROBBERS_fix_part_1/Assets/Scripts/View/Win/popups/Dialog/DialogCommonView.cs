@@ -110,8 +110,8 @@ public class DialogCommonView : AbstractView
                 icon.width  = 50;
                 icon.height = 50;
                 icon.depth  = this.mask.depth + 9;
+                imgTransform = icon.transform;
             }
-            imgTransform = icon.transform;
         }
         else
         {
